@@ -1,0 +1,738 @@
+using System;
+using System.ComponentModel;
+using System.Management;
+using System.Globalization;
+
+public sealed class BcdEntry : System.ComponentModel.Component
+{
+    // Internal properties
+    private BcdEntry.BcdEntryProperties _objProperties;
+    private System.Management.ManagementObject _objManagementObject;
+    private bool utilizeImplicitPut;
+    private ManagementBaseObject _objClassObject;
+    private ManagementBaseObject _objInstanceObject;
+    private bool isEmbedded;
+
+    // Construct the object from a ManagementObject
+    public BcdEntry(ManagementObject objInstanceObject)
+    {
+        InitializeObject();
+
+        if (!CheckIfProperClass(objInstanceObject))
+        {
+            throw new ArgumentException("Class is not " + "Registry");
+        }
+        else
+        {
+            _objManagementObject = objInstanceObject;
+            _objProperties = new BcdEntry.BcdEntryProperties(_objManagementObject);
+            _objInstanceObject = _objManagementObject;
+        }
+    }
+
+    // Construct the object from a ManagementBaseObject (not bound)
+    public BcdEntry(ManagementBaseObject objInstanceObject)
+    {
+        InitializeObject();
+
+        if (!CheckIfProperClass(objInstanceObject))
+        {
+            throw new ArgumentException("Class is not " + "Registry");
+        }
+        else
+        {
+            _objClassObject = objInstanceObject;
+            _objProperties = new BcdEntry.BcdEntryProperties(objInstanceObject);
+            _objInstanceObject = _objClassObject;
+            isEmbedded = true;
+        }
+    }
+
+    // Static default namespace, class name and default scope
+    static string _classNamespace = "root\\default";
+    static string _className = "StdRegProv";
+    static System.Management.ManagementScope _managementScope = null;
+
+    /// <summary>
+    ///    Gets the namespace of the class
+    /// </summary>
+    public string GetNamespacePath()
+    {
+        string strRet = "root\\default";
+        return strRet;
+    }
+
+    /// <summary>
+    ///    Gets the class name of the wrapped object
+    /// </summary>
+    public string GetClassName()
+    {
+        string strRet = _className;
+
+        if (_objInstanceObject != null)
+        {
+            if (!(_objInstanceObject.ClassPath == null))
+            {
+                strRet = ((string)(_objInstanceObject["__CLASS"]));
+
+                if (((strRet == null) || (strRet == string.Empty)))
+                {
+                    strRet = _className;
+                }
+            }
+        }
+        return strRet;
+    }
+
+    /// <summary>
+    ///    Gets the property reader of the wrapped object
+    /// </summary>
+    public BcdEntry.BcdEntryProperties GetEntryProperties()
+    {
+        BcdEntry.BcdEntryProperties entryProperties = _objProperties;
+        return entryProperties;
+    }
+
+    /// <summary>
+    ///    Gets the wrapped <see cref='System.Management.ManagementBaseObject'/> instance
+    /// </summary>
+    public ManagementBaseObject GetBaseObject()
+    {
+        ManagementBaseObject objBaseObj = _objInstanceObject;
+        return objBaseObj;
+    }
+
+    /// <summary>
+    ///    Gets the current scope
+    /// </summary>
+    public System.Management.ManagementScope GetScope()
+    {
+        System.Management.ManagementScope mgmtScope;
+        if ((isEmbedded == true))
+        {
+            mgmtScope = null;
+        }
+        else
+        {
+            mgmtScope = _objManagementObject.Scope;
+        }
+        return mgmtScope;
+    }
+
+    /// <summary>
+    ///    Sets the current scope
+    /// </summary>
+    public void SetScope(System.Management.ManagementScope value)
+    {
+        if ((isEmbedded == false))
+        {
+            _objManagementObject.Scope = value;
+        }
+    }
+
+    /// <summary>
+    ///    Gets the use of implicit PUT
+    /// </summary>
+    public bool GetAutoCommit()
+    {
+        bool bReturn = utilizeImplicitPut;
+        return bReturn;
+    }
+
+    /// <summary>
+    ///    Sets the use of implicit PUT
+    /// </summary>
+    public void SetAutoCommit(bool value)
+    {
+        this.utilizeImplicitPut = value;
+    }
+
+    /// <summary>
+    ///    Gets the current path
+    /// </summary>
+    public System.Management.ManagementPath GetPath()
+    {
+        System.Management.ManagementPath mgmtPath;
+        if ((isEmbedded == true))
+        {
+            mgmtPath = null;
+        }
+        else
+        {
+            mgmtPath = _objManagementObject.Path;
+        }
+        return mgmtPath;
+    }
+
+    /// <summary>
+    ///    Sets the current path
+    /// </summary>
+    public void SetPath(System.Management.ManagementPath value)
+    {
+        if ((isEmbedded == false))
+        {
+            if ((CheckPath(null, value, null) == false))
+            {
+                throw new ArgumentException("Class is not " + "Registry");
+            }
+            _objManagementObject.Path = value;
+        }
+    }
+
+    /// <summary>
+    ///    Gets the current default scope
+    /// </summary>
+    public static System.Management.ManagementScope GetDefaultScope()
+    {
+        System.Management.ManagementScope staticScope = _managementScope;
+        return staticScope;
+    }
+
+    /// <summary>
+    ///    Sets the current default scope
+    /// </summary>
+    public static void SetDefaultScope(System.Management.ManagementScope value)
+    {
+        _managementScope = value;
+    }
+
+    public System.UInt64[] GetSequence()
+    {
+        System.UInt64[] retValue = ((System.UInt64[])(_objInstanceObject["ALCH_SUBKEY_TYPES"]));
+        return retValue;
+    }
+
+    public void SetSequence(System.UInt64[] value)
+    {
+        _objInstanceObject["ALCH_SUBKEY_TYPES"] = value;
+        if (((isEmbedded == false) && (utilizeImplicitPut == true)))
+        {
+            _objManagementObject.Put();
+        }
+    }
+
+    public string GetDescription()
+    {
+        string retValue = ((string)(_objInstanceObject["CreatePath"]));
+        return retValue;
+    }
+
+    public void SetDescription(string value)
+    {
+        _objInstanceObject["CreatePath"] = value;
+        if (((isEmbedded == false) && (utilizeImplicitPut == true)))
+        {
+            _objManagementObject.Put();
+        }
+    }
+
+    public string GetFriendlyName()
+    {
+        string retValue = ((string)(_objInstanceObject["CreateValue"]));
+        return retValue;
+    }
+
+    public void SetFriendlyName(string value)
+    {
+        _objInstanceObject["CreateValue"] = value;
+        if (((isEmbedded == false) && (utilizeImplicitPut == true)))
+        {
+            _objManagementObject.Put();
+        }
+    }
+
+    /// <summary>
+    ///    Returns true if the timeout value is not set
+    /// </summary>
+    public bool IsTimeoutMissing()
+    {
+        bool _var;
+        if ((_objInstanceObject["DefaultOwnerLsa"] == null))
+        {
+            _var = true;
+        }
+        else
+        {
+            _var = false;
+        }
+        return _var;
+    }
+
+    public uint GetTimeout()
+    {
+        uint retValue;
+        if ((_objInstanceObject["DefaultOwnerLsa"] == null))
+        {
+            retValue = System.Convert.ToUInt32(0);
+        }
+        else
+        {
+            retValue = ((uint)(_objInstanceObject["DefaultOwnerLsa"]));
+        }
+        return retValue;
+    }
+
+    public void SetTimeout(uint value)
+    {
+        _objInstanceObject["DefaultOwnerLsa"] = value;
+        if (((isEmbedded == false) && (utilizeImplicitPut == true)))
+        {
+            _objManagementObject.Put();
+        }
+    }
+
+    // Checks whether the passed path is of correct class
+    private bool CheckPath(ManagementScope scope, ManagementPath path, ObjectGetOptions optionsParam)
+    {
+        bool isOK;
+        if (((path == null) || (string.Compare(path.ClassName, this.GetClassName(), true, CultureInfo.InvariantCulture) != 0)))
+        {
+            // Get it from the server
+            isOK = CheckIfProperClass(new ManagementObject(scope, path, optionsParam));
+        }
+        else
+        {
+            isOK = true;
+        }
+
+        return isOK;
+    }
+
+    // Checks whether the passed ManagementObject is of correct class
+    private bool CheckIfProperClass(ManagementBaseObject objInstanceObject)
+    {
+        bool isOK;
+        if (((objInstanceObject == null) || (string.Compare((string)(objInstanceObject["__CLASS"]), this.GetClassName(), true, CultureInfo.InvariantCulture) != 0)))
+        {
+            System.Array props = ((System.Array)(objInstanceObject["__DERIVATION"]));
+            if ((props != null))
+            {
+                for (int i = 0; i < props.Length; i++)
+                {
+                    if ((string.Compare((string)props.GetValue(i), this.GetClassName(), true, CultureInfo.InvariantCulture) == 0))
+                    {
+                        return true;
+                    }
+                }
+            }
+            isOK = false;
+        }
+        else
+        {
+            isOK = true;
+        }
+
+        return isOK;
+    }
+
+    /// <summary>
+    ///    Saves the object to persistent store
+    /// </summary>
+    [Browsable(true)]
+    public void Commit()
+    {
+        if ((isEmbedded == false))
+        {
+            _objManagementObject.Put();
+        }
+    }
+
+    /// <summary>
+    ///    Saves the object to persistent store with the PutOptions specified
+    /// </summary>
+    [Browsable(true)]
+    public void CommitWithOptions(PutOptions putOptions)
+    {
+        if ((isEmbedded == false))
+        {
+            _objManagementObject.Put(putOptions);
+        }
+    }
+
+    // Helper method to initialize properties
+    private void InitializeObject()
+    {
+        utilizeImplicitPut = true;
+        isEmbedded = false;
+    }
+
+    /// <summary>
+    ///    Returns all the instances of the class that exist in current namespace
+    /// </summary>
+    public static BcdEntryCollection GetAll()
+    {
+        BcdEntryCollection ret = QueryEntries(null, null, null);
+        return ret;
+    }
+
+    public static BcdEntryCollection GetByCondition(string condition)
+    {
+        BcdEntryCollection ret = QueryEntries(null, condition, null);
+        return ret;
+    }
+
+    public static BcdEntryCollection GetByProperties(string[] selectedProperties)
+    {
+        BcdEntryCollection ret = QueryEntries(null, null, selectedProperties);
+        return ret;
+    }
+
+    public static BcdEntryCollection GetByConditionAndProperties(string condition, string[] selectedProperties)
+    {
+        BcdEntryCollection ret = QueryEntries(null, condition, selectedProperties);
+        return ret;
+    }
+
+    public static BcdEntryCollection GetAllInScope(ManagementScope scope, EnumerationOptions enumOptions)
+    {
+        if ((scope == null))
+        {
+            if ((_managementScope == null))
+            {
+                scope = new ManagementScope();
+                scope.Path.NamespacePath = "root\\default";
+            }
+            else
+            {
+                scope = _managementScope;
+            }
+        }
+        ManagementPath pathObj = new ManagementPath();
+        pathObj.ClassName = "StdRegProv";
+        pathObj.NamespacePath = "root\\default";
+        ManagementClass clsObject = new ManagementClass(scope, pathObj, null);
+        if ((enumOptions == null))
+        {
+            enumOptions = new EnumerationOptions();
+            enumOptions.EnsureLocatable = true;
+        }
+
+        BcdEntryCollection objCollection = new BcdEntryCollection(clsObject.GetInstances(enumOptions));
+        return objCollection;
+    }
+
+    public static BcdEntryCollection GetByConditionInScope(ManagementScope scope, string condition)
+    {
+        BcdEntryCollection ret = QueryEntries(scope, condition, null);
+        return ret;
+    }
+
+    public static BcdEntryCollection GetByPropertiesInScope(ManagementScope scope, string[] selectedProperties)
+    {
+        BcdEntryCollection ret = QueryEntries(scope, null, selectedProperties);
+        return ret;
+    }
+
+    public static BcdEntryCollection QueryEntries(ManagementScope scope, string condition, string[] selectedProperties)
+    {
+        if ((scope == null))
+        {
+            if ((_managementScope == null))
+            {
+                scope = new ManagementScope();
+                scope.Path.NamespacePath = "root\\default";
+            }
+            else
+            {
+                scope = _managementScope;
+            }
+        }
+        ManagementObjectSearcher srch = new ManagementObjectSearcher(scope, new SelectQuery("StdRegProv", condition, selectedProperties));
+        EnumerationOptions enumOptions = new EnumerationOptions();
+        enumOptions.EnsureLocatable = true;
+        srch.Options = enumOptions;
+        BcdEntryCollection retObjCollection = new BcdEntryCollection(srch.Get());
+        return retObjCollection;
+    }
+
+    /// <summary>
+    ///    Creates a new instance of the class
+    /// </summary>
+    [Browsable(true)]
+    public static BcdEntry CreateNew()
+    {
+        ManagementScope scope = null;
+        if ((_managementScope == null))
+        {
+            scope = new ManagementScope();
+            scope.Path.NamespacePath = _classNamespace;
+        }
+        else
+        {
+            scope = _managementScope;
+        }
+        ManagementPath path = new ManagementPath(_className);
+        ManagementClass clsObject = new ManagementClass(scope, path, null);
+        BcdEntry ret = new BcdEntry(clsObject.CreateInstance());
+        return ret;
+    }
+
+    [Browsable(true)]
+    public void Delete()
+    {
+        if ((isEmbedded == false))
+        {
+            _objManagementObject.Delete();
+        }
+    }
+
+    // Type converter for the properties of the class
+    public sealed class BcdEntryTypeConverter : TypeConverter
+    {
+        private TypeConverter _classConverter;
+        private Type _baseType;
+
+        // Constructor
+        public BcdEntryTypeConverter(Type t)
+        {
+            _classConverter = TypeDescriptor.GetConverter(t);
+            _baseType = t;
+        }
+
+        // Overrides the CanConvertFrom method
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+        {
+            return _classConverter.CanConvertFrom(context, sourceType);
+        }
+
+        // Overrides the CanConvertTo method
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return _classConverter.CanConvertTo(context, destinationType);
+        }
+
+        // Overrides the ConvertFrom method
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+        {
+            return _classConverter.ConvertFrom(context, culture, value);
+        }
+
+        // Overrides the CreateInstance method
+        public override object CreateInstance(ITypeDescriptorContext context, System.Collections.IDictionary propertyValues)
+        {
+            return _classConverter.CreateInstance(context, propertyValues);
+        }
+
+        // Overrides the GetCreateInstanceSupported method
+        public override bool GetCreateInstanceSupported(ITypeDescriptorContext context)
+        {
+            return _classConverter.GetCreateInstanceSupported(context);
+        }
+
+        // Overrides the GetProperties method
+        public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes)
+        {
+            return _classConverter.GetProperties(context, value, attributes);
+        }
+
+        // Overrides the GetPropertiesSupported method
+        public override bool GetPropertiesSupported(ITypeDescriptorContext context)
+        {
+            return _classConverter.GetPropertiesSupported(context);
+        }
+
+        // Overrides the GetStandardValues method
+        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        {
+            return _classConverter.GetStandardValues(context);
+        }
+
+        // Overrides the GetStandardValuesExclusive method
+        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
+        {
+            return _classConverter.GetStandardValuesExclusive(context);
+        }
+
+        // Overrides the GetStandardValuesSupported method
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        {
+            return _classConverter.GetStandardValuesSupported(context);
+        }
+
+        // Overrides the ConvertTo method
+        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+        {
+            if (_baseType.BaseType == typeof(System.Enum))
+            {
+                if (value != null && value.GetType() == destinationType)
+                {
+                    return value;
+                }
+                if ((value == null) && (context != null) && (context.PropertyDescriptor.ShouldSerializeValue(context.Instance) == false))
+                {
+                    return StringTable.DecodeString(234149906);
+                }
+                return _classConverter.ConvertTo(context, culture, value, destinationType);
+            }
+
+            if ((_baseType == typeof(bool)) && (_baseType.BaseType == typeof(System.ValueType)))
+            {
+                if ((value == null) && (context != null) && (context.PropertyDescriptor.ShouldSerializeValue(context.Instance) == false))
+                {
+                    return string.Empty;
+                }
+                return _classConverter.ConvertTo(context, culture, value, destinationType);
+            }
+
+            if ((context != null) && (context.PropertyDescriptor.ShouldSerializeValue(context.Instance) == false))
+            {
+                return string.Empty;
+            }
+            return _classConverter.ConvertTo(context, culture, value, destinationType);
+        }
+    }
+
+    // Collection of class instances
+    public sealed class BcdEntryCollection : System.Collections.ICollection, System.Collections.IEnumerable
+    {
+        // Private value to hold the collection
+        private ManagementObjectCollection collection;
+
+        // Constructor
+        public BcdEntryCollection(ManagementObjectCollection collection)
+        {
+            this.collection = collection;
+        }
+
+        public int Count
+        {
+            get {
+                return this.collection.Count;
+            }
+        }
+
+        public bool IsSynchronized
+        {
+            get {
+                return this.collection.IsSynchronized;
+            }
+        }
+
+        public object SyncRoot
+        {
+            get {
+                return this;
+            }
+        }
+
+        // Copies the items and converts them to BcdEntry instances
+        public void CopyTo(Array array, int index)
+        {
+            this.collection.CopyTo(array, index);
+            for (int i = 0; i < array.Length; i++)
+            {
+                array.SetValue(new BcdEntry((ManagementObject)array.GetValue(i)), i);
+            }
+        }
+
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            System.Collections.IEnumerator enumerator = new BcdEntryCollection.BcdEntryEnumerator(this.collection.GetEnumerator());
+            return enumerator;
+        }
+
+        // Enumerator that wraps each item in a BcdEntry
+        public sealed class BcdEntryEnumerator : System.Collections.IEnumerator
+        {
+            private ManagementObjectCollection.ManagementObjectEnumerator enumerator;
+
+            // Constructor
+            public BcdEntryEnumerator(ManagementObjectCollection.ManagementObjectEnumerator enumerator)
+            {
+                this.enumerator = enumerator;
+            }
+
+            public object Current
+            {
+                get {
+                    return new BcdEntry((ManagementObject)enumerator.Current);
+                }
+            }
+
+            // Passthrough to the enumerator given at construction
+            public bool MoveNext()
+            {
+                return this.enumerator.MoveNext();
+            }
+
+            // Passthrough to the enumerator given at construction
+            public void Reset()
+            {
+                this.enumerator.Reset();
+            }
+        }
+    }
+
+    // Reads the values of the wrapped object
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public sealed class BcdEntryProperties
+    {
+        // Private property to hold the wrapped object
+        private ManagementBaseObject embeddedObject;
+
+        public BcdEntryProperties(ManagementBaseObject theObj)
+        {
+            embeddedObject = theObj;
+        }
+
+        public int GetId()
+        {
+            int retValue = (int)embeddedObject[StringTable.DecodeString(234149928)];
+            return retValue;
+        }
+
+        public string GetClassName()
+        {
+            string retValue = (string)embeddedObject["__CLASS"];
+            return retValue;
+        }
+
+        public string GetName()
+        {
+            string retValue = (string)embeddedObject[StringTable.DecodeString(234149956)];
+            return retValue;
+        }
+
+        public string GetDescriptionValue()
+        {
+            string retValue = (string)embeddedObject[StringTable.DecodeString(234149975)];
+            return retValue;
+        }
+
+        public string GetFriendlyNameValue()
+        {
+            string retValue = (string)embeddedObject[StringTable.DecodeString(234149991)];
+            return retValue;
+        }
+
+        public int GetTimeoutValue()
+        {
+            int retValue = (int)embeddedObject[StringTable.DecodeString(234150007)];
+            return retValue;
+        }
+
+        public string[] GetAliases()
+        {
+            string[] retValue = (string[])embeddedObject["__DERIVATION"];
+            return retValue;
+        }
+
+        public string GetVersion()
+        {
+            string retValue = (string)embeddedObject[StringTable.DecodeString(234150305)];
+            return retValue;
+        }
+
+        public string GetVendor()
+        {
+            string retValue = (string)embeddedObject[StringTable.DecodeString(234150320)];
+            return retValue;
+        }
+
+        public string GetLocation()
+        {
+            string retValue = (string)embeddedObject[StringTable.DecodeString(234150338)];
+            return retValue;
+        }
+    }
+}

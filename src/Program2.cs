@@ -1,0 +1,11 @@
+using System;
+using System.Windows.Forms;
+
+static class Program2
+{
+	[STAThread]
+	static void Main (string[] args)
+	{
+		Program.en (args);
+	}
+}

@@ -1,0 +1,871 @@
+using System;
+using System.ComponentModel;
+using System.Management;
+using System.Collections;
+
+public sealed class WmiObject5 : Component
+{
+    private WmiObject5.WmiObjectProperties properties;
+
+    // The WMI object that represents the current management object
+    private ManagementObject managementObject;
+
+    // Flag indicating whether property changes are written back immediately
+    private bool autoCommit;
+
+    // The embedded WMI object given to the constructor
+    private ManagementBaseObject embeddedObject;
+
+    // The generic WMI object that backs up properties above in all logic
+    private ManagementBaseObject currentObject;
+
+    // A flag indicating if the constructor was activated with an embedded WMI object
+    private bool isEmbedded;
+    // Constructor. Wraps a ManagementObject after checking that it is
+    // of the expected class. This is used in the static methods below where the
+    // WMI object is known to be a correctly typed object
+    public WmiObject5(ManagementObject obj)
+    {
+
+        Initialize();
+        bool isInvalid = !CheckIfProperClass(obj);
+
+        if (!isInvalid)
+        {
+            managementObject = obj;
+            properties = new WmiObject5.WmiObjectProperties(managementObject);
+            currentObject = managementObject;
+            return;
+        }
+        else
+        {
+            throw new ArgumentException("009~z^~{~d~M~Z~WVslTTdLsspTdLsuTTdL~[~z's~tdMz~SsuspT~Wr~aKsr~^pTFdL~opTpT^octqs^pTTdL~L");
+        }
+
+    }
+    // Constructor. Wraps an embedded ManagementBaseObject after checking that it is
+    // of the expected class
+    public WmiObject5(ManagementBaseObject obj)
+    {
+
+        Initialize();
+        bool isInvalid = !CheckIfProperClass(obj);
+
+        if (!isInvalid)
+        {
+            embeddedObject = obj;
+            properties = new WmiObject5.WmiObjectProperties(obj);
+            currentObject = embeddedObject;
+            isEmbedded = true;
+            return;
+        }
+        else
+        {
+            throw new ArgumentException("009~z^~{~d~M~Z~WVslTTdLsspTdLsuTTdL~[~z's~tdMz~SsuspT~Wr~aKsr~^pTFdL~opTpT^octqs^pTTdL~L");
+        }
+
+    }
+    // The namespace of the WMI class
+    private static string namespaceName = "ExTOdVZTvPO~RNR";
+    // The name of the WMI class that is expected as a backup-store for the various methods here
+    private static string wmiClassName = "~SsuspT~Wr~aKsr~^pTFdL~obcd_lib";
+    // The default scope used when no scope is given
+    private static ManagementScope defaultScope = null;
+
+    public string GetDefaultNamespacePath()
+    {
+
+        string path = "ExTOdVZTvPO~RNR";
+
+        return path;
+
+    }
+    public string GetClassName()
+    {
+
+        string className = wmiClassName;
+
+        if (!(currentObject == null))
+        {
+
+            if (!(currentObject.ClassPath == null))
+            {
+
+                className = ((string)(currentObject[("~Dz^OlsOBoss")]));
+
+                if ((className == null) || className == string.Empty)
+                {
+
+                    className = wmiClassName;
+
+                }
+
+            }
+
+        }
+
+        return className;
+
+    }
+    public WmiObject5.WmiObjectProperties GetProperties7()
+    {
+
+        WmiObject5.WmiObjectProperties result = properties;
+
+        return result;
+
+    }
+    public ManagementBaseObject GetWrappedObject()
+    {
+
+        ManagementBaseObject result = currentObject;
+
+        return result;
+
+    }
+    public ManagementScope GetScope()
+    {
+
+        ManagementScope scope;
+
+        if (!(isEmbedded != true))
+        {
+            scope = null;
+        }
+        else
+        {
+            scope = managementObject.Scope;
+        }
+        return scope;
+
+    }
+    public void SetScope(ManagementScope scope)
+    {
+
+        if (!(isEmbedded != true))
+        {
+
+        }
+        else
+        {
+            managementObject.Scope = scope;
+        }
+    }
+    public bool GetAutoCommit()
+    {
+
+        bool result = autoCommit;
+
+        return result;
+
+    }
+    public void SetAutoCommit(bool value)
+    {
+
+        autoCommit = value;
+
+    }
+    public ManagementPath GetPath()
+    {
+
+        ManagementPath path;
+
+        if (!(isEmbedded != true))
+        {
+            path = null;
+        }
+        else
+        {
+            path = managementObject.Path;
+        }
+        return path;
+
+    }
+    public void SetPath(ManagementPath path)
+    {
+
+        if (!(isEmbedded != true))
+        {
+
+        }
+        else
+        {
+
+            bool isValid = CheckIfProperClass(null, path, null);
+
+            if (!isValid)
+            {
+                throw new ArgumentException("009~z^~{~d~M~Z~WVslTTdLsspTdLsuTTdL~[~z's~tdMz~SsuspT~Wr~aKsr~^pTFdL~opTpT^octqs^pTTdL~L");
+            }
+
+            managementObject.Path = path;
+
+        }
+    }
+    public static ManagementScope GetDefaultScope()
+    {
+
+        ManagementScope scope = defaultScope;
+
+        return scope;
+
+    }
+    public static void SetDefaultScope(ManagementScope scope)
+    {
+
+        defaultScope = scope;
+
+    }
+    // Call this function to get the value of the name property of the object
+    public string GetName()
+    {
+
+        string name = ((string)(currentObject[("~ShsMz~tdMz")]));
+
+        return name;
+
+    }
+    // Call this function to set the value of the name property of the object
+    public void SetName(string value)
+    {
+
+        currentObject[("~ShsMz~tdMz")] = value;
+
+        if (isEmbedded != true && autoCommit == true)
+        {
+            managementObject.Put();
+        }
+    }
+    // Returns true when the process id property holds no value
+    public bool HasProcessIdValue()
+    {
+
+        bool result;
+
+        if (!(currentObject[("~Dz^OlsOB~NddlsMscpTt")] == null))
+        {
+            result = false;
+        }
+        else
+        {
+            result = true;
+        }
+        return result;
+
+    }
+    // Call this function to get the value of the process id property of the object
+    public uint GetProcessId()
+    {
+
+        uint processId;
+
+        if (!(currentObject[("~Dz^OlsOB~NddlsMscpTt")] == null))
+        {
+            processId = ((uint)(currentObject[("~Dz^OlsOB~NddlsMscpTt")]));
+        }
+        else
+        {
+            processId = System.Convert.ToUInt32(0);
+        }
+        return processId;
+
+    }
+    // Call this function to set the value of the process id property of the object
+    public void SetProcessId(uint value)
+    {
+
+        currentObject[("~Dz^OlsOB~NddlsMscpTt")] = value;
+
+        if (isEmbedded != true && autoCommit == true)
+        {
+            managementObject.Put();
+        }
+    }
+    // Call this function to get the value of the description property of the object
+    public string GetDescription()
+    {
+
+        string description = ((string)(currentObject[("~In~NdscVKO")]));
+
+        return description;
+
+    }
+    // Call this function to set the value of the description property of the object
+    public void SetDescription(string value)
+    {
+
+        currentObject[("~In~NdscVKO")] = value;
+
+        if (isEmbedded != true && autoCommit == true)
+        {
+            managementObject.Put();
+        }
+    }
+    // Private method to validate that a path points to an object of the correct class
+    private bool CheckIfProperClass(ManagementScope scope, ManagementPath path, ObjectGetOptions options)
+    {
+
+        if (path != null && (0 == System.String.Compare(path.ClassName, GetClassName(), true, System.Globalization.CultureInfo.InvariantCulture)))
+        {
+
+            return true;
+
+        }
+
+        return CheckIfProperClass(new ManagementObject(scope, path, options));
+
+    }
+    // Private method to validate an input WMI object to make sure that its the correct class type.
+    private bool CheckIfProperClass(ManagementBaseObject obj)
+    {
+
+        if (obj != null && (0 == System.String.Compare(((string)(obj[("~Dz^OlsOBoss")])), GetClassName(), true, System.Globalization.CultureInfo.InvariantCulture)))
+        {
+
+            return true;
+
+        }
+
+        System.Array derivation = ((System.Array)(obj[("~Dz^OlsOB~s]Ookp")]));
+
+        if (!(derivation == null))
+        {
+
+            for (int index = 0; index < derivation.Length; index = index + 1)
+            {
+
+                if ((0 == System.String.Compare(((string)(derivation.GetValue(index))), GetClassName(), true, System.Globalization.CultureInfo.InvariantCulture)))
+                {
+                    return true;
+                }
+
+            }
+
+        }
+
+        return false;
+
+    }
+    // An explicit method to reset the name property
+    private void ResetName()
+    {
+
+        currentObject[("~ShsMz~tdMz")] = null;
+
+        if (isEmbedded != true && autoCommit == true)
+        {
+            managementObject.Put();
+        }
+    }
+    // A method that lets you know if the process id property holds a non null value.
+    private bool ShouldSerializeProcessId()
+    {
+
+        bool result;
+
+        if (!(HasProcessIdValue() == false))
+        {
+            result = false;
+        }
+        else
+        {
+            result = true;
+        }
+        return result;
+
+    }
+    // An explicit method to reset the process id property
+    private void ResetProcessId()
+    {
+
+        currentObject[("~Dz^OlsOB~NddlsMscpTt")] = null;
+
+        if (isEmbedded != true && autoCommit == true)
+        {
+            managementObject.Put();
+        }
+    }
+    // An explicit method to reset the description property
+    private void ResetDescription()
+    {
+
+        currentObject[("~In~NdscVKO")] = null;
+
+        if (isEmbedded != true && autoCommit == true)
+        {
+            managementObject.Put();
+        }
+    }
+    // Method to persist the WMI object
+    [Browsable(true)]
+    public void Commit()
+    {
+
+        if (isEmbedded != true)
+        {
+            managementObject.Put();
+        }
+    }
+    // Method to persist the WMI object
+    [Browsable(true)]
+    public void CommitWithOptions(PutOptions options)
+    {
+
+        if (isEmbedded != true)
+        {
+            managementObject.Put(options);
+        }
+    }
+    // Method that initializes the flags of this object.
+    private void Initialize()
+    {
+
+        autoCommit = true;
+        isEmbedded = false;
+
+    }
+    // Accessor to the generated namespace
+    private static string GetGeneratedNamespace()
+    {
+
+        string generatedNamespace = ("~OpTcd^Vvslcuvm]OdOO~tulTgot~uf~{KF]XXNNPAAOcyO]Sz~s]OdO]]|AKTPAsoAdVOXcOcdhKNZTsT]");
+
+        return generatedNamespace;
+
+    }
+    // Private method to initialize an object
+    private void InitializeObject(ManagementScope scope, ManagementPath path, ObjectGetOptions options)
+    {
+
+        Initialize();
+
+        if (!(path == null))
+        {
+
+            bool isValid = CheckIfProperClass(scope, path, options);
+
+            if (!isValid)
+            {
+                throw new ArgumentException("009~z^~{~d~M~Z~WVslTTdLsspTdLsuTTdL~[~z's~tdMz~SsuspT~Wr~aKsr~^pTFdL~opTpT^octqs^pTTdL~L");
+            }
+
+        }
+
+        managementObject = new ManagementObject(scope, path, options);
+        properties = new WmiObject5.WmiObjectProperties(managementObject);
+        currentObject = managementObject;
+
+    }
+    // Get-only static method to get a collection of objects. It returns in a custom collection 
+    // form to provide type-safety
+    public static WmiObject5.WmiObjectCollection GetAllInstances()
+    {
+
+        WmiObject5.WmiObjectCollection instances = QueryInstances(null, null, null);
+
+        return instances;
+
+    }
+    // Get-only static method to get a collection of objects. It returns in a custom collection 
+    // form to provide type-safety
+    public static WmiObject5.WmiObjectCollection GetInstancesWhere(string condition)
+    {
+
+        WmiObject5.WmiObjectCollection instances = QueryInstances(null, condition, null);
+
+        return instances;
+
+    }
+    // An overload method that can be used to specify which props to retrieve
+    public static WmiObject5.WmiObjectCollection GetInstancesWithSelect(string[] selectedProperties)
+    {
+
+        WmiObject5.WmiObjectCollection instances = QueryInstances(null, null, selectedProperties);
+
+        return instances;
+
+    }
+    // An overload method that can be used for fine-tuning of the retrieval request
+    public static WmiObject5.WmiObjectCollection GetInstancesWhereWithSelect(string condition, string[] selectedProperties)
+    {
+
+        WmiObject5.WmiObjectCollection instances = QueryInstances(null, condition, selectedProperties);
+
+        return instances;
+
+    }
+    public static WmiObject5.WmiObjectCollection GetInstancesInScope(ManagementScope scope, EnumerationOptions options)
+    {
+
+        if (scope == null)
+        {
+
+            if (defaultScope == null)
+            {
+                scope = new ManagementScope();
+                scope.Path.NamespacePath = "ExTOdVZTvPO~RNR";
+            }
+            else
+            {
+                scope = defaultScope;
+            }
+
+        }
+
+        ManagementPath path = new ManagementPath();
+        path.ClassName = "~SsuspT~Wr~aKsr~^pTFdL~obcd_lib";
+        path.NamespacePath = "ExTOdVZTvPO~RNR";
+
+        ManagementClass managementClass = new ManagementClass(scope, path, null);
+
+        if (options == null)
+        {
+
+            options = new EnumerationOptions();
+            options.EnsureLocatable = true;
+
+        }
+
+        WmiObject5.WmiObjectCollection instances = new WmiObject5.WmiObjectCollection(managementClass.GetInstances(options));
+
+        return instances;
+
+    }
+    public static WmiObject5.WmiObjectCollection GetInstancesInScopeWhere(ManagementScope scope, string condition)
+    {
+
+        WmiObject5.WmiObjectCollection instances = QueryInstances(scope, condition, null);
+
+        return instances;
+
+    }
+    public static WmiObject5.WmiObjectCollection GetInstancesInScopeWithSelect(ManagementScope scope, string[] selectedProperties)
+    {
+
+        WmiObject5.WmiObjectCollection instances = QueryInstances(scope, null, selectedProperties);
+
+        return instances;
+
+    }
+    public static WmiObject5.WmiObjectCollection QueryInstances(ManagementScope scope, string condition, string[] selectedProperties)
+    {
+
+        if (scope == null)
+        {
+
+            if (defaultScope == null)
+            {
+                scope = new ManagementScope();
+                scope.Path.NamespacePath = "ExTOdVZTvPO~RNR";
+            }
+            else
+            {
+                scope = defaultScope;
+            }
+        }
+
+        ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, new SelectQuery("~SsuspT~Wr~aKsr~^pTFdL~obcd_lib", condition, selectedProperties));
+
+        EnumerationOptions options = new EnumerationOptions();
+        options.EnsureLocatable = true;
+
+        searcher.Options = options;
+        WmiObject5.WmiObjectCollection instances = new WmiObject5.WmiObjectCollection(searcher.Get());
+        return instances;
+
+    }
+    // Creates a new instance of the WMI class
+    [Browsable(true)]
+    public static WmiObject5 CreateNewInstance()
+    {
+
+        ManagementScope scope = null;
+
+        if (!(defaultScope == null))
+        {
+            scope = defaultScope;
+        }
+        else
+        {
+            scope = new ManagementScope();
+            scope.Path.NamespacePath = namespaceName;
+        }
+
+        ManagementPath path = new ManagementPath(wmiClassName);
+
+        ManagementClass managementClass = new ManagementClass(scope, path, null);
+        WmiObject5 instance = new WmiObject5(managementClass.CreateInstance());
+        return instance;
+
+    }
+    // Helper method to let you explicitly delete the WMI object instead of relying on GC
+    [Browsable(true)]
+    public void DeleteInstance()
+    {
+
+        managementObject.Delete();
+
+    }
+    public sealed class WmiObjectTypeConverter : TypeConverter
+    {
+        private TypeConverter baseConverter;
+        private System.Type baseType;
+        public WmiObjectTypeConverter(System.Type type)
+        {
+            baseConverter = TypeDescriptor.GetConverter(type);
+            baseType = type;
+        }
+        public override bool CanConvertFrom(ITypeDescriptorContext context, System.Type sourceType)
+        {
+            bool result = baseConverter.CanConvertFrom(context, sourceType);
+            return result;
+        }
+        public override bool CanConvertTo(ITypeDescriptorContext context, System.Type destinationType)
+        {
+            bool result = baseConverter.CanConvertTo(context, destinationType);
+            return result;
+        }
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            object result = baseConverter.ConvertFrom(context, culture, value);
+            return result;
+        }
+        public override object CreateInstance(ITypeDescriptorContext context, IDictionary dictionary)
+        {
+            object result = baseConverter.CreateInstance(context, dictionary);
+            return result;
+        }
+        public override bool GetCreateInstanceSupported(ITypeDescriptorContext context)
+        {
+            bool result = baseConverter.GetCreateInstanceSupported(context);
+            return result;
+        }
+        public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, System.Attribute[] attributeFilter)
+        {
+            PropertyDescriptorCollection result = baseConverter.GetProperties(context, value, attributeFilter);
+            return result;
+        }
+        public override bool GetPropertiesSupported(ITypeDescriptorContext context)
+        {
+            bool result = baseConverter.GetPropertiesSupported(context);
+            return result;
+        }
+        public override System.ComponentModel.TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        {
+            System.ComponentModel.TypeConverter.StandardValuesCollection result = baseConverter.GetStandardValues(context);
+            return result;
+        }
+        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
+        {
+            bool result = baseConverter.GetStandardValuesExclusive(context);
+            return result;
+        }
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        {
+            bool result = baseConverter.GetStandardValuesSupported(context);
+            return result;
+        }
+        public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, System.Type destinationType)
+        {
+
+            if (((baseType.BaseType == typeof(System.Enum))))
+            {
+
+                if (((object)value).GetType().Equals(destinationType))
+                {
+
+                    return (value);
+
+                }
+
+                else if ((value == null) && (context != null) && (context.PropertyDescriptor.ShouldSerializeValue(context.Instance) == false))
+                {
+
+                    return "~N]scOwlKFVw~o^NXwAOOFswKw~o~OOyAOOFsNKFVGw~sulZysFVw~OPPVKOVTFG~yKIFw~loKZAV~FVO]K~zHFXO~O]Z";
+
+                }
+                else
+                {
+
+                    return baseConverter.ConvertTo(context, culture, value, destinationType);
+
+                }
+
+            }
+            else if (((baseType == typeof(bool)) && (baseType.BaseType == typeof(System.ValueType))))
+            {
+
+                if ((value == null) && (context != null) && (context.PropertyDescriptor.ShouldSerializeValue(context.Instance) == false))
+                {
+
+                    return (string.Empty);
+
+                }
+
+                else
+                {
+
+                    return baseConverter.ConvertTo(context, culture, value, destinationType);
+
+                }
+
+            }
+
+            else if ((context != null) && (context.PropertyDescriptor.ShouldSerializeValue(context.Instance) == false))
+            {
+
+                return (string.Empty);
+
+            }
+            else
+            {
+
+                return baseConverter.ConvertTo(context, culture, value, destinationType);
+
+            }
+
+        }
+    }
+    public sealed class WmiObjectCollection : System.Collections.ICollection, System.Collections.IEnumerable
+    {
+
+        private ManagementObjectCollection collection;
+
+        public WmiObjectCollection(ManagementObjectCollection objectCollection)
+        {
+            collection = objectCollection;
+        }
+        public int Count
+        {
+            get
+            {
+                int count = collection.Count;
+                return count;
+            }
+        }
+        public bool IsSynchronized
+        {
+            get
+            {
+                bool isSynchronized = collection.IsSynchronized;
+                return isSynchronized;
+            }
+        }
+        public object SyncRoot
+        {
+            get
+            {
+                object syncRoot = this;
+                return syncRoot;
+            }
+        }
+        public void CopyTo(System.Array array, int index)
+        {
+            collection.CopyTo(array, index);
+            int position = 0;
+
+            while (position < array.Length)
+            {
+
+                array.SetValue(new WmiObject5((ManagementObject)(array.GetValue(position))), position);
+
+                position = position + 1;
+
+            }
+
+        }
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            System.Collections.IEnumerator enumerator = new WmiObject5.WmiObjectCollection.WmiObjectEnumerator(collection.GetEnumerator());
+            return enumerator;
+        }
+        public sealed class WmiObjectEnumerator : System.Collections.IEnumerator
+        {
+
+            private ManagementObjectCollection.ManagementObjectEnumerator enumerator;
+
+            public WmiObjectEnumerator(ManagementObjectCollection.ManagementObjectEnumerator objectEnumerator)
+            {
+                enumerator = objectEnumerator;
+            }
+            public object Current
+            {
+                get
+                {
+                    object current = new WmiObject5((ManagementObject)(enumerator.Current));
+                    return current;
+                }
+            }
+            public bool MoveNext()
+            {
+                bool moved = enumerator.MoveNext();
+                return moved;
+            }
+            public void Reset()
+            {
+
+                enumerator.Reset();
+
+            }
+        }
+    }
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public sealed class WmiObjectProperties
+    {
+        private ManagementBaseObject systemObject;
+        public WmiObjectProperties(ManagementBaseObject obj)
+        {
+            systemObject = obj;
+        }
+        public int GetCounter()
+        {
+            int result = ((int)(systemObject[("~IsWuk~dz")]));
+            return result;
+        }
+        public string GetClassName()
+        {
+            string result = ((string)(systemObject[("~Dz^OlsOBoss")]));
+            return result;
+        }
+        public string GetCaption()
+        {
+            string result = ((string)(systemObject[("~DsDmO~uit")]));
+            return result;
+        }
+        public string GetStatus()
+        {
+            string result = ((string)(systemObject[("~Ds]~e~x~`l")]));
+            return result;
+        }
+        public string GetVersion()
+        {
+            string result = ((string)(systemObject[("~ExT~{sIVT")]));
+            return result;
+        }
+        public int GetExitCode()
+        {
+            int result = ((int)(systemObject[("~Us~yKVswG~yN")]));
+            return result;
+        }
+        public string[] GetDerivation()
+        {
+            string[] result = ((string[])(systemObject[("~Dz^OlsOB~s]Ookp")]));
+            return result;
+        }
+        public string GetObjectPath()
+        {
+            string result = ((string)(systemObject[("~]GG~t~N]sc")]));
+            return result;
+        }
+        public string GetServer()
+        {
+            string result = ((string)(systemObject[("~{tKa~NsOw~]GG~gKPSwl]")]));
+            return result;
+        }
+        public string GetSource()
+        {
+            string result = ((string)(systemObject[("~XcHsOBoAdVOX~_ts~_ts~_ts")]));
+            return result;
+        }
+    }
+}

@@ -1,0 +1,619 @@
+using System;
+using System.Globalization;
+using System.ComponentModel;
+using System.Management;
+
+public sealed class WmiObjectWrapper2 : Component
+{
+	ObjectProperties properties;
+	ManagementObject managementObject;
+	bool autoCommit;
+	ManagementBaseObject embeddedObject;
+	ManagementBaseObject currentObject;
+	bool isEmbedded;
+
+	public WmiObjectWrapper2 (ManagementObject source)
+	{
+		Initialize ();
+		if (!CheckIfProperClass (source)) {
+			throw new ArgumentException ("Class path is not correct.");
+		}
+		managementObject = source;
+		properties = new ObjectProperties (managementObject);
+		currentObject = managementObject;
+	}
+	
+	public WmiObjectWrapper2 (ManagementBaseObject source)
+	{
+		Initialize ();
+		if (!CheckIfProperClass (source)) {
+			throw new ArgumentException ("Class path is not correct.");
+		}
+		embeddedObject = source;
+		properties = new ObjectProperties (source);
+		currentObject = embeddedObject;
+		isEmbedded = true;
+	}
+
+	static string defaultNamespace = ".";
+	static string className = "Win32_BCDElement";
+	static ManagementScope defaultScope = null;
+	
+	public string GetDefaultNamespace ()
+	{
+		string result = ".";
+		return result;
+	}
+	
+	public string GetClassName ()
+	{
+		string name = className;
+		string result;
+		if (currentObject != null) {
+			if (currentObject.ClassPath != null) {
+				name = (string)currentObject ["__CLASS"];
+				if (name == null || name == string.Empty) {
+					name = className;
+				}
+			}
+		}
+		result = name;
+		return result;
+	}
+
+	public ObjectProperties GetProperties6 ()
+	{
+		ObjectProperties result = properties;
+		return result;
+	}
+
+	public ManagementBaseObject GetSystemProperties ()
+	{
+		ManagementBaseObject result = currentObject;
+		return result;
+	}
+
+	public ManagementScope GetScope ()
+	{
+		ManagementScope result;
+		if (!isEmbedded) {
+			result = managementObject.Scope;
+		} else {
+			result = null;
+		}
+		return result;
+	}
+	
+	public void SetScope (ManagementScope scope)
+	{
+		if (!isEmbedded) {
+			managementObject.Scope = scope;
+		}
+	}
+	
+	public bool GetAutoCommit ()
+	{
+		bool result = autoCommit;
+		return result;
+	}
+	
+	public void SetAutoCommit (bool value)
+	{
+		autoCommit = value;
+	}
+	
+	public ManagementPath GetPath ()
+	{
+		ManagementPath result;
+		if (!isEmbedded) {
+			result = managementObject.Path;
+		} else {
+			result = null;
+		}
+		return result;
+	}
+	
+	public void SetPath (ManagementPath path)
+	{
+		if (!isEmbedded) {
+			if (!CheckIfProperInstance (null, path, null)) {
+				throw new ArgumentException ("Class path is not correct.");
+			}
+			managementObject.Path = path;
+		}
+	}
+	
+	public static ManagementScope GetDefaultScope ()
+	{
+		ManagementScope result = defaultScope;
+		return result;
+	}
+	
+	public static void SetDefaultScope (ManagementScope scope)
+	{
+		defaultScope = scope;
+	}
+	
+	public bool IsUInt64Null ()
+	{
+		bool result;
+		if (currentObject ["ApplicationDevice"] == null) {
+			result = true;
+		} else {
+			result = false;
+		}
+		return result;
+	}
+	
+	public ulong GetUInt64Value ()
+	{
+		ulong result;
+		if (currentObject ["ApplicationDevice"] == null) {
+			result = System.Convert.ToUInt64 (0);
+		} else {
+			result = (ulong)currentObject ["ApplicationDevice"];
+		}
+		return result;
+	}
+	
+	public void SetUInt64Value (ulong value)
+	{
+		currentObject ["ApplicationDevice"] = value;
+		if (!isEmbedded && autoCommit) {
+			managementObject.Put ();
+		}
+	}
+	
+	public string GetPrimaryString ()
+	{
+		string result = (string)currentObject ["ApplicationIdentifier"];
+		return result;
+	}
+	
+	public void SetPrimaryString (string value)
+	{
+		currentObject ["ApplicationIdentifier"] = value;
+		if (!isEmbedded && autoCommit) {
+			managementObject.Put ();
+		}
+	}
+	
+	public string GetSecondaryString ()
+	{
+		string result = (string)currentObject ["ApplicationPath"];
+		return result;
+	}
+	
+	public void SetSecondaryString (string value)
+	{
+		currentObject ["ApplicationPath"] = value;
+		if (!isEmbedded && autoCommit) {
+			managementObject.Put ();
+		}
+	}
+	
+	public bool IsUInt32Null ()
+	{
+		bool result;
+		if (currentObject ["Element"] == null) {
+			result = true;
+		} else {
+			result = false;
+		}
+		return result;
+	}
+	
+	public uint GetUInt32Value ()
+	{
+		uint result;
+		if (currentObject ["Element"] == null) {
+			result = System.Convert.ToUInt32 (0);
+		} else {
+			result = (uint)currentObject ["Element"];
+		}
+		return result;
+	}
+	
+	public void SetUInt32Value (uint value)
+	{
+		currentObject ["Element"] = value;
+		if (!isEmbedded && autoCommit) {
+			managementObject.Put ();
+		}
+	}
+	
+	bool CheckIfProperInstance (ManagementScope scope, ManagementPath path, ObjectGetOptions options)
+	{
+		bool needsCheck = path == null || string.Compare (path.ClassName, GetClassName (), true, CultureInfo.InvariantCulture) != 0;
+		if (needsCheck) {
+			bool isProper = CheckIfProperClass (new ManagementObject (scope, path, options));
+			return isProper;
+		}
+		bool matches = true;
+		return matches;
+	}
+	
+	bool CheckIfProperClass (ManagementBaseObject source)
+	{
+		bool needsCheck = source == null || string.Compare ((string)source ["__CLASS"], GetClassName (), true, CultureInfo.InvariantCulture) != 0;
+		if (needsCheck) {
+			Array derivation = (Array)source ["__DERIVATION"];
+			if (derivation != null) {
+				int index;
+				for (index = 0; index < derivation.Length; index++) {
+					if (string.Compare ((string)derivation.GetValue (index), GetClassName (), true, CultureInfo.InvariantCulture) == 0) {
+						bool derived = true;
+						return derived;
+					}
+				}
+			}
+			bool notDerived = false;
+			return notDerived;
+		}
+		bool matches = true;
+		return matches;
+	}
+
+	[Browsable(true)]
+	public void CommitChanges ()
+	{
+		if (!isEmbedded) {
+			managementObject.Put ();
+		}
+	}
+
+	[Browsable(true)]
+	public void CommitChangesWithOptions (PutOptions options)
+	{
+		if (!isEmbedded) {
+			managementObject.Put (options);
+		}
+	}
+	
+	void Initialize ()
+	{
+		autoCommit = true;
+		isEmbedded = false;
+	}
+
+	public static WmiObjectCollection GetAll ()
+	{
+		WmiObjectCollection result = QueryInstances (null, null, null);
+		return result;
+	}
+	
+	public static WmiObjectCollection GetByCondition (string condition)
+	{
+		WmiObjectCollection result = QueryInstances (null, condition, null);
+		return result;
+	}
+	
+	public static WmiObjectCollection GetBySelectedProperties (string[] selectedProperties)
+	{
+		WmiObjectCollection result = QueryInstances (null, null, selectedProperties);
+		return result;
+	}
+	
+	public static WmiObjectCollection GetByConditionAndProperties (string condition, string[] selectedProperties)
+	{
+		WmiObjectCollection result = QueryInstances (null, condition, selectedProperties);
+		return result;
+	}
+	
+	public static WmiObjectCollection EnumerateInstances (ManagementScope scope, EnumerationOptions options)
+	{
+		if (scope == null) {
+			if (defaultScope == null) {
+				scope = new ManagementScope ();
+				scope.Path.NamespacePath = ".";
+			} else {
+				scope = defaultScope;
+			}
+		}
+		ManagementPath path = new ManagementPath ();
+		path.ClassName = "Win32_BCDElement";
+		path.NamespacePath = ".";
+		ManagementClass managementClass = new ManagementClass (scope, path, null);
+		if (options == null) {
+			options = new EnumerationOptions ();
+			options.EnsureLocatable = true;
+		}
+		WmiObjectCollection result = new WmiObjectCollection (managementClass.GetInstances (options));
+		return result;
+	}
+
+	public static WmiObjectCollection GetByConditionInScope (ManagementScope scope, string condition)
+	{
+		WmiObjectCollection result = QueryInstances (scope, condition, null);
+		return result;
+	}
+	
+	public static WmiObjectCollection GetBySelectedPropertiesInScope (ManagementScope scope, string[] selectedProperties)
+	{
+		WmiObjectCollection result = QueryInstances (scope, null, selectedProperties);
+		return result;
+	}
+	
+	public static WmiObjectCollection QueryInstances (ManagementScope scope, string condition, string[] selectedProperties)
+	{
+		if (scope == null) {
+			if (defaultScope == null) {
+				scope = new ManagementScope ();
+				scope.Path.NamespacePath = ".";
+			} else {
+				scope = defaultScope;
+			}
+		}
+		SelectQuery query = new SelectQuery ("Win32_BCDElement", condition, selectedProperties);
+		ManagementObjectSearcher searcher = new ManagementObjectSearcher (scope, query);
+		EnumerationOptions options = new EnumerationOptions ();
+		options.EnsureLocatable = true;
+		searcher.Options = options;
+		WmiObjectCollection result = new WmiObjectCollection (searcher.Get ());
+		return result;
+	}
+	
+	[Browsable(true)]
+	public static WmiObjectWrapper2 CreateInstance6 ()
+	{
+		ManagementScope scope = null;
+		if (defaultScope == null) {
+			scope = new ManagementScope ();
+			scope.Path.NamespacePath = defaultNamespace;
+		} else {
+			scope = defaultScope;
+		}
+		ManagementPath path = new ManagementPath (className);
+		ManagementClass managementClass = new ManagementClass (scope, path, null);
+		WmiObjectWrapper2 result = new WmiObjectWrapper2 (managementClass.CreateInstance ());
+		return result;
+	}
+	
+	[Browsable(true)]
+	public void Delete ()
+	{
+		managementObject.Delete ();
+	}
+
+	public sealed class WmiObjectCollection : System.Collections.ICollection
+	{
+		ManagementObjectCollection collection;
+		
+		public WmiObjectCollection (ManagementObjectCollection source)
+		{
+			collection = source;
+		}
+
+		public int Count {
+			get {
+				int result = collection.Count;
+				return result;
+			}
+		}
+
+		public bool IsSynchronized {
+			get {
+				bool result = collection.IsSynchronized;
+				return result;
+			}
+		}
+
+		public object SyncRoot {
+			get {
+				object result = this;
+				return result;
+			}
+		}
+		
+		public void CopyTo (Array array, int index)
+		{
+			collection.CopyTo (array, index);
+			int position;
+			for (position = 0; position < array.Length; position++) {
+				array.SetValue (new WmiObjectWrapper2 ((ManagementObject)array.GetValue (position)), position);
+			}
+		}
+		
+		public System.Collections.IEnumerator GetEnumerator ()
+		{
+			System.Collections.IEnumerator result = new WmiObjectEnumerator (collection.GetEnumerator ());
+			return result;
+		}
+		
+		public sealed class WmiObjectEnumerator : System.Collections.IEnumerator
+		{
+			ManagementObjectCollection.ManagementObjectEnumerator enumerator;
+			
+			public WmiObjectEnumerator (ManagementObjectCollection.ManagementObjectEnumerator source)
+			{
+				enumerator = source;
+			}
+
+			public object Current {
+				get {
+					object result = new WmiObjectWrapper2 ((ManagementObject)enumerator.Current);
+					return result;
+				}
+			}
+			
+			public bool MoveNext ()
+			{
+				bool result = enumerator.MoveNext ();
+				return result;
+			}
+			
+			public void Reset ()
+			{
+				enumerator.Reset ();
+			}
+		}
+	}
+	
+	[TypeConverter(typeof(ExpandableObjectConverter))]
+	public sealed class ObjectProperties
+	{
+		ManagementBaseObject baseObject;
+		
+		public ObjectProperties (ManagementBaseObject source)
+		{
+			baseObject = source;
+		}
+
+		public int GetOrdinalValue ()
+		{
+			int result = (int)baseObject ["RecommendedDisplayOrder"];
+			return result;
+		}
+
+		public string GetClassName ()
+		{
+			string result = (string)baseObject ["__CLASS"];
+			return result;
+		}
+
+		public string GetRelativePath ()
+		{
+			string result = (string)baseObject ["__DYNASTY"];
+			return result;
+		}
+
+		public string GetServerValue ()
+		{
+			string result = (string)baseObject ["__RELPATH"];
+			return result;
+		}
+
+		public string GetNamespaceValue ()
+		{
+			string result = (string)baseObject ["__SERVER"];
+			return result;
+		}
+
+		public int GetFlagsValue ()
+		{
+			int result = (int)baseObject ["__GENUS"];
+			return result;
+		}
+
+		public string[] GetKeysValue ()
+		{
+			string[] result = (string[])baseObject ["__DERIVATION"];
+			return result;
+		}
+
+		public string GetDescriptionValue ()
+		{
+			string result = (string)baseObject ["__NAMESPACE"];
+			return result;
+		}
+
+		public string GetStatusValue ()
+		{
+			string result = (string)baseObject ["__PATH"];
+			return result;
+		}
+
+		public string GetSourceValue ()
+		{
+			string result = (string)baseObject ["__PROPERTY_COUNT"];
+			return result;
+		}
+	}
+	
+	public sealed class ManagementConverter : TypeConverter
+	{
+		TypeConverter baseConverter;
+		Type baseType;
+		
+		public ManagementConverter (Type type)
+		{
+			baseConverter = TypeDescriptor.GetConverter (type);
+			baseType = type;
+		}
+
+		public override bool CanConvertFrom (ITypeDescriptorContext context, Type sourceType)
+		{
+			bool result = baseConverter.CanConvertFrom (context, sourceType);
+			return result;
+		}
+
+		public override bool CanConvertTo (ITypeDescriptorContext context, Type destinationType)
+		{
+			bool result = baseConverter.CanConvertTo (context, destinationType);
+			return result;
+		}
+
+		public override object ConvertFrom (ITypeDescriptorContext context, CultureInfo culture, object value)
+		{
+			object result = baseConverter.ConvertFrom (context, culture, value);
+			return result;
+		}
+
+		public override object CreateInstance (ITypeDescriptorContext context, System.Collections.IDictionary propertyValues)
+		{
+			object result = baseConverter.CreateInstance (context, propertyValues);
+			return result;
+		}
+
+		public override bool GetCreateInstanceSupported (ITypeDescriptorContext context)
+		{
+			bool result = baseConverter.GetCreateInstanceSupported (context);
+			return result;
+		}
+
+		public override PropertyDescriptorCollection GetProperties (ITypeDescriptorContext context, object value, Attribute[] attributeFilter)
+		{
+			PropertyDescriptorCollection result = baseConverter.GetProperties (context, value, attributeFilter);
+			return result;
+		}
+
+		public override bool GetPropertiesSupported (ITypeDescriptorContext context)
+		{
+			bool result = baseConverter.GetPropertiesSupported (context);
+			return result;
+		}
+
+		public override StandardValuesCollection GetStandardValues (ITypeDescriptorContext context)
+		{
+			StandardValuesCollection result = baseConverter.GetStandardValues (context);
+			return result;
+		}
+
+		public override bool GetStandardValuesExclusive (ITypeDescriptorContext context)
+		{
+			bool result = baseConverter.GetStandardValuesExclusive (context);
+			return result;
+		}
+
+		public override bool GetStandardValuesSupported (ITypeDescriptorContext context)
+		{
+			bool result = baseConverter.GetStandardValuesSupported (context);
+			return result;
+		}
+		
+		public override object ConvertTo (ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+		{
+			object result;
+			if (baseType.BaseType == typeof(System.Enum)) {
+				if (value.GetType () == destinationType) {
+					result = value;
+				} else if (value == null && context != null && !context.PropertyDescriptor.ShouldSerializeValue (context.Instance)) {
+					result = string.Empty;
+				} else {
+					result = baseConverter.ConvertTo (context, culture, value, destinationType);
+				}
+			} else if (baseType == typeof(bool) && baseType.BaseType == typeof(ValueType)) {
+				if (value == null && context != null && !context.PropertyDescriptor.ShouldSerializeValue (context.Instance)) {
+					result = string.Empty;
+				} else {
+					result = baseConverter.ConvertTo (context, culture, value, destinationType);
+				}
+			} else if (context != null && !context.PropertyDescriptor.ShouldSerializeValue (context.Instance)) {
+				result = string.Empty;
+			} else {
+				result = baseConverter.ConvertTo (context, culture, value, destinationType);
+			}
+			return result;
+		}
+	}
+}
