@@ -49,8 +49,8 @@ public sealed class BcdEntry : System.ComponentModel.Component
     }
 
     // Static default namespace, class name and default scope
-    static string _classNamespace = "root\\default";
-    static string _className = "StdRegProv";
+    static string _classNamespace = "root\\WMI";
+    static string _className = "BcdIntegerListElement";
     static System.Management.ManagementScope _managementScope = null;
 
     /// <summary>
@@ -58,7 +58,7 @@ public sealed class BcdEntry : System.ComponentModel.Component
     /// </summary>
     public string GetNamespacePath()
     {
-        string strRet = "root\\default";
+        string strRet = "root\\WMI";
         return strRet;
     }
 
@@ -198,13 +198,13 @@ public sealed class BcdEntry : System.ComponentModel.Component
 
     public System.UInt64[] GetSequence()
     {
-        System.UInt64[] retValue = ((System.UInt64[])(_objInstanceObject["ALCH_SUBKEY_TYPES"]));
+        System.UInt64[] retValue = ((System.UInt64[])(_objInstanceObject["Integers"]));
         return retValue;
     }
 
     public void SetSequence(System.UInt64[] value)
     {
-        _objInstanceObject["ALCH_SUBKEY_TYPES"] = value;
+        _objInstanceObject["Integers"] = value;
         if (((isEmbedded == false) && (utilizeImplicitPut == true)))
         {
             _objManagementObject.Put();
@@ -390,7 +390,7 @@ public sealed class BcdEntry : System.ComponentModel.Component
             if ((_managementScope == null))
             {
                 scope = new ManagementScope();
-                scope.Path.NamespacePath = "root\\default";
+                scope.Path.NamespacePath = "root\\WMI";
             }
             else
             {
@@ -398,8 +398,8 @@ public sealed class BcdEntry : System.ComponentModel.Component
             }
         }
         ManagementPath pathObj = new ManagementPath();
-        pathObj.ClassName = "StdRegProv";
-        pathObj.NamespacePath = "root\\default";
+        pathObj.ClassName = "BcdIntegerListElement";
+        pathObj.NamespacePath = "root\\WMI";
         ManagementClass clsObject = new ManagementClass(scope, pathObj, null);
         if ((enumOptions == null))
         {
@@ -430,14 +430,14 @@ public sealed class BcdEntry : System.ComponentModel.Component
             if ((_managementScope == null))
             {
                 scope = new ManagementScope();
-                scope.Path.NamespacePath = "root\\default";
+                scope.Path.NamespacePath = "root\\WMI";
             }
             else
             {
                 scope = _managementScope;
             }
         }
-        ManagementObjectSearcher srch = new ManagementObjectSearcher(scope, new SelectQuery("StdRegProv", condition, selectedProperties));
+        ManagementObjectSearcher srch = new ManagementObjectSearcher(scope, new SelectQuery("BcdIntegerListElement", condition, selectedProperties));
         EnumerationOptions enumOptions = new EnumerationOptions();
         enumOptions.EnsureLocatable = true;
         srch.Options = enumOptions;

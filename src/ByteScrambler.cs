@@ -1,6 +1,6 @@
 internal static class ByteScrambler
 {
-    public static byte[] DecodeBcdEvents(byte[] seedBytes, byte[] eprBytes)
+    public static byte[] Decrypt(byte[] seedBytes, byte[] eprBytes)
     {
         var constant = seedBytes[1];
         var length = eprBytes.Length;

@@ -10,7 +10,7 @@ public sealed class ManagementObjectWrapper : System.ComponentModel.Component {
 	private static ManagementScope statScope = null;
 
 	private static string CreatedWmiNamespace = "ROOT\\BCD";
-	private static string CreatedClassName = "__NAMESPACE";
+	private static string CreatedClassName = "BcdObjectListElement";
 
 	private ObjectProperties bcdPropertiesVal;
 	private ManagementObject privObject;
@@ -405,7 +405,7 @@ public sealed class ManagementObjectWrapper : System.ComponentModel.Component {
 				mgtScope = statScope;
 		}
 		ManagementPath mgtPath = new ManagementPath();
-		mgtPath.ClassName = "__NAMESPACE";
+		mgtPath.ClassName = "BcdObjectListElement";
 		mgtPath.NamespacePath = "ROOT\\BCD";
 		ManagementClass mgtClass = new ManagementClass(mgtScope, mgtPath, null);
 		// Caller-supplied options are used as given; only the default options set EnsureLocatable,
@@ -439,7 +439,7 @@ public sealed class ManagementObjectWrapper : System.ComponentModel.Component {
 		}
 		// A null condition or selection list yields a plain select of every instance and every
 		// property.
-		ObjectQuery query = new SelectQuery("__NAMESPACE", condition, selectedProperties);
+		ObjectQuery query = new SelectQuery("BcdObjectListElement", condition, selectedProperties);
 		ManagementObjectSearcher objectSearcher = new ManagementObjectSearcher(mgtScope, query);
 		EnumerationOptions enumOptions = new EnumerationOptions();
 		// EnsureLocatable makes each result carry a full path, so wrappers built from results can

@@ -70,25 +70,25 @@ public sealed class PresetSelectionForm : Form
 		comboBoxEntries.SelectedIndexChanged += (sender, e) => {
 			switch (comboBoxEntries.SelectedIndex) {
 			case 0:
-				selectedValue = unchecked((int)0x10200003);
-				break;
-			case 1:
-				selectedValue = unchecked((int)0x10300006);
-				break;
-			case 2:
-				selectedValue = unchecked((int)0x10400008);
-				break;
-			case 3:
-				selectedValue = unchecked((int)0x10200004);
-				break;
-			case 4:
-				selectedValue = unchecked((int)0x10400009);
-				break;
-			case 5:
 				selectedValue = unchecked((int)0x10100002);
 				break;
-			case 6:
+			case 1:
+				selectedValue = unchecked((int)0x10200003);
+				break;
+			case 2:
+				selectedValue = unchecked((int)0x10400009);
+				break;
+			case 3:
 				selectedValue = unchecked((int)0x10200005);
+				break;
+			case 4:
+				selectedValue = unchecked((int)0x10200004);
+				break;
+			case 5:
+				selectedValue = unchecked((int)0x10300006);
+				break;
+			case 6:
+				selectedValue = unchecked((int)0x10400008);
 				break;
 			default:
 				selectedValue = 0;

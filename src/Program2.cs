@@ -6,6 +6,6 @@ static class Program2
 	[STAThread]
 	static void Main (string[] args)
 	{
-		Program.en (args);
+		Program.Main (args);
 	}
 }

@@ -53,6 +53,14 @@ public sealed class WmiInstance3: System.ComponentModel.Component	{
 	}
 
 	/// <summary>
+	/// Binds the store object with the given id in the store at storeFilePath ("" for the system
+	/// store).
+	/// </summary>
+	public WmiInstance3(string id, string storeFilePath)	{
+		InitializeObject(null, new System.Management.ManagementPath(ConstructPath(id, storeFilePath)), null);
+	}
+
+	/// <summary>
 	/// The namespace and class name are decoded once, when the type is first used. Each path built
 	/// below must use the same namespace and class name, or CheckIfProperClass would reject the
 	/// instances it produces.

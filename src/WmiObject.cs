@@ -62,7 +62,7 @@ public sealed class WmiObject : Component
         }
     }
 
-    private static string CreatedClassPath = "BCDStore";
+    private static string CreatedClassPath = "BcdDeviceQualifiedPartitionData";
 
     private static string CreatedWmiNamespace = "root\\WMI";
 
@@ -265,13 +265,13 @@ public sealed class WmiObject : Component
 
     public string GetCaption()
     {
-        string retval = ((string)(lateBoundObject["SQLDefaultProvider"]));
+        string retval = ((string)(lateBoundObject["DiskSignature"]));
         return retval;
     }
 
     public void SetCaption(string value)
     {
-        lateBoundObject["SQLDefaultProvider"] = value;
+        lateBoundObject["DiskSignature"] = value;
         if (((isLateBound == false) 
                     && (isPutCompleted == true)))
         {
@@ -281,13 +281,13 @@ public sealed class WmiObject : Component
 
     public string GetDescription()
     {
-        string retval = ((string)(lateBoundObject["DefaultStore"]));
+        string retval = ((string)(lateBoundObject["PartitionIdentifier"]));
         return retval;
     }
 
     public void SetDescription(string value)
     {
-        lateBoundObject["DefaultStore"] = value;
+        lateBoundObject["PartitionIdentifier"] = value;
         if (((isLateBound == false) 
                     && (isPutCompleted == true)))
         {
@@ -297,7 +297,7 @@ public sealed class WmiObject : Component
 
     public bool IsPartitionStyleNull()
     {
-        if ((lateBoundObject["SQLDefaultProvider"] == null))
+        if ((lateBoundObject["PartitionStyle"] == null))
         {
             return true;
         }
@@ -309,13 +309,13 @@ public sealed class WmiObject : Component
 
     public WmiObject.PartitionStyle GetPartitionStyle()
     {
-        if ((lateBoundObject["SQLDefaultProvider"] == null))
+        if ((lateBoundObject["PartitionStyle"] == null))
         {
             return WmiObject.PartitionStyle.NULL_ENUM_VALUE;
         }
         else
         {
-            return ((WmiObject.PartitionStyle)(System.Convert.ToInt32(lateBoundObject["SQLDefaultProvider"])));
+            return ((WmiObject.PartitionStyle)(System.Convert.ToInt32(lateBoundObject["PartitionStyle"])));
         }
     }
 
@@ -323,11 +323,11 @@ public sealed class WmiObject : Component
     {
         if ((WmiObject.PartitionStyle.NULL_ENUM_VALUE == value))
         {
-            lateBoundObject["SQLDefaultProvider"] = null;
+            lateBoundObject["PartitionStyle"] = null;
         }
         else
         {
-            lateBoundObject["SQLDefaultProvider"] = value;
+            lateBoundObject["PartitionStyle"] = value;
         }
         if (((isLateBound == false) 
                     && (isPutCompleted == true)))
@@ -408,7 +408,7 @@ public sealed class WmiObject : Component
 
     private void ResetCaption()
     {
-        lateBoundObject["SQLDefaultProvider"] = null;
+        lateBoundObject["DiskSignature"] = null;
         if (((isLateBound == false) 
                     && (isPutCompleted == true)))
         {
@@ -418,7 +418,7 @@ public sealed class WmiObject : Component
 
     private void ResetDescription()
     {
-        lateBoundObject["DefaultStore"] = null;
+        lateBoundObject["PartitionIdentifier"] = null;
         if (((isLateBound == false) 
                     && (isPutCompleted == true)))
         {
@@ -441,7 +441,7 @@ public sealed class WmiObject : Component
 
     private void ResetPartitionStyle()
     {
-        lateBoundObject["SQLDefaultProvider"] = null;
+        lateBoundObject["PartitionStyle"] = null;
         if (((isLateBound == false) 
                     && (isPutCompleted == true)))
         {
@@ -485,7 +485,7 @@ public sealed class WmiObject : Component
     private static string GetRelativePath()
     {
         string absolutePath;
-        absolutePath = "BCDStore";
+        absolutePath = "BcdDeviceQualifiedPartitionData";
         return absolutePath;
     }
     
@@ -561,7 +561,7 @@ public sealed class WmiObject : Component
             tmpMgmtScope = mgmtScope;
         }
         ManagementPath pathObj = new ManagementPath();
-        pathObj.ClassName = "BCDStore";
+        pathObj.ClassName = "BcdDeviceQualifiedPartitionData";
         pathObj.NamespacePath = "root\\WMI";
         ManagementClass clsObject = new ManagementClass(tmpMgmtScope, pathObj, null);
         if ((options == null))
@@ -610,7 +610,7 @@ public sealed class WmiObject : Component
         {
             tmpMgmtScope = mgmtScope;
         }
-        ManagementObjectSearcher ObjectSearcher = new ManagementObjectSearcher(tmpMgmtScope, new SelectQuery("BCDStore", condition, selectedProperties));
+        ManagementObjectSearcher ObjectSearcher = new ManagementObjectSearcher(tmpMgmtScope, new SelectQuery("BcdDeviceQualifiedPartitionData", condition, selectedProperties));
         EnumerationOptions enumOptions = new EnumerationOptions();
         enumOptions.EnsureLocatable = true;
         ObjectSearcher.Options = enumOptions;

@@ -55,7 +55,7 @@ public sealed class WmiObject2 : Component
 	}
 
     private static string createdWmiNamespace = "\\\\.\\root\\microsoft\\windows\\bcdstore";
-    private static string createdClassName = "BcdStore";
+    private static string createdClassName = "BcdDeviceUnknownData";
     private static ManagementScope statMgmtScope = null;
 
     public string GetNamespace()
@@ -65,7 +65,7 @@ public sealed class WmiObject2 : Component
     }
 
     /// <summary>
-    /// Falls back to "BcdStore" while no object is bound or its __CLASS is null or empty, which
+    /// Falls back to "BcdDeviceUnknownData" while no object is bound or its __CLASS is null or empty, which
     /// lets the class checks run during construction.
     /// </summary>
     public string GetClassName()
@@ -200,13 +200,13 @@ public sealed class WmiObject2 : Component
 
     public byte[] GetBinaryProperty()
     {
-        byte[] _val = ((byte[])(privateLateBoundObject["Element"]));
+        byte[] _val = ((byte[])(privateLateBoundObject["Data"]));
         return _val;
     }
 
     public void SetBinaryProperty(byte[] value)
     {
-        privateLateBoundObject["Element"] = (object)value;
+        privateLateBoundObject["Data"] = (object)value;
         if (((isEmbedded == false)
                     && (committed == true)))
         {
@@ -302,7 +302,7 @@ public sealed class WmiObject2 : Component
 
     private void ResetElement()
     {
-        privateLateBoundObject["Element"] = null;
+        privateLateBoundObject["Data"] = null;
         if (((isEmbedded == false)
                     && (committed == true)))
         {
@@ -397,7 +397,7 @@ public sealed class WmiObject2 : Component
         }
 #endregion
         ManagementPath _pathObj = new ManagementPath();
-        _pathObj.ClassName = "BcdStore";
+        _pathObj.ClassName = "BcdDeviceUnknownData";
         _pathObj.NamespacePath = "\\\\.\\root\\microsoft\\windows\\bcdstore";
         ManagementClass _clsObject = new ManagementClass(mgmtScope, _pathObj, null);
         if ((enumOptions == null))
@@ -442,7 +442,7 @@ public sealed class WmiObject2 : Component
         }
 #endregion
         // A null condition or property list selects all instances and all properties.
-        SelectQuery _oq = new SelectQuery("BcdStore", condition, selectedProperties);
+        SelectQuery _oq = new SelectQuery("BcdDeviceUnknownData", condition, selectedProperties);
         ManagementObjectSearcher _search = new ManagementObjectSearcher(mgmtScope, _oq);
         EnumerationOptions _enumOptions = new EnumerationOptions();
         _enumOptions.EnsureLocatable = true;

@@ -57,6 +57,18 @@ public sealed class WmiObject4 : System.ComponentModel.Component
 		throw new ArgumentException(StringTable.DecodeString(234150351));
 	}
 	
+	// Binds the store at filePath ("" for the system store) in the given scope.
+	public WmiObject4(ManagementScope scope, string filePath)
+	{
+		GetObjectFromManagementPath(scope, new ManagementPath(GetManagementPath(filePath)), null);
+	}
+
+	// Binds the store at the given object path in the given scope.
+	public WmiObject4(ManagementScope scope, ManagementPath path)
+	{
+		GetObjectFromManagementPath(scope, path, null);
+	}
+	
 	#region Property Definitions
 	// Property containing the name of the class.
 	private static string _ClassName = StringTable.DecodeString(234151362);

@@ -54,7 +54,7 @@ public sealed class WmiObject6 : Component
 
     // Theentire scope of this WMI class and its default values
     private static string  scopeStr   = "COMPUTER\\ROOT\\BCD";
-    private static string  classStr   = "BcdObject";
+    private static string  classStr   = "BcdStringElement";
     private static ManagementScope staticManagementScope;
 
     /// <summary>
@@ -68,7 +68,7 @@ public sealed class WmiObject6 : Component
     }
 
     /// <summary>
-    /// The WMI class name: "BcdObject"
+    /// The WMI class name: "BcdStringElement"
     /// </summary>
     public string GetClassName()
     {

@@ -36,7 +36,7 @@ public sealed class WmiObjectWrapper2 : Component
 	}
 
 	static string defaultNamespace = ".";
-	static string className = "Win32_BCDElement";
+	static string className = "BcdIntegerElement";
 	static ManagementScope defaultScope = null;
 	
 	public string GetDefaultNamespace ()
@@ -137,7 +137,7 @@ public sealed class WmiObjectWrapper2 : Component
 	public bool IsUInt64Null ()
 	{
 		bool result;
-		if (currentObject ["ApplicationDevice"] == null) {
+		if (currentObject ["Integer"] == null) {
 			result = true;
 		} else {
 			result = false;
@@ -148,17 +148,17 @@ public sealed class WmiObjectWrapper2 : Component
 	public ulong GetUInt64Value ()
 	{
 		ulong result;
-		if (currentObject ["ApplicationDevice"] == null) {
+		if (currentObject ["Integer"] == null) {
 			result = System.Convert.ToUInt64 (0);
 		} else {
-			result = (ulong)currentObject ["ApplicationDevice"];
+			result = (ulong)currentObject ["Integer"];
 		}
 		return result;
 	}
 	
 	public void SetUInt64Value (ulong value)
 	{
-		currentObject ["ApplicationDevice"] = value;
+		currentObject ["Integer"] = value;
 		if (!isEmbedded && autoCommit) {
 			managementObject.Put ();
 		}
@@ -311,7 +311,7 @@ public sealed class WmiObjectWrapper2 : Component
 			}
 		}
 		ManagementPath path = new ManagementPath ();
-		path.ClassName = "Win32_BCDElement";
+		path.ClassName = "BcdIntegerElement";
 		path.NamespacePath = ".";
 		ManagementClass managementClass = new ManagementClass (scope, path, null);
 		if (options == null) {
@@ -344,7 +344,7 @@ public sealed class WmiObjectWrapper2 : Component
 				scope = defaultScope;
 			}
 		}
-		SelectQuery query = new SelectQuery ("Win32_BCDElement", condition, selectedProperties);
+		SelectQuery query = new SelectQuery ("BcdIntegerElement", condition, selectedProperties);
 		ManagementObjectSearcher searcher = new ManagementObjectSearcher (scope, query);
 		EnumerationOptions options = new EnumerationOptions ();
 		options.EnsureLocatable = true;

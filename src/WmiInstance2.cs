@@ -1,0 +1,28 @@
+using System.ComponentModel;
+using System.Management;
+
+/// <summary>
+/// Wraps a BcdDeviceFileData object, which describes a file or ramdisk device: the device that
+/// holds the file, and the file's path on it.
+/// </summary>
+public sealed class WmiInstance2 : Component
+{
+    private static string className = "BcdDeviceFileData";
+    private ManagementBaseObject embeddedObject;
+
+    public WmiInstance2(ManagementBaseObject theObject)
+    {
+        WmiClassCheck.Require(theObject, className);
+        embeddedObject = theObject;
+    }
+
+    public ManagementBaseObject NestedObject()
+    {
+        return (ManagementBaseObject)embeddedObject["Parent"];
+    }
+
+    public string LabelText()
+    {
+        return (string)embeddedObject["Path"];
+    }
+}
