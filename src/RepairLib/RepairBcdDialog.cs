@@ -15,8 +15,6 @@ namespace RepairLib
         private Button btnBrowse;
         private Label lbDrive;
         private ComboBox cbDrive;
-        private Button btnOK;
-        private Button btnCancel;
 
         public RepairBcdDialog()
         {
@@ -62,8 +60,6 @@ namespace RepairLib
             this.btnBrowse = new Button();
             this.lbDrive = new Label();
             this.cbDrive = new ComboBox();
-            this.btnOK = new Button();
-            this.btnCancel = new Button();
             this.SuspendLayout();
             this.lbFolder.AutoSize = true;
             this.lbFolder.Location = new Point(16, 20);
@@ -80,24 +76,8 @@ namespace RepairLib
             this.cbDrive.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbDrive.Location = new Point(112, 52);
             this.cbDrive.Size = new Size(152, 21);
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.btnCancel.Location = new Point(176, 96);
-            this.btnCancel.Size = new Size(75, 26);
-            this.btnCancel.Text = "Cancel";
-            this.btnOK.DialogResult = DialogResult.OK;
-            this.btnOK.Location = new Point(264, 96);
-            this.btnOK.Size = new Size(75, 26);
-            this.btnOK.Text = "OK";
-            this.AcceptButton = this.btnOK;
-            this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(356, 138);
-            this.Controls.AddRange(new Control[] { this.lbFolder, this.tbFolder, this.btnBrowse, this.lbDrive, this.cbDrive, this.btnCancel, this.btnOK });
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowIcon = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Repair BCD";
+            this.Controls.AddRange(new Control[] { this.lbFolder, this.tbFolder, this.btnBrowse, this.lbDrive, this.cbDrive });
+            DialogLayout.Finish(this, "Repair BCD", 356, 96);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -16,8 +16,6 @@ namespace RepairLib
         private ComboBox cbDrive;
         private CheckBox chkForce;
         private CheckBox chkFixMbr;
-        private Button btnOK;
-        private Button btnCancel;
 
         public RepairBootDialog()
         {
@@ -61,8 +59,6 @@ namespace RepairLib
             this.cbDrive = new ComboBox();
             this.chkForce = new CheckBox();
             this.chkFixMbr = new CheckBox();
-            this.btnOK = new Button();
-            this.btnCancel = new Button();
             this.SuspendLayout();
             this.rbNt60.AutoSize = true;
             this.rbNt60.Checked = true;
@@ -82,24 +78,8 @@ namespace RepairLib
             this.chkFixMbr.AutoSize = true;
             this.chkFixMbr.Location = new Point(16, 132);
             this.chkFixMbr.Text = "Write the master boot record too";
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.btnCancel.Location = new Point(176, 168);
-            this.btnCancel.Size = new Size(75, 26);
-            this.btnCancel.Text = "Cancel";
-            this.btnOK.DialogResult = DialogResult.OK;
-            this.btnOK.Location = new Point(264, 168);
-            this.btnOK.Size = new Size(75, 26);
-            this.btnOK.Text = "OK";
-            this.AcceptButton = this.btnOK;
-            this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(356, 210);
-            this.Controls.AddRange(new Control[] { this.rbNt60, this.rbNt52, this.lbDrive, this.cbDrive, this.chkForce, this.chkFixMbr, this.btnCancel, this.btnOK });
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowIcon = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Repair boot";
+            this.Controls.AddRange(new Control[] { this.rbNt60, this.rbNt52, this.lbDrive, this.cbDrive, this.chkForce, this.chkFixMbr });
+            DialogLayout.Finish(this, "Repair boot", 356, 168);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
