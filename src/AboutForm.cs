@@ -15,20 +15,10 @@ public sealed class AboutForm : Form
         lbAbout.Location = new Point(16, 16);
         lbAbout.Size = new Size(256, 40);
         lbAbout.Text = Application.ProductName + "\r\nVersion " + Application.ProductVersion;
-        btnOK = new Button();
-        btnOK.DialogResult = DialogResult.OK;
-        btnOK.Location = new Point(197, 64);
-        btnOK.Size = new Size(75, 26);
-        btnOK.Text = "OK";
+        btnOK = DialogLayout.NewButton("btnOK", "OK", DialogResult.OK, new Point(197, 64));
         Controls.AddRange(new Control[] { lbAbout, btnOK });
         AcceptButton = btnOK;
         CancelButton = btnOK;
-        ClientSize = new Size(288, 106);
-        FormBorderStyle = FormBorderStyle.FixedDialog;
-        MaximizeBox = false;
-        MinimizeBox = false;
-        ShowIcon = false;
-        StartPosition = FormStartPosition.CenterScreen;
-        Text = "About " + Application.ProductName;
+        DialogLayout.Frame(this, "About " + Application.ProductName, new Size(288, 106));
     }
 }

@@ -121,42 +121,22 @@ public sealed class BootEntryDialog2 : Form
         tbSequence.ReadOnly = true;
         tbSequence.Location = new Point(16, 176);
         tbSequence.Size = new Size(416, 20);
-        btnAdd = NewButton("btnAdd", "Add", DialogResult.OK, 357);
-        btnRemove = NewButton("btnRemove", "Remove", DialogResult.No, 272);
-        btnCancel = NewButton("btnCancel", "Cancel", DialogResult.Cancel, 187);
-        Controls.AddRange(new Control[] { NewLabel("Application", 20), NewLabel("Sequence", 52), cbEntries, nudId, cbKey,
-                                          lbSequences, tbSequence, btnAdd, btnRemove, btnCancel });
-        Label keyLabel = NewLabel("Key", 52);
-        keyLabel.Left = 208;
-        Controls.Add(keyLabel);
+        btnAdd = DialogLayout.NewButton("btnAdd", "Add", DialogResult.OK, new Point(357, 208));
+        btnRemove = DialogLayout.NewButton("btnRemove", "Remove", DialogResult.No, new Point(272, 208));
+        btnCancel = DialogLayout.NewButton("btnCancel", "Cancel", DialogResult.Cancel, new Point(187, 208));
+        Controls.AddRange(new Control[] { NewLabel("Application", 16, 20), NewLabel("Sequence", 16, 52), NewLabel("Key", 208, 52),
+                                          cbEntries, nudId, cbKey, lbSequences, tbSequence, btnAdd, btnRemove, btnCancel });
         AcceptButton = btnAdd;
         CancelButton = btnCancel;
-        ClientSize = new Size(448, 250);
-        FormBorderStyle = FormBorderStyle.FixedDialog;
-        MaximizeBox = false;
-        MinimizeBox = false;
-        ShowIcon = false;
-        StartPosition = FormStartPosition.CenterScreen;
-        Text = "Boot sequence";
+        DialogLayout.Frame(this, "Boot sequence", new Size(448, 250));
     }
 
-    private static Label NewLabel(string text, int top)
+    private static Label NewLabel(string text, int left, int top)
     {
         Label label = new Label();
         label.AutoSize = true;
-        label.Location = new Point(16, top);
+        label.Location = new Point(left, top);
         label.Text = text;
         return label;
-    }
-
-    private static Button NewButton(string name, string text, DialogResult result, int left)
-    {
-        Button button = new Button();
-        button.Name = name;
-        button.DialogResult = result;
-        button.Location = new Point(left, 208);
-        button.Size = new Size(75, 26);
-        button.Text = text;
-        return button;
     }
 }
