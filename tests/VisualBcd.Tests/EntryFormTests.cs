@@ -39,10 +39,22 @@ namespace VisualBcd.Tests
             Assert.Equal("{dbgsettings}", form.GetObjectName());
             Assert.Equal(0x20100000, form.GetObjectType());
             // MainForm looks the id up by the name.
-            Assert.Equal("{DbgSettings}", CodeTable.FindNameByCode(form.GetObjectName()));
+            Assert.Equal("{4636856E-540F-4170-A130-A84776F4C654}", CodeTable.FindNameByCode(form.GetObjectName()));
 
             list.SelectedItem = "{bootloadersettings}";
             Assert.Equal(0x20200003, form.GetObjectType());
+        }
+
+        [Fact]
+        public void WellKnownObjectsGoFromNameToIdAndBack()
+        {
+            // The creators open the boot manager by its id; RegisterNode names it back from the lower-cased id.
+            string id = CodeTable.FindNameByCode("{bootmgr}");
+
+            Assert.Equal("{9DEA862C-5CDD-4E70-ACC1-F32B344D4795}", id);
+            Assert.Equal("{bootmgr}", CodeTable.FindCodeByName(id.ToLower()));
+            Assert.True(CodeTable.ContainsName(id.ToLower()));
+            Assert.False(CodeTable.ContainsName(System.Guid.NewGuid().ToString("B")));
         }
 
         [Fact]
