@@ -64,12 +64,12 @@ public sealed class BootEntryDialog : Form
         _cboClassType.DropDownStyle = ComboBoxStyle.DropDownList;
         _cboClassType.Items.AddRange(new object[] {
         "BOOT_MGR",
+        StringTable.DecodeString(234150565),
         "LIBRARY",
+        StringTable.DecodeString(234156819),
         "OSLOADER",
         "RESUME",
-        "SETUP",
-        StringTable.DecodeString(234150565),
-        StringTable.DecodeString(234156819)});
+        "SETUP"});
         _cboClassType.Location = new System.Drawing.Point(81, 30);
         _cboClassType.Name = "_cboClassType";
         _cboClassType.Size = new System.Drawing.Size(335, 21);

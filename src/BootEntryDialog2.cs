@@ -14,7 +14,7 @@ public sealed class BootEntryDialog2 : Form
     // The function keys F1 to F12 and their keyboard scan codes. F11 and F12 need extended console
     // input, so they are offered only where it is on.
     private static readonly string[] keyNames = { "F1", "F2", "F3", "F4", "F5", "F6", "F7", "F8", "F9", "F10", "F11", "F12" };
-    private static readonly int[] keyCodes = { 0x3B, 0x3C, 0x3D, 0x3E, 0x3F, 0x40, 0x41, 0x42, 0x43, 0x44, 0x57, 0x58 };
+    private static readonly int[] keyCodes = { 0x3B, 0x3C, 0x3D, 0x3E, 0x3F, 0x40, 0x41, 0x42, 0x43, 0x44, 0x85, 0x86 };
     private ComboBox cbEntries;
     private NumericUpDown nudId;
     private ComboBox cbKey;

@@ -19,5 +19,7 @@ public sealed class FileViewerForm : Form
                         "it, and use the program at your own risk.\r\n\r\nChoose OK to accept this notice.";
         Controls.Add(lbNotice);
         DialogLayout.Finish(this, "Notice", 432, 124);
+        // OK takes the first focus, so Enter accepts the notice.
+        ActiveControl = (Button)AcceptButton;
     }
 }

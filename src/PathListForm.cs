@@ -44,6 +44,8 @@ public sealed class PathListForm : Form
 
         foreach (string id in currentValue.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
             lbPaths.Items.Add(new PathListItem(id));
+
+        UpdateOK();
     }
 
     /// <summary>
@@ -63,6 +65,13 @@ public sealed class PathListForm : Form
             lbPaths.Items.Clear();
 
         lbPaths.Items.Add(new PathListItem(id));
+        UpdateOK();
+    }
+
+    // Where only one id may stay, OK does not close the dialog with none.
+    private void UpdateOK()
+    {
+        ((Button)AcceptButton).Enabled = !onlyOne || lbPaths.Items.Count > 0;
     }
 
     protected override void OnLoad(EventArgs e)
@@ -73,13 +82,13 @@ public sealed class PathListForm : Form
         options.Impersonation = ImpersonationLevel.Impersonate;
         options.EnablePrivileges = true;
 
-        WmiObject4 store = new WmiObject4(new ManagementScope("root\\WMI", options), storePath);
+        WmiObject4 store = new WmiObject4(new ManagementScope(StringTable.DecodeString(234150384), options), storePath);
         ManagementBaseObject[] entries;
 
         if (store.InvokeWithArrayOutput(0u, out entries))
         {
             foreach (ManagementBaseObject entry in entries)
-                lbObjects.Items.Add(entry.GetPropertyValue("Id").ToString().ToLower());
+                lbObjects.Items.Add(entry.GetPropertyValue(StringTable.DecodeString(234150399)).ToString().ToLower());
         }
     }
 
@@ -109,6 +118,8 @@ public sealed class PathListForm : Form
     {
         if (lbPaths.SelectedIndex != -1)
             lbPaths.Items.RemoveAt(lbPaths.SelectedIndex);
+
+        UpdateOK();
     }
 
     private void btnUp_Click(object sender, EventArgs e)

@@ -2936,11 +2936,11 @@ public sealed class MainForm : Form
                 break;
             case 0x03000000u:
                 // New object and object list elements both start out pointing at one well-known
-                // id. Only a single name is written even for a list.
+                // id. A list is written as a list holding that single id.
                 bSuccess = instance.InvokeSetName(CodeTable.FindNameByCode(StringTable.DecodeString(234158630)), type);
                 break;
             case 0x04000000u:
-                bSuccess = instance.InvokeSetName(CodeTable.FindNameByCode(StringTable.DecodeString(234158630)), type);
+                bSuccess = instance.InvokeSetNames(new string[] { CodeTable.FindNameByCode(StringTable.DecodeString(234158630)) }, type);
                 break;
             case 0x02000000u:
                 bSuccess = instance.InvokeSetDescription(StringTable.DecodeString(234134781), type);

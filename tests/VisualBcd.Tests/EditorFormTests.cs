@@ -104,5 +104,27 @@ namespace VisualBcd.Tests
             System.Windows.Forms.ListBox list = form.GetPathList();
             Assert.Equal("{c}", ((PathListForm.PathListItem)Assert.Single(list.Items)).GetLowerCaseText());
         }
+
+        [Fact]
+        public void PathListForASingleObjectCannotCloseWithOKWhenEmpty()
+        {
+            PathListForm form = new PathListForm("{a} ", "", true, true);
+            System.Windows.Forms.ListBox list = form.GetPathList();
+            System.Windows.Forms.Button ok = (System.Windows.Forms.Button)form.AcceptButton;
+
+            list.SelectedIndex = 0;
+            FormControls.Click(FormControls.Find<System.Windows.Forms.Button>(form, "btnRemove"));
+
+            // EditObject writes the first id after OK.
+            Assert.Empty(list.Items);
+            Assert.False(ok.Enabled);
+
+            form.AddId("{b}");
+            Assert.True(ok.Enabled);
+
+            // A list of several may be left empty.
+            PathListForm several = new PathListForm("", "", true, false);
+            Assert.True(((System.Windows.Forms.Button)several.AcceptButton).Enabled);
+        }
     }
 }

@@ -69,7 +69,7 @@ namespace VisualBcd.Tests
             Assert.Equal(DialogResult.OK, FormControls.Find<Button>(dialog, "btnAdd").DialogResult);
             Assert.Equal(3, dialog.GetSelectedId());
             Assert.Equal(2, dialog.GetSelectedDeviceIndex());
-            Assert.Equal("0x57", dialog.GetSelectedDeviceKey());
+            Assert.Equal("0x85", dialog.GetSelectedDeviceKey());
         }
 
         [Fact]
@@ -91,6 +91,19 @@ namespace VisualBcd.Tests
             // miBootSequence_Click removes on No.
             Assert.Equal(DialogResult.No, FormControls.Find<Button>(dialog, "btnRemove").DialogResult);
             Assert.Equal("0x54000002", dialog.GetSelectedEntryName());
+        }
+
+        [Fact]
+        public void NoticeGivesTheFirstFocusToOK()
+        {
+            // Enter chooses the focused button; Program ends the process on anything but OK.
+            using (FileViewerForm form = new FileViewerForm())
+            {
+                form.Show();
+                Application.DoEvents();
+
+                Assert.True(FormControls.Find<Button>(form, "btnOK").Focused);
+            }
         }
 
         [Fact]
