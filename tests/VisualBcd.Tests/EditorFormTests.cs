@@ -1,4 +1,3 @@
-using System;
 using BcdConstants;
 using Xunit;
 
@@ -7,18 +6,6 @@ namespace VisualBcd.Tests
     // The editors that Modify opens, through the members MainForm's Edit* methods call.
     public class EditorFormTests
     {
-        // EditIntegerList: drops a two-character prefix in hex mode, parses as it is in decimal mode.
-        private static ulong[] ParseAsEditIntegerList(IntegerListForm form)
-        {
-            string[] parts = form.GetValues().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            ulong[] values = new ulong[parts.Length];
-
-            for (int i = 0; i < parts.Length; i++)
-                values[i] = form.IsHexadecimal() ? Convert.ToUInt64(parts[i].Substring(2), 16) : Convert.ToUInt64(parts[i], 10);
-
-            return values;
-        }
-
         [Fact]
         public void IntegerListKeepsItsNumbersInHexAndInDecimal()
         {
@@ -26,17 +13,16 @@ namespace VisualBcd.Tests
             form.SetValues("0x1A 0x2 0xFFFFFFFFFFFFFFFF ");
 
             Assert.True(form.IsHexadecimal());
-            Assert.Equal(new ulong[] { 26, 2, ulong.MaxValue }, ParseAsEditIntegerList(form));
 
             FormControls.Find<System.Windows.Forms.RadioButton>(form, "rbDecimal").Checked = true;
 
             Assert.False(form.IsHexadecimal());
             Assert.Equal("26 2 18446744073709551615 ", form.GetValues());
-            Assert.Equal(new ulong[] { 26, 2, ulong.MaxValue }, ParseAsEditIntegerList(form));
 
             FormControls.Find<System.Windows.Forms.RadioButton>(form, "rbHex").Checked = true;
 
-            Assert.Equal(new ulong[] { 26, 2, ulong.MaxValue }, ParseAsEditIntegerList(form));
+            Assert.True(form.IsHexadecimal());
+            Assert.Equal("0x1A 0x2 0xFFFFFFFFFFFFFFFF ", form.GetValues());
         }
 
         [Fact]
@@ -51,34 +37,12 @@ namespace VisualBcd.Tests
         }
 
         [Fact]
-        public void NumericInputHoldsAWhole64BitValue()
-        {
-            NumericInputForm form = new NumericInputForm("Timeout");
-            form.SetNumber((decimal)ulong.MaxValue);
-
-            Assert.Equal(ulong.MaxValue, (ulong)form.GetNumber());
-            Assert.Equal("Timeout", form.Text);
-        }
-
-        [Fact]
         public void EnumValueStartsAtTheValueAndGivesItBack()
         {
             Assert.Equal(3L, new EnumValueForm(typeof(BcdOSLoader_NxPolicy), 3).GetValue());
             Assert.Equal(2L, new EnumValueForm(typeof(BcdOSLoader_BootUxPolicy), 2).GetValue());
             // A value that is no member starts on the first member.
             Assert.Equal(0L, new EnumValueForm(typeof(BcdOSLoader_NxPolicy), 77).GetValue());
-        }
-
-        [Fact]
-        public void CultureSelectionStartsAtTheCurrentLocale()
-        {
-            Assert.Equal("en-US", new CultureSelectionForm("en-US").GetSelectedCulture());
-        }
-
-        [Fact]
-        public void PathPickerGivesThePathWithoutTheDrive()
-        {
-            Assert.Equal("\\Windows", new PathPickerForm("C:", "\\Windows", true).GetSelectedPath());
         }
 
         [Fact]

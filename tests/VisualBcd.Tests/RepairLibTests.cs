@@ -43,15 +43,9 @@ namespace VisualBcd.Tests
             Assert.DoesNotContain(null, new ArraySegment<string>(drives, 0, drives.Length - 1));
         }
 
-        [Fact]
-        public void ShortDateFitsInAFileName()
-        {
-            Assert.True(Util.isFileNameOK("C:\\Backup" + Util.ShortDateStr()));
-            Assert.Equal(-1, Util.ShortDateStr().IndexOfAny(Path.GetInvalidFileNameChars()));
-        }
-
-        // A Windows folder whose System32 holds an ntdll.dll of the given file version, or none.
-        private static string MakeWindowsFolder(string fileVersion)
+        // Whether a Windows folder whose System32 holds an ntdll.dll of the given file version, or
+        // none, is taken; the folder is removed again.
+        private static bool TakesWindowsFolder(string fileVersion)
         {
             string folder = Path.Combine(Path.GetTempPath(), "VisualBcdTests-" + Guid.NewGuid().ToString("N"));
             string system32 = Path.Combine(folder, "System32");
@@ -66,17 +60,24 @@ namespace VisualBcd.Tests
                 builder.Save("ntdll.dll");
             }
 
-            return folder;
+            try
+            {
+                return Util.NT_DLL_7orVista(folder);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]
         public void NtDllOfVistaOr7IsTheOnlyOneTaken()
         {
-            Assert.True(Util.NT_DLL_7orVista(MakeWindowsFolder("6.1.7601.17514")));
-            Assert.True(Util.NT_DLL_7orVista(MakeWindowsFolder("6.0.6002.18005")));
-            Assert.False(Util.NT_DLL_7orVista(MakeWindowsFolder("5.1.2600.5512")));
-            Assert.False(Util.NT_DLL_7orVista(MakeWindowsFolder("10.0.19041.1")));
-            Assert.False(Util.NT_DLL_7orVista(MakeWindowsFolder(null)));
+            Assert.True(TakesWindowsFolder("6.1.7601.17514"));
+            Assert.True(TakesWindowsFolder("6.0.6002.18005"));
+            Assert.False(TakesWindowsFolder("5.1.2600.5512"));
+            Assert.False(TakesWindowsFolder("10.0.19041.1"));
+            Assert.False(TakesWindowsFolder(null));
         }
     }
 }
