@@ -1494,7 +1494,7 @@ public sealed class MainForm : Form
             {
                 int position = text.IndexOf('(');
 
-                if (position != -1)
+                if (position != -1 && position + 3 <= text.Length)
                     drive = text.Substring(position + 1, 2);
             }
         }
@@ -2325,7 +2325,7 @@ public sealed class MainForm : Form
 
         this.tcMain.SelectedTab = this.tpElements;
 
-        wait.Hide();
+        wait.Close();
 
         this.tvTreeView.EndUpdate();
         this.lvListView.EndUpdate();
@@ -3586,6 +3586,9 @@ public sealed class MainForm : Form
         ManagementBaseObject[] elements = null;
 
         bootManager.InvokeEnumerateMethod(out elements);
+
+        if (elements == null)
+            return text;
 
         foreach (ManagementBaseObject element in elements)
         {
