@@ -21,7 +21,7 @@ public sealed class MainForm : Form
 
     private IContainer components = null;
     private string storePath = string.Empty;
-    private WmiObject4 store = null;
+    private BcdStore store = null;
 
     private Panel pnlTree;
     private Panel pnlContent;
@@ -854,7 +854,7 @@ public sealed class MainForm : Form
 
             lbEntryNameValue.Text = entryName;
 
-            FillListView(new WmiInstance3(guid, this.storePath));
+            FillListView(new BcdObject(guid, this.storePath));
         }
 
         this.lvListView.EndUpdate();
@@ -973,7 +973,7 @@ public sealed class MainForm : Form
     {
         ManagementBaseObject target = (ManagementBaseObject)slvi.Tag;
 
-        WmiInstance3 instance = new WmiInstance3(this.tvTreeView.SelectedNode.Name, this.storePath);
+        BcdObject instance = new BcdObject(this.tvTreeView.SelectedNode.Name, this.storePath);
 
         string basicType = target[StringTable.DecodeString(234150187)].ToString();
         uint numType = Convert.ToUInt32(basicType);
@@ -1019,7 +1019,7 @@ public sealed class MainForm : Form
 
     #region Routed dialogs
 
-    private void RefreshItem(WmiInstance3 instance, ListViewItem slvi, uint type)
+    private void RefreshItem(BcdObject instance, ListViewItem slvi, uint type)
     {
         ManagementBaseObject target;
 
@@ -1031,7 +1031,7 @@ public sealed class MainForm : Form
         slvi.SubItems[2].Text = AddListViewItem(instance, target, false);
     }
 
-    private void EditIntegerList(ListViewItem slvi, WmiInstance3 instance, uint type)
+    private void EditIntegerList(ListViewItem slvi, BcdObject instance, uint type)
     {
         string currentValue = slvi.SubItems[2].Text;
 
@@ -1068,7 +1068,7 @@ public sealed class MainForm : Form
         lvListView.Focus();
     }
 
-    private void EditObjectList(ListViewItem slvi, WmiInstance3 instance, uint type)
+    private void EditObjectList(ListViewItem slvi, BcdObject instance, uint type)
     {
         // Element 0x14000006 is the only object list limited to a single pick. Every other object
         // list lets the user choose several entries.
@@ -1100,7 +1100,7 @@ public sealed class MainForm : Form
         lvListView.Focus();
     }
 
-    private void EditObject(ListViewItem slvi, WmiInstance3 instance, uint type)
+    private void EditObject(ListViewItem slvi, BcdObject instance, uint type)
     {
         string currentValue = slvi.SubItems[2].Text;
 
@@ -1122,7 +1122,7 @@ public sealed class MainForm : Form
         lvListView.Focus();
     }
 
-    private void EditString(ListViewItem slvi, WmiInstance3 instance, uint type)
+    private void EditString(ListViewItem slvi, BcdObject instance, uint type)
     {
         switch (type)
         {
@@ -1147,7 +1147,7 @@ public sealed class MainForm : Form
         }
     }
 
-    private void EditLocale(ListViewItem slvi, WmiInstance3 instance, uint type)
+    private void EditLocale(ListViewItem slvi, BcdObject instance, uint type)
     {
         string currentValue = slvi.SubItems[2].Text;
 
@@ -1164,7 +1164,7 @@ public sealed class MainForm : Form
         lvListView.Focus();
     }
 
-    private void EditText(ListViewItem slvi, WmiInstance3 instance, uint type)
+    private void EditText(ListViewItem slvi, BcdObject instance, uint type)
     {
         string currentValue = slvi.SubItems[2].Text;
 
@@ -1200,10 +1200,10 @@ public sealed class MainForm : Form
         lvListView.Focus();
     }
 
-    private void EditBoolean(ListViewItem slvi, WmiInstance3 instance, uint type)
+    private void EditBoolean(ListViewItem slvi, BcdObject instance, uint type)
     {
         ManagementBaseObject target = (ManagementBaseObject)slvi.Tag;
-        bool currentValue = new WmiObject3(target).GetFlag();
+        bool currentValue = new BcdBooleanElement(target).GetFlag();
 
         ChoiceForm form = new ChoiceForm(slvi.SubItems[1].Text, currentValue);
 
@@ -1216,10 +1216,10 @@ public sealed class MainForm : Form
         lvListView.Focus();
     }
 
-    private void EditInteger(ListViewItem slvi, WmiInstance3 instance, uint type)
+    private void EditInteger(ListViewItem slvi, BcdObject instance, uint type)
     {
         ManagementBaseObject target = (ManagementBaseObject)slvi.Tag;
-        ulong currentValue = new WmiObjectWrapper2(target).GetUInt64Value();
+        ulong currentValue = new BcdIntegerElement(target).GetUInt64Value();
         Type enumType = GetEnumTypeForElement(type);
         bool numeric = false;
 
@@ -1291,7 +1291,7 @@ public sealed class MainForm : Form
         }
     }
 
-    private void EditDevice(ListViewItem slvi, WmiInstance3 instance, uint type)
+    private void EditDevice(ListViewItem slvi, BcdObject instance, uint type)
     {
         ReportSettings settings = new ReportSettings();
         DescribeDevice(instance, (ManagementBaseObject)slvi.Tag, ref settings);
@@ -1315,7 +1315,7 @@ public sealed class MainForm : Form
 
         bool bSuccess = false;
 
-        if (form.GetSelectedMode() == BootConfiguration.BootDeviceType.PartitionDevice)
+        if (form.GetSelectedMode() == BcdDeviceData.BootDeviceType.PartitionDevice)
         {
             string drive = form.GetDriveLetter();
 
@@ -1334,14 +1334,14 @@ public sealed class MainForm : Form
                 }
             }
         }
-        else if (form.GetSelectedMode() == BootConfiguration.BootDeviceType.BootDevice)
+        else if (form.GetSelectedMode() == BcdDeviceData.BootDeviceType.BootDevice)
         {
             bSuccess = instance.InvokeWithText(form.GetPath(), 1u, type);
 
             if (bSuccess)
                 RefreshItem(instance, slvi, type);
         }
-        else if (form.GetSelectedMode() == BootConfiguration.BootDeviceType.LocateExDevice)
+        else if (form.GetSelectedMode() == BcdDeviceData.BootDeviceType.LocateExDevice)
         {
             // The companion path element is tied to the device element being edited. 0x11000001
             // goes with 0x12000002, 0x21000001 with 0x22000002, and 0x21000022 with 0x22000023.
@@ -1377,7 +1377,7 @@ public sealed class MainForm : Form
             if (bSuccess)
                 RefreshItem(instance, slvi, type);
         }
-        else if (form.GetSelectedMode() == BootConfiguration.BootDeviceType.RamdiskDevice)
+        else if (form.GetSelectedMode() == BcdDeviceData.BootDeviceType.RamdiskDevice)
         {
             if (IsDriveLetter(form.GetDriveLetter()))
             {
@@ -1394,7 +1394,7 @@ public sealed class MainForm : Form
             if (bSuccess)
                 RefreshItem(instance, slvi, type);
         }
-        else if (form.GetSelectedMode() == BootConfiguration.BootDeviceType.FileDevice)
+        else if (form.GetSelectedMode() == BcdDeviceData.BootDeviceType.FileDevice)
         {
             if (IsDriveLetter(form.GetDriveLetter()))
             {
@@ -1420,16 +1420,16 @@ public sealed class MainForm : Form
 
             switch (form.GetSelectedMode())
             {
-                case BootConfiguration.BootDeviceType.LocateDevice:
+                case BcdDeviceData.BootDeviceType.LocateDevice:
                     deviceName = StringTable.DecodeString(234148469);
                     break;
-                case BootConfiguration.BootDeviceType.NULL_ENUM_VALUE:
+                case BcdDeviceData.BootDeviceType.NULL_ENUM_VALUE:
                     deviceName = StringTable.DecodeString(234149906);
                     break;
-                case BootConfiguration.BootDeviceType.QualifiedPartition:
+                case BcdDeviceData.BootDeviceType.QualifiedPartition:
                     deviceName = StringTable.DecodeString(234148444);
                     break;
-                case BootConfiguration.BootDeviceType.UnknownDevice:
+                case BcdDeviceData.BootDeviceType.UnknownDevice:
                     deviceName = StringTable.DecodeString(234148424);
                     break;
                 default:
@@ -1459,7 +1459,7 @@ public sealed class MainForm : Form
         return drive.Length == 2 && drive[0] >= 'A' && drive[0] <= 'Z' && drive[1] == ':';
     }
 
-    private void EditPath(WmiInstance3 instance, ListViewItem slvi, string key, uint type)
+    private void EditPath(BcdObject instance, ListViewItem slvi, string key, uint type)
     {
         string currentValue = slvi.SubItems[2].Text;
         string drive = GetDriveFromItem(key);
@@ -1518,7 +1518,7 @@ public sealed class MainForm : Form
         string basicType = target[StringTable.DecodeString(234150187)].ToString();
         uint type = Convert.ToUInt32(basicType);
 
-        WmiInstance3 instance = new WmiInstance3(tvTreeView.SelectedNode.Name, this.storePath);
+        BcdObject instance = new BcdObject(tvTreeView.SelectedNode.Name, this.storePath);
 
         // The row is removed only when the store delete succeeds.
         if (instance.InvokeUIntMethod(type))
@@ -1563,7 +1563,7 @@ public sealed class MainForm : Form
 
         try
         {
-            WmiInstance3 bootManager = new WmiInstance3(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
+            BcdObject bootManager = new BcdObject(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
             ManagementBaseObject target;
 
             // 0x24000001 is the display order object list on the boot manager. The result is an
@@ -1583,7 +1583,7 @@ public sealed class MainForm : Form
         try
         {
             string[] ids = order.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            WmiInstance3 bootManager = new WmiInstance3(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
+            BcdObject bootManager = new BcdObject(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
 
             // Writing the list replaces the whole element. Empty tokens are dropped first, so the
             // trailing separators from FormatObjectList produce no blank ids.
@@ -1617,7 +1617,7 @@ public sealed class MainForm : Form
             return;
         }
 
-        WmiInstance3 entry = new WmiInstance3(guid, this.storePath);
+        BcdObject entry = new BcdObject(guid, this.storePath);
         entry.InvokeSetDescription(StringTable.DecodeString(234152390), 0x12000004u);
         entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), 0x11000001u);
         entry.InvokeSetDescription(StringTable.DecodeString(234152447), 0x12000002u);
@@ -1658,7 +1658,7 @@ public sealed class MainForm : Form
             return;
         }
 
-        WmiInstance3 entry = new WmiInstance3(guid, this.storePath);
+        BcdObject entry = new BcdObject(guid, this.storePath);
         entry.InvokeSetDescription(StringTable.DecodeString(234152608), 0x12000004u);
         entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), 0x11000001u);
         entry.InvokeSetDescription(StringTable.DecodeString(234152640), 0x12000002u);
@@ -1692,7 +1692,7 @@ public sealed class MainForm : Form
         if (drive != string.Empty)
             device = GetDosDeviceTarget(drive);
 
-        WmiInstance3 entry = new WmiInstance3(guid, this.storePath);
+        BcdObject entry = new BcdObject(guid, this.storePath);
         success &= entry.InvokeSetDescription(description, 0x12000004u);
         success &= entry.InvokeWithStrings(string.Empty, 2u, device, 0x11000001u);
         success &= entry.InvokeSetDescription(StringTable.DecodeString(234152538), 0x12000002u);
@@ -1714,7 +1714,7 @@ public sealed class MainForm : Form
         if (drive != string.Empty)
             device = GetDosDeviceTarget(drive);
 
-        WmiInstance3 entry = new WmiInstance3(guid, this.storePath);
+        BcdObject entry = new BcdObject(guid, this.storePath);
         entry.InvokeSetDescription(description, 0x12000004u);
         entry.InvokeWithStrings(string.Empty, 2u, device, 0x11000001u);
         entry.InvokeSetDescription(StringTable.DecodeString(234152845), 0x12000002u);
@@ -1724,7 +1724,7 @@ public sealed class MainForm : Form
 
     private void CreateBootSector(string guid, string description, uint type)
     {
-        WmiInstance3 entry = new WmiInstance3(guid, this.storePath);
+        BcdObject entry = new BcdObject(guid, this.storePath);
         entry.InvokeSetDescription(description, 0x12000004u);
         entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), 0x11000001u);
         entry.InvokeSetDescription(StringTable.DecodeString(234152858), 0x12000002u);
@@ -1734,7 +1734,7 @@ public sealed class MainForm : Form
 
     private void CreateBootApplication(string guid, string description, uint type)
     {
-        WmiInstance3 entry = new WmiInstance3(guid, this.storePath);
+        BcdObject entry = new BcdObject(guid, this.storePath);
         entry.InvokeSetDescription(description, 0x12000004u);
         entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), 0x11000001u);
         entry.InvokeSetDescription(StringTable.DecodeString(234152880), 0x12000002u);
@@ -1769,7 +1769,7 @@ public sealed class MainForm : Form
         if (!store.InvokeWithObjectOutput(guid, type, out created))
             return;
 
-        WmiInstance3 entry = new WmiInstance3(guid, this.storePath);
+        BcdObject entry = new BcdObject(guid, this.storePath);
         entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), 0x31000003u);
         entry.InvokeSetDescription(StringTable.DecodeString(234152713), 0x32000004u);
 
@@ -1787,7 +1787,7 @@ public sealed class MainForm : Form
 
     #region LvList
 
-    private void FillListView(WmiInstance3 instance)
+    private void FillListView(BcdObject instance)
     {
         ManagementBaseObject[] elements;
 
@@ -1798,7 +1798,7 @@ public sealed class MainForm : Form
         }
     }
 
-    private string AddListViewItem(WmiInstance3 instance, ManagementBaseObject element, bool addToList)
+    private string AddListViewItem(BcdObject instance, ManagementBaseObject element, bool addToList)
     {
         string result;
 
@@ -1874,7 +1874,7 @@ public sealed class MainForm : Form
             switch (type & 0x0F000000u)
             {
                 case 0x06000000u:
-                    value = new WmiObject3(element).GetFlag().ToString();
+                    value = new BcdBooleanElement(element).GetFlag().ToString();
                     break;
                 case 0x01000000u:
                     ReportSettings settings = new ReportSettings();
@@ -1887,13 +1887,13 @@ public sealed class MainForm : Form
                     value = FormatIntegerList(element);
                     break;
                 case 0x03000000u:
-                    value = new WmiObjectWrapper4(element).GetCaption();
+                    value = new BcdObjectElement(element).GetCaption();
                     break;
                 case 0x04000000u:
                     value = FormatObjectList(element);
                     break;
                 case 0x02000000u:
-                    value = new WmiObject6(element).GetTertiaryText();
+                    value = new BcdStringElement(element).GetTertiaryText();
                     break;
                 default:
                     value = StringTable.DecodeString(234153118);
@@ -1929,7 +1929,7 @@ public sealed class MainForm : Form
     private string FormatInteger(ManagementBaseObject element, uint type, bool isBootManager)
     {
         Type enumType = GetEnumTypeForElement(type);
-        ulong value = new WmiObjectWrapper2(element).GetUInt64Value();
+        ulong value = new BcdIntegerElement(element).GetUInt64Value();
 
         if (enumType == null)
             return value.ToString();
@@ -2047,54 +2047,54 @@ public sealed class MainForm : Form
     /// Builds the shown text for a device element and also fills settings with the values the
     /// device dialog starts from. EditDevice compares against those values afterwards.
     /// </summary>
-    private string DescribeDevice(WmiInstance3 instance, ManagementBaseObject element, ref ReportSettings settings)
+    private string DescribeDevice(BcdObject instance, ManagementBaseObject element, ref ReportSettings settings)
     {
         string result = string.Empty;
-        ManagementBaseObject inner = new WmiObjectWrapper(element).GetEmbeddedObject();
-        BootConfiguration config = new BootConfiguration(inner);
+        ManagementBaseObject inner = new BcdDeviceElement(element).GetEmbeddedObject();
+        BcdDeviceData config = new BcdDeviceData(inner);
         string caption = config.GetCaption();
 
         settings.SetTitle(caption);
         settings.SetMode(config.GetBootDevice());
 
-        WmiObject5 partition;
-        WmiInstance2 file;
-        WmiInstance4 text;
+        BcdDevicePartitionData partition;
+        BcdDeviceFileData file;
+        BcdDeviceLocateStringData text;
 
         switch (settings.GetMode())
         {
-            case BootConfiguration.BootDeviceType.PartitionDevice:
-                partition = new WmiObject5(inner);
+            case BcdDeviceData.BootDeviceType.PartitionDevice:
+                partition = new BcdDevicePartitionData(inner);
                 result = partition.GetDescription() + StringTable.DecodeString(234153355) + FindDriveForVolume(partition.GetDescription()) + StringTable.DecodeString(234153363);
                 settings.SetAuthor(FindDriveForVolume(partition.GetDescription()));
                 break;
 
-            case BootConfiguration.BootDeviceType.FileDevice:
-            case BootConfiguration.BootDeviceType.RamdiskDevice:
-                file = new WmiInstance2(inner);
+            case BcdDeviceData.BootDeviceType.FileDevice:
+            case BcdDeviceData.BootDeviceType.RamdiskDevice:
+                file = new BcdDeviceFileData(inner);
 
                 // File and ramdisk share one branch; only the leading label differs. The parent
                 // device adds a drive, the boot device or the located text, followed by the file
                 // path.
-                if (BootConfiguration.BootDeviceType.RamdiskDevice == config.GetBootDevice())
+                if (BcdDeviceData.BootDeviceType.RamdiskDevice == config.GetBootDevice())
                     result = StringTable.DecodeString(234153394);
                 else
                     result = StringTable.DecodeString(234153409);
 
-                BootConfiguration parentConfig = new BootConfiguration(file.NestedObject());
+                BcdDeviceData parentConfig = new BcdDeviceData(file.NestedObject());
 
-                if (parentConfig.GetBootDevice() == BootConfiguration.BootDeviceType.PartitionDevice)
+                if (parentConfig.GetBootDevice() == BcdDeviceData.BootDeviceType.PartitionDevice)
                 {
-                    partition = new WmiObject5(parentConfig.GetBaseObject());
+                    partition = new BcdDevicePartitionData(parentConfig.GetBaseObject());
                     result = result + StringTable.DecodeString(234153355) + FindDriveForVolume(partition.GetDescription()) + StringTable.DecodeString(234153363);
                     settings.SetAuthor(FindDriveForVolume(partition.GetDescription()));
                 }
-                else if (parentConfig.GetBootDevice() == BootConfiguration.BootDeviceType.BootDevice)
+                else if (parentConfig.GetBootDevice() == BcdDeviceData.BootDeviceType.BootDevice)
                 {
                     result += StringTable.DecodeString(234148729);
                     settings.SetAuthor(StringTable.DecodeString(234148729));
                 }
-                else if (parentConfig.GetBootDevice() == BootConfiguration.BootDeviceType.LocateExDevice)
+                else if (parentConfig.GetBootDevice() == BcdDeviceData.BootDeviceType.LocateExDevice)
                 {
                     result += StringTable.DecodeString(234148998);
                     settings.SetAuthor(StringTable.DecodeString(234148998));
@@ -2107,21 +2107,21 @@ public sealed class MainForm : Form
                     result = result + StringTable.DecodeString(234153421) + caption;
                 break;
 
-            case BootConfiguration.BootDeviceType.LocateExDevice:
-                WmiInstance kind = new WmiInstance(inner);
+            case BcdDeviceData.BootDeviceType.LocateExDevice:
+                BcdDeviceLocateData kind = new BcdDeviceLocateData(inner);
 
                 // A located device holds either a child element, which is followed to its file and
                 // parent, or a plain string. Any other kind leaves the result empty.
-                if (kind.GetKind() == WmiInstance.ValueKind.ElementChild)
+                if (kind.GetKind() == BcdDeviceLocateData.ValueKind.ElementChild)
                 {
                     ElementChildWrapper child = new ElementChildWrapper(inner);
-                    file = new WmiInstance2(child.GetChildObject());
+                    file = new BcdDeviceFileData(child.GetChildObject());
 
-                    BootConfiguration childConfig = new BootConfiguration(file.NestedObject());
+                    BcdDeviceData childConfig = new BcdDeviceData(file.NestedObject());
 
-                    if (childConfig.GetBootDevice() == BootConfiguration.BootDeviceType.PartitionDevice)
+                    if (childConfig.GetBootDevice() == BcdDeviceData.BootDeviceType.PartitionDevice)
                     {
-                        partition = new WmiObject5(childConfig.GetBaseObject());
+                        partition = new BcdDevicePartitionData(childConfig.GetBaseObject());
                         result = StringTable.DecodeString(234153456) + FindDriveForVolume(partition.GetDescription()) +
                                  StringTable.DecodeString(234153468) + file.LabelText() +
                                  string.Format(StringTable.DecodeString(234153220), child.GetElementType());
@@ -2130,36 +2130,36 @@ public sealed class MainForm : Form
                     }
                     else
                     {
-                        text = new WmiInstance4(childConfig.GetBaseObject());
+                        text = new BcdDeviceLocateStringData(childConfig.GetBaseObject());
                         result = StringTable.DecodeString(234153243) + text.GetDescription() +
                                  string.Format(StringTable.DecodeString(234153220), child.GetElementType());
                         settings.SetAuthor(StringTable.DecodeString(234148998));
                         settings.SetComment(text.GetDescription());
                     }
                 }
-                else if (kind.GetKind() == WmiInstance.ValueKind.String)
+                else if (kind.GetKind() == BcdDeviceLocateData.ValueKind.String)
                 {
-                    text = new WmiInstance4(inner);
+                    text = new BcdDeviceLocateStringData(inner);
                     result = text.GetDescription();
                     settings.SetComment(text.GetDescription());
                 }
                 break;
 
-            case BootConfiguration.BootDeviceType.BootDevice:
+            case BcdDeviceData.BootDeviceType.BootDevice:
                 result = StringTable.DecodeString(234148729);
                 break;
 
-            case BootConfiguration.BootDeviceType.QualifiedPartition:
+            case BcdDeviceData.BootDeviceType.QualifiedPartition:
                 ManagementBaseObject qualified;
 
                 // Qualified partitions are read again with extra parameters to get the disk
                 // details. MBR and other partition styles are labelled differently.
                 if (instance.InvokeGetObjectWithParams(1u, instance.GetOptionalUInt(), out qualified))
                 {
-                    ManagementBaseObject diskObject = new WmiObjectWrapper(qualified).GetEmbeddedObject();
-                    WmiObject disk = new WmiObject(diskObject);
+                    ManagementBaseObject diskObject = new BcdDeviceElement(qualified).GetEmbeddedObject();
+                    BcdDeviceQualifiedPartitionData disk = new BcdDeviceQualifiedPartitionData(diskObject);
 
-                    if (disk.GetPartitionStyle() == WmiObject.PartitionStyle.MBR)
+                    if (disk.GetPartitionStyle() == BcdDeviceQualifiedPartitionData.PartitionStyle.MBR)
                     {
                         result = StringTable.DecodeString(234153262) + disk.GetCaption() + StringTable.DecodeString(234153287) + disk.GetDescription();
                         settings.SetComment(StringTable.DecodeString(234153322) + disk.GetCaption() + StringTable.DecodeString(234153336) + disk.GetDescription());
@@ -2172,8 +2172,8 @@ public sealed class MainForm : Form
                 }
                 break;
 
-            case BootConfiguration.BootDeviceType.UnknownDevice:
-                WmiObject2 raw = new WmiObject2(inner);
+            case BcdDeviceData.BootDeviceType.UnknownDevice:
+                BcdDeviceUnknownData raw = new BcdDeviceUnknownData(inner);
                 result = StringTable.DecodeString(234153670) + raw.GetBinaryProperty().GetLength(0).ToString() + StringTable.DecodeString(234153468);
                 settings.SetComment(StringTable.DecodeString(234153704) + raw.GetBinaryProperty().GetLength(0).ToString() + StringTable.DecodeString(234153468));
                 break;
@@ -2194,7 +2194,7 @@ public sealed class MainForm : Form
     {
         string result = string.Empty;
 
-        foreach (string id in new ManagementObjectWrapper(element).GetDerivation())
+        foreach (string id in new BcdObjectListElement(element).GetDerivation())
             result = result + id + StringTable.DecodeString(234151141);
 
         return result;
@@ -2208,7 +2208,7 @@ public sealed class MainForm : Form
     {
         string result = string.Empty;
 
-        foreach (ulong value in new BcdEntry(element).GetSequence())
+        foreach (ulong value in new BcdIntegerListElement(element).GetSequence())
             result = result + string.Format(StringTable.DecodeString(234150939), value) + StringTable.DecodeString(234151141);
 
         return result;
@@ -2427,7 +2427,7 @@ public sealed class MainForm : Form
                 this.storePath = string.Empty;
                 // The new store object reuses the scope from ConnectStore with an empty path,
                 // which selects the system store.
-                store = new WmiObject4(scope, this.storePath);
+                store = new BcdStore(scope, this.storePath);
                 store.InvokeWithArrayOutput(0u, out entries);
             }
         }
@@ -2468,7 +2468,7 @@ public sealed class MainForm : Form
                 MessageBox.Show(StringTable.DecodeString(234153597) + this.storePath + StringTable.DecodeString(234153866), StringTable.DecodeString(234151015), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 SetFormText(StringTable.DecodeString(234155599));
                 this.storePath = string.Empty;
-                store = new WmiObject4(scope, this.storePath);
+                store = new BcdStore(scope, this.storePath);
                 store.InvokeWithArrayOutput(type, out entries);
             }
         }
@@ -2512,13 +2512,13 @@ public sealed class MainForm : Form
         // object path built around it.
         if (this.storePath == string.Empty)
         {
-            store = new WmiObject4(scope, this.storePath);
+            store = new BcdStore(scope, this.storePath);
         }
         else
         {
             ManagementPath path = new ManagementPath(StringTable.DecodeString(234153756));
             path.RelativePath = StringTable.DecodeString(234153780) + this.storePath + StringTable.DecodeString(234149345);
-            store = new WmiObject4(scope, path);
+            store = new BcdStore(scope, path);
         }
 
         return scope;
@@ -2533,13 +2533,13 @@ public sealed class MainForm : Form
         ManagementScope scope = new ManagementScope(StringTable.DecodeString(234150384), options);
         // The static backup and import calls read this shared default scope, so it must be set
         // before each call.
-        WmiObject4.SetDefaultScope(scope);
+        BcdStore.SetDefaultScope(scope);
 
         try
         {
             ManagementBaseObject result;
 
-            if (WmiObject4.InvokeStaticWithOutput(fileName, out result))
+            if (BcdStore.InvokeStaticWithOutput(fileName, out result))
                 MessageBox.Show(StringTable.DecodeString(234153806) + fileName, StringTable.DecodeString(234145112));
             else
                 MessageBox.Show(StringTable.DecodeString(234153844) + fileName, StringTable.DecodeString(234133664), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2557,11 +2557,11 @@ public sealed class MainForm : Form
         options.EnablePrivileges = true;
 
         ManagementScope scope = new ManagementScope(StringTable.DecodeString(234150384), options);
-        WmiObject4.SetDefaultScope(scope);
+        BcdStore.SetDefaultScope(scope);
 
         try
         {
-            if (WmiObject4.InvokeStaticWithStringArg(fileName))
+            if (BcdStore.InvokeStaticWithStringArg(fileName))
             {
                 MessageBox.Show(StringTable.DecodeString(234133716) + fileName, StringTable.DecodeString(234145112));
                 // After a successful import the system store is reloaded, so the tree shows the
@@ -2697,7 +2697,7 @@ public sealed class MainForm : Form
     public string GetEntryDescription(string guid)
     {
         string description = string.Empty;
-        WmiInstance3 entry = new WmiInstance3(guid, this.storePath);
+        BcdObject entry = new BcdObject(guid, this.storePath);
 
         try
         {
@@ -2788,9 +2788,9 @@ public sealed class MainForm : Form
 
         // Export takes the scope of the current store object, so it must run after a store has
         // been opened.
-        WmiObject4.SetDefaultScope(store.GetScope());
+        BcdStore.SetDefaultScope(store.GetScope());
 
-        if (WmiObject4.InvokeStaticWithString(dialog.FileName))
+        if (BcdStore.InvokeStaticWithString(dialog.FileName))
             MessageBox.Show(StringTable.DecodeString(234134326) + dialog.FileName + StringTable.DecodeString(234134351), StringTable.DecodeString(234145112), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         else
             MessageBox.Show(StringTable.DecodeString(234134373), StringTable.DecodeString(234151015), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2871,7 +2871,7 @@ public sealed class MainForm : Form
     {
         try
         {
-            WmiInstance3 bootManager = new WmiInstance3(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
+            BcdObject bootManager = new BcdObject(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
 
             // The selected entry becomes the default by writing its lowercased id into element
             // 0x23000003 on the boot manager.
@@ -2898,7 +2898,7 @@ public sealed class MainForm : Form
 
                 // Zero from the dialog means no element type was chosen.
                 if (type != 0u)
-                    AddElement(new WmiInstance3(guid, this.storePath), type);
+                    AddElement(new BcdObject(guid, this.storePath), type);
             }
         }
         else
@@ -2907,7 +2907,7 @@ public sealed class MainForm : Form
         }
     }
 
-    private void AddElement(WmiInstance3 instance, uint type)
+    private void AddElement(BcdObject instance, uint type)
     {
         string key = string.Format(StringTable.DecodeString(234150939), type);
 
@@ -3323,12 +3323,12 @@ public sealed class MainForm : Form
 
     private string GetOsDescriptionForEntry(ManagementBaseObject entry)
     {
-        WmiInstance3 instance = new WmiInstance3(entry[StringTable.DecodeString(234150399)].ToString(), this.storePath);
+        BcdObject instance = new BcdObject(entry[StringTable.DecodeString(234150399)].ToString(), this.storePath);
         ManagementBaseObject device;
 
         if (instance.InvokeGetObject(0x11000001u, out device))
         {
-            ManagementBaseObject inner = new WmiObjectWrapper(device).GetEmbeddedObject();
+            ManagementBaseObject inner = new BcdDeviceElement(device).GetEmbeddedObject();
             string className = inner.ClassPath.ToString();
 
             if (className == StringTable.DecodeString(234149449))
@@ -3435,7 +3435,7 @@ public sealed class MainForm : Form
 
         if (dialog.DialogResult == DialogResult.OK)
         {
-            WmiInstance3 bootManager = new WmiInstance3(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
+            BcdObject bootManager = new BcdObject(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
 
             // The element type is 0x54000000 plus the chosen id, so id 2 writes element
             // 0x54000002. The object list written there holds exactly one entry: the node name at
@@ -3471,7 +3471,7 @@ public sealed class MainForm : Form
         if (entryName != null)
             key = entryName;
 
-        WmiInstance3 bootManager = new WmiInstance3(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
+        BcdObject bootManager = new BcdObject(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
 
         // The key has the form "0x" followed by hex digits; the first two characters are dropped
         // and the rest is parsed as hex to get the element type to delete.
@@ -3498,7 +3498,7 @@ public sealed class MainForm : Form
 
     private bool AddSequenceEntry(int id, string deviceKey, bool flag, ref bool replaced)
     {
-        WmiInstance3 bootManager = new WmiInstance3(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
+        BcdObject bootManager = new BcdObject(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
         ManagementBaseObject target;
 
         bootManager.InvokeGetObject(0x27000030u, out target);
@@ -3506,7 +3506,7 @@ public sealed class MainForm : Form
         ulong[] current = new ulong[0];
 
         if (target != null)
-            current = new BcdEntry(target).GetSequence();
+            current = new BcdIntegerListElement(target).GetSequence();
 
         // The new array has two extra slots because appending a new sequence entry adds a whole
         // pair, the device word and then the id word. When an existing id is replaced instead, the
@@ -3568,7 +3568,7 @@ public sealed class MainForm : Form
     private string GetSequenceText()
     {
         string text = string.Empty;
-        WmiInstance3 bootManager = new WmiInstance3(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
+        BcdObject bootManager = new BcdObject(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
         ManagementBaseObject target;
 
         bootManager.InvokeGetObject(0x27000030u, out target);
@@ -3582,7 +3582,7 @@ public sealed class MainForm : Form
     private string GetSequenceEntriesText()
     {
         string text = string.Empty;
-        WmiInstance3 bootManager = new WmiInstance3(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
+        BcdObject bootManager = new BcdObject(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
         ManagementBaseObject[] elements = null;
 
         bootManager.InvokeEnumerateMethod(out elements);
@@ -3611,7 +3611,7 @@ public sealed class MainForm : Form
 
     private bool GetSequenceFlag()
     {
-        WmiInstance3 entry = new WmiInstance3(CodeTable.FindNameByCode(StringTable.DecodeString(234150510)), this.storePath);
+        BcdObject entry = new BcdObject(CodeTable.FindNameByCode(StringTable.DecodeString(234150510)), this.storePath);
         ManagementBaseObject target = null;
 
         // The flag is false when the element is absent. It is true only when the element exists
@@ -3619,7 +3619,7 @@ public sealed class MainForm : Form
         bool flag = entry.InvokeGetObject(0x16000050u, out target);
 
         if (flag)
-            flag = new WmiObject3(target).GetFlag();
+            flag = new BcdBooleanElement(target).GetFlag();
 
         return flag;
     }

@@ -82,7 +82,7 @@ public sealed class PathListForm : Form
         options.Impersonation = ImpersonationLevel.Impersonate;
         options.EnablePrivileges = true;
 
-        WmiObject4 store = new WmiObject4(new ManagementScope(StringTable.DecodeString(234150384), options), storePath);
+        BcdStore store = new BcdStore(new ManagementScope(StringTable.DecodeString(234150384), options), storePath);
         ManagementBaseObject[] entries;
 
         if (store.InvokeWithArrayOutput(0u, out entries))

@@ -24,9 +24,9 @@ public sealed partial class RepairTargetForm : Form
         FilePathBox.Text = settings.GetComment();
     }
 
-    public BootConfiguration.BootDeviceType GetSelectedMode()
+    public BcdDeviceData.BootDeviceType GetSelectedMode()
     {
-        return (BootConfiguration.BootDeviceType)OsDeviceCombo.SelectedIndex;
+        return (BcdDeviceData.BootDeviceType)OsDeviceCombo.SelectedIndex;
     }
 
     public string GetPath()

@@ -5,17 +5,17 @@
 /// </summary>
 public sealed class ReportSettings
 {
-    private BootConfiguration.BootDeviceType mode = BootConfiguration.BootDeviceType.NULL_ENUM_VALUE;
+    private BcdDeviceData.BootDeviceType mode = BcdDeviceData.BootDeviceType.NULL_ENUM_VALUE;
     private string title = string.Empty;
     private string author = string.Empty;
     private string comment = string.Empty;
 
-    public BootConfiguration.BootDeviceType GetMode()
+    public BcdDeviceData.BootDeviceType GetMode()
     {
         return mode;
     }
 
-    public void SetMode(BootConfiguration.BootDeviceType value)
+    public void SetMode(BcdDeviceData.BootDeviceType value)
     {
         mode = value;
     }

@@ -5,7 +5,7 @@ using System.Management;
  
 
 // Early-bound wrapper around a WMI class.
-public sealed class WmiObject4 : System.ComponentModel.Component
+public sealed class BcdStore : System.ComponentModel.Component
 {
 	// Wrapper exposing the system properties of the underlying object.
 	private ObjectProperties privateSystemProperties;
@@ -25,9 +25,9 @@ public sealed class WmiObject4 : System.ComponentModel.Component
 	// Flag to indicate if the instance is an embedded object.
 	private bool _isEmbedded;
 	
-	// Initializes a new instance of the <see cref="WmiObject4"/> class that represents an existing 
+	// Initializes a new instance of the <see cref="BcdStore"/> class that represents an existing 
 	// WMI object through a ManagementObject instance.
-	public WmiObject4(ManagementObject theObject)
+	public BcdStore(ManagementObject theObject)
 	{
 		InitializeObject();
 		if (CheckIfProperClass(theObject) == true)
@@ -41,9 +41,9 @@ public sealed class WmiObject4 : System.ComponentModel.Component
 		throw new ArgumentException(StringTable.DecodeString(234150351));
 	}
 
-	// Initializes a new instance of the <see cref="WmiObject4"/> class that represents an existing 
+	// Initializes a new instance of the <see cref="BcdStore"/> class that represents an existing 
 	// WMI object through a ManagementBaseObject instance representing an embedded object.
-	public WmiObject4(ManagementBaseObject theObject)
+	public BcdStore(ManagementBaseObject theObject)
 	{
 		InitializeObject();
 		if (CheckIfProperClass(theObject) == true)
@@ -58,13 +58,13 @@ public sealed class WmiObject4 : System.ComponentModel.Component
 	}
 	
 	// Binds the store at filePath ("" for the system store) in the given scope.
-	public WmiObject4(ManagementScope scope, string filePath)
+	public BcdStore(ManagementScope scope, string filePath)
 	{
 		GetObjectFromManagementPath(scope, new ManagementPath(GetManagementPath(filePath)), null);
 	}
 
 	// Binds the store at the given object path in the given scope.
-	public WmiObject4(ManagementScope scope, ManagementPath path)
+	public BcdStore(ManagementScope scope, ManagementPath path)
 	{
 		GetObjectFromManagementPath(scope, path, null);
 	}
@@ -108,7 +108,7 @@ public sealed class WmiObject4 : System.ComponentModel.Component
 	}
 
 	// Returns the system properties wrapper.
-	public WmiObject4.ObjectProperties GetProperties5()
+	public BcdStore.ObjectProperties GetProperties5()
 	{
 		return privateSystemProperties;
 	}
@@ -379,7 +379,7 @@ public sealed class WmiObject4 : System.ComponentModel.Component
 	
 	// Function to create an Instance of the given class.
 	[System.ComponentModel.Browsable(true)]
-	public static WmiObject4 CreateInstance4()
+	public static BcdStore CreateInstance4()
 	{
 		ManagementScope mgmtScope = null;
 		if ((statMgmtScope == null))
@@ -393,7 +393,7 @@ public sealed class WmiObject4 : System.ComponentModel.Component
 		}
 		ManagementPath mgmtPath = new ManagementPath(_ClassName);
 		ManagementClass tmpMgmtClass = new ManagementClass(mgmtScope, mgmtPath, null);
-		return new WmiObject4(tmpMgmtClass.CreateInstance());
+		return new BcdStore(tmpMgmtClass.CreateInstance());
 	}
 
 	// Deletes the WMI instance.
@@ -900,7 +900,7 @@ public sealed class WmiObject4 : System.ComponentModel.Component
 			int nCtr = 0;
 			for (; (nCtr < array.Length); nCtr = (nCtr + 1))
 			{
-				array.SetValue(new WmiObject4(((ManagementObject)(array.GetValue(nCtr)))), nCtr);
+				array.SetValue(new BcdStore(((ManagementObject)(array.GetValue(nCtr)))), nCtr);
 			}
 		}
 
@@ -922,7 +922,7 @@ public sealed class WmiObject4 : System.ComponentModel.Component
 			{
 				get
 				{
-					return new WmiObject4(((ManagementObject)(privObjEnum.Current)));
+					return new BcdStore(((ManagementObject)(privObjEnum.Current)));
 				}
 			}
 

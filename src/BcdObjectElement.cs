@@ -7,7 +7,7 @@ using System.Globalization;
 /// <summary>
 /// Wraps an instance of a WMI class, either bound to a live object or embedded.
 /// </summary>
-public sealed class WmiObjectWrapper4 : Component
+public sealed class BcdObjectElement : Component
 {
     private WmiObjectProperties propertyData;
     private ManagementObject wmiObject;
@@ -20,7 +20,7 @@ public sealed class WmiObjectWrapper4 : Component
     /// Wraps a live WMI object.
     /// </summary>
     /// <param name="obj">The WMI object.</param>
-    public WmiObjectWrapper4(ManagementObject obj)
+    public BcdObjectElement(ManagementObject obj)
     {
         Initialize();
         if (!IsObjectPath(obj))
@@ -35,7 +35,7 @@ public sealed class WmiObjectWrapper4 : Component
     /// Wraps an embedded WMI object.
     /// </summary>
     /// <param name="obj">The embedded WMI object.</param>
-    public WmiObjectWrapper4(ManagementBaseObject obj)
+    public BcdObjectElement(ManagementBaseObject obj)
     {
         Initialize();
         if (!IsObjectPath(obj))
@@ -371,7 +371,7 @@ public sealed class WmiObjectWrapper4 : Component
     /// Creates a new instance of the class.
     /// </summary>
     [Browsable(true)]
-    public static WmiObjectWrapper4 CreateNew()
+    public static BcdObjectElement CreateNew()
     {
         ManagementScope managementScope = null;
         if (staticScope == null)
@@ -385,7 +385,7 @@ public sealed class WmiObjectWrapper4 : Component
         ManagementPath path = new ManagementPath(managedClassName);
         ManagementClass clas = new ManagementClass(managementScope, path, null);
 
-        return new WmiObjectWrapper4(clas.CreateInstance());
+        return new BcdObjectElement(clas.CreateInstance());
     }
 
     /// <summary>
@@ -526,7 +526,7 @@ public sealed class WmiObjectWrapper4 : Component
         {
             collection.CopyTo(array, index);
             for (int i = 0; i < array.Length; i++)
-                array.SetValue(new WmiObjectWrapper4((ManagementObject)array.GetValue(i)), i);
+                array.SetValue(new BcdObjectElement((ManagementObject)array.GetValue(i)), i);
         }
 
         public IEnumerator GetEnumerator()
@@ -548,7 +548,7 @@ public sealed class WmiObjectWrapper4 : Component
 
             public object Current
             {
-                get { return new WmiObjectWrapper4((ManagementObject)innerEnumerator.Current); }
+                get { return new BcdObjectElement((ManagementObject)innerEnumerator.Current); }
             }
 
             public bool MoveNext()

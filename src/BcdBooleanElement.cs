@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 // Summary:
 //     Wraps a WMI management object and exposes typed access to its properties and instances.
-public sealed class WmiObject3 : System.ComponentModel.Component
+public sealed class BcdBooleanElement : System.ComponentModel.Component
 {
 	#region Class Private Fields
 
@@ -22,7 +22,7 @@ public sealed class WmiObject3 : System.ComponentModel.Component
 
 	// Summary:
 	//     Initializes a new instance for a management object.
-	public WmiObject3(ManagementObject theObject)
+	public BcdBooleanElement(ManagementObject theObject)
 	{
 		InitializeObject();
 		if(CheckIfProperClass(theObject) == true)
@@ -37,7 +37,7 @@ public sealed class WmiObject3 : System.ComponentModel.Component
 	//
 	// Summary:
 	//     Initializes a new instance for an embedded object.
-	public WmiObject3(ManagementBaseObject theObject)
+	public BcdBooleanElement(ManagementBaseObject theObject)
 	{
 		InitializeObject();
 		if(CheckIfProperClass(theObject) == true)
@@ -556,7 +556,7 @@ public sealed class WmiObject3 : System.ComponentModel.Component
 	// Summary:
 	//     Creates a new instance of the WMI class.
 	[Browsable(true)]
-	public static WmiObject3 CreateNew()
+	public static BcdBooleanElement CreateNew()
 	{
 		ManagementScope mgmtScope = null;
 		if((statObj == null))
@@ -570,7 +570,7 @@ public sealed class WmiObject3 : System.ComponentModel.Component
 		}
 		ManagementPath mgmtPath = new ManagementPath(WmiClassName);
 		ManagementClass tmpMgmtClass = new System.Management.ManagementClass(mgmtScope, mgmtPath, null);
-		WmiObject3 newObj = new WmiObject3(tmpMgmtClass.CreateInstance());
+		BcdBooleanElement newObj = new BcdBooleanElement(tmpMgmtClass.CreateInstance());
 		return newObj;
 	}
 	//
@@ -625,7 +625,7 @@ public sealed class WmiObject3 : System.ComponentModel.Component
 			colObj.CopyTo(array, index);
 			for (int i = 0; (i < array.Length); i = (i + 1))
 			{
-				array.SetValue(new WmiObject3(((ManagementObject)(array.GetValue(i)))), i);
+				array.SetValue(new BcdBooleanElement(((ManagementObject)(array.GetValue(i)))), i);
 			}
 		}
 		//
@@ -652,7 +652,7 @@ public sealed class WmiObject3 : System.ComponentModel.Component
 			//     Gets the current member of the collection.
 			public object Current {
 				get {
-					return new WmiObject3(((ManagementObject)(enumObj.Current)));
+					return new BcdBooleanElement(((ManagementObject)(enumObj.Current)));
 				}
 			}
 			//

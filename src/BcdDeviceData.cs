@@ -6,12 +6,12 @@ using System.Management;
 /// Wraps a BcdDeviceData object, the root class of all device data: its device type and its
 /// additional options.
 /// </summary>
-public sealed class BootConfiguration : Component
+public sealed class BcdDeviceData : Component
 {
     private static string className = "BcdDeviceData";
     private ManagementBaseObject embeddedObject;
 
-    public BootConfiguration(ManagementBaseObject theObject)
+    public BcdDeviceData(ManagementBaseObject theObject)
     {
         WmiClassCheck.Require(theObject, className);
         embeddedObject = theObject;

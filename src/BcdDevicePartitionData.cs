@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Management;
 using System.Collections;
 
-public sealed class WmiObject5 : Component
+public sealed class BcdDevicePartitionData : Component
 {
-    private WmiObject5.WmiObjectProperties properties;
+    private BcdDevicePartitionData.WmiObjectProperties properties;
 
     // The WMI object that represents the current management object
     private ManagementObject managementObject;
@@ -24,7 +24,7 @@ public sealed class WmiObject5 : Component
     // Constructor. Wraps a ManagementObject after checking that it is
     // of the expected class. This is used in the static methods below where the
     // WMI object is known to be a correctly typed object
-    public WmiObject5(ManagementObject obj)
+    public BcdDevicePartitionData(ManagementObject obj)
     {
 
         Initialize();
@@ -33,7 +33,7 @@ public sealed class WmiObject5 : Component
         if (!isInvalid)
         {
             managementObject = obj;
-            properties = new WmiObject5.WmiObjectProperties(managementObject);
+            properties = new BcdDevicePartitionData.WmiObjectProperties(managementObject);
             currentObject = managementObject;
             return;
         }
@@ -45,7 +45,7 @@ public sealed class WmiObject5 : Component
     }
     // Constructor. Wraps an embedded ManagementBaseObject after checking that it is
     // of the expected class
-    public WmiObject5(ManagementBaseObject obj)
+    public BcdDevicePartitionData(ManagementBaseObject obj)
     {
 
         Initialize();
@@ -54,7 +54,7 @@ public sealed class WmiObject5 : Component
         if (!isInvalid)
         {
             embeddedObject = obj;
-            properties = new WmiObject5.WmiObjectProperties(obj);
+            properties = new BcdDevicePartitionData.WmiObjectProperties(obj);
             currentObject = embeddedObject;
             isEmbedded = true;
             return;
@@ -107,10 +107,10 @@ public sealed class WmiObject5 : Component
         return className;
 
     }
-    public WmiObject5.WmiObjectProperties GetProperties7()
+    public BcdDevicePartitionData.WmiObjectProperties GetProperties7()
     {
 
-        WmiObject5.WmiObjectProperties result = properties;
+        BcdDevicePartitionData.WmiObjectProperties result = properties;
 
         return result;
 
@@ -452,49 +452,49 @@ public sealed class WmiObject5 : Component
         }
 
         managementObject = new ManagementObject(scope, path, options);
-        properties = new WmiObject5.WmiObjectProperties(managementObject);
+        properties = new BcdDevicePartitionData.WmiObjectProperties(managementObject);
         currentObject = managementObject;
 
     }
     // Get-only static method to get a collection of objects. It returns in a custom collection 
     // form to provide type-safety
-    public static WmiObject5.WmiObjectCollection GetAllInstances()
+    public static BcdDevicePartitionData.WmiObjectCollection GetAllInstances()
     {
 
-        WmiObject5.WmiObjectCollection instances = QueryInstances(null, null, null);
+        BcdDevicePartitionData.WmiObjectCollection instances = QueryInstances(null, null, null);
 
         return instances;
 
     }
     // Get-only static method to get a collection of objects. It returns in a custom collection 
     // form to provide type-safety
-    public static WmiObject5.WmiObjectCollection GetInstancesWhere(string condition)
+    public static BcdDevicePartitionData.WmiObjectCollection GetInstancesWhere(string condition)
     {
 
-        WmiObject5.WmiObjectCollection instances = QueryInstances(null, condition, null);
+        BcdDevicePartitionData.WmiObjectCollection instances = QueryInstances(null, condition, null);
 
         return instances;
 
     }
     // An overload method that can be used to specify which props to retrieve
-    public static WmiObject5.WmiObjectCollection GetInstancesWithSelect(string[] selectedProperties)
+    public static BcdDevicePartitionData.WmiObjectCollection GetInstancesWithSelect(string[] selectedProperties)
     {
 
-        WmiObject5.WmiObjectCollection instances = QueryInstances(null, null, selectedProperties);
+        BcdDevicePartitionData.WmiObjectCollection instances = QueryInstances(null, null, selectedProperties);
 
         return instances;
 
     }
     // An overload method that can be used for fine-tuning of the retrieval request
-    public static WmiObject5.WmiObjectCollection GetInstancesWhereWithSelect(string condition, string[] selectedProperties)
+    public static BcdDevicePartitionData.WmiObjectCollection GetInstancesWhereWithSelect(string condition, string[] selectedProperties)
     {
 
-        WmiObject5.WmiObjectCollection instances = QueryInstances(null, condition, selectedProperties);
+        BcdDevicePartitionData.WmiObjectCollection instances = QueryInstances(null, condition, selectedProperties);
 
         return instances;
 
     }
-    public static WmiObject5.WmiObjectCollection GetInstancesInScope(ManagementScope scope, EnumerationOptions options)
+    public static BcdDevicePartitionData.WmiObjectCollection GetInstancesInScope(ManagementScope scope, EnumerationOptions options)
     {
 
         if (scope == null)
@@ -526,28 +526,28 @@ public sealed class WmiObject5 : Component
 
         }
 
-        WmiObject5.WmiObjectCollection instances = new WmiObject5.WmiObjectCollection(managementClass.GetInstances(options));
+        BcdDevicePartitionData.WmiObjectCollection instances = new BcdDevicePartitionData.WmiObjectCollection(managementClass.GetInstances(options));
 
         return instances;
 
     }
-    public static WmiObject5.WmiObjectCollection GetInstancesInScopeWhere(ManagementScope scope, string condition)
+    public static BcdDevicePartitionData.WmiObjectCollection GetInstancesInScopeWhere(ManagementScope scope, string condition)
     {
 
-        WmiObject5.WmiObjectCollection instances = QueryInstances(scope, condition, null);
+        BcdDevicePartitionData.WmiObjectCollection instances = QueryInstances(scope, condition, null);
 
         return instances;
 
     }
-    public static WmiObject5.WmiObjectCollection GetInstancesInScopeWithSelect(ManagementScope scope, string[] selectedProperties)
+    public static BcdDevicePartitionData.WmiObjectCollection GetInstancesInScopeWithSelect(ManagementScope scope, string[] selectedProperties)
     {
 
-        WmiObject5.WmiObjectCollection instances = QueryInstances(scope, null, selectedProperties);
+        BcdDevicePartitionData.WmiObjectCollection instances = QueryInstances(scope, null, selectedProperties);
 
         return instances;
 
     }
-    public static WmiObject5.WmiObjectCollection QueryInstances(ManagementScope scope, string condition, string[] selectedProperties)
+    public static BcdDevicePartitionData.WmiObjectCollection QueryInstances(ManagementScope scope, string condition, string[] selectedProperties)
     {
 
         if (scope == null)
@@ -570,13 +570,13 @@ public sealed class WmiObject5 : Component
         options.EnsureLocatable = true;
 
         searcher.Options = options;
-        WmiObject5.WmiObjectCollection instances = new WmiObject5.WmiObjectCollection(searcher.Get());
+        BcdDevicePartitionData.WmiObjectCollection instances = new BcdDevicePartitionData.WmiObjectCollection(searcher.Get());
         return instances;
 
     }
     // Creates a new instance of the WMI class
     [Browsable(true)]
-    public static WmiObject5 CreateNewInstance()
+    public static BcdDevicePartitionData CreateNewInstance()
     {
 
         ManagementScope scope = null;
@@ -594,7 +594,7 @@ public sealed class WmiObject5 : Component
         ManagementPath path = new ManagementPath(wmiClassName);
 
         ManagementClass managementClass = new ManagementClass(scope, path, null);
-        WmiObject5 instance = new WmiObject5(managementClass.CreateInstance());
+        BcdDevicePartitionData instance = new BcdDevicePartitionData(managementClass.CreateInstance());
         return instance;
 
     }
@@ -767,7 +767,7 @@ public sealed class WmiObject5 : Component
             while (position < array.Length)
             {
 
-                array.SetValue(new WmiObject5((ManagementObject)(array.GetValue(position))), position);
+                array.SetValue(new BcdDevicePartitionData((ManagementObject)(array.GetValue(position))), position);
 
                 position = position + 1;
 
@@ -776,7 +776,7 @@ public sealed class WmiObject5 : Component
         }
         public System.Collections.IEnumerator GetEnumerator()
         {
-            System.Collections.IEnumerator enumerator = new WmiObject5.WmiObjectCollection.WmiObjectEnumerator(collection.GetEnumerator());
+            System.Collections.IEnumerator enumerator = new BcdDevicePartitionData.WmiObjectCollection.WmiObjectEnumerator(collection.GetEnumerator());
             return enumerator;
         }
         public sealed class WmiObjectEnumerator : System.Collections.IEnumerator
@@ -792,7 +792,7 @@ public sealed class WmiObject5 : Component
             {
                 get
                 {
-                    object current = new WmiObject5((ManagementObject)(enumerator.Current));
+                    object current = new BcdDevicePartitionData((ManagementObject)(enumerator.Current));
                     return current;
                 }
             }

@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Management;
 using System.Globalization;
 
-public sealed class BcdEntry : System.ComponentModel.Component
+public sealed class BcdIntegerListElement : System.ComponentModel.Component
 {
     // Internal properties
-    private BcdEntry.BcdEntryProperties _objProperties;
+    private BcdIntegerListElement.BcdIntegerListElementProperties _objProperties;
     private System.Management.ManagementObject _objManagementObject;
     private bool utilizeImplicitPut;
     private ManagementBaseObject _objClassObject;
@@ -14,7 +14,7 @@ public sealed class BcdEntry : System.ComponentModel.Component
     private bool isEmbedded;
 
     // Construct the object from a ManagementObject
-    public BcdEntry(ManagementObject objInstanceObject)
+    public BcdIntegerListElement(ManagementObject objInstanceObject)
     {
         InitializeObject();
 
@@ -25,13 +25,13 @@ public sealed class BcdEntry : System.ComponentModel.Component
         else
         {
             _objManagementObject = objInstanceObject;
-            _objProperties = new BcdEntry.BcdEntryProperties(_objManagementObject);
+            _objProperties = new BcdIntegerListElement.BcdIntegerListElementProperties(_objManagementObject);
             _objInstanceObject = _objManagementObject;
         }
     }
 
     // Construct the object from a ManagementBaseObject (not bound)
-    public BcdEntry(ManagementBaseObject objInstanceObject)
+    public BcdIntegerListElement(ManagementBaseObject objInstanceObject)
     {
         InitializeObject();
 
@@ -42,7 +42,7 @@ public sealed class BcdEntry : System.ComponentModel.Component
         else
         {
             _objClassObject = objInstanceObject;
-            _objProperties = new BcdEntry.BcdEntryProperties(objInstanceObject);
+            _objProperties = new BcdIntegerListElement.BcdIntegerListElementProperties(objInstanceObject);
             _objInstanceObject = _objClassObject;
             isEmbedded = true;
         }
@@ -87,9 +87,9 @@ public sealed class BcdEntry : System.ComponentModel.Component
     /// <summary>
     ///    Gets the property reader of the wrapped object
     /// </summary>
-    public BcdEntry.BcdEntryProperties GetEntryProperties()
+    public BcdIntegerListElement.BcdIntegerListElementProperties GetEntryProperties()
     {
-        BcdEntry.BcdEntryProperties entryProperties = _objProperties;
+        BcdIntegerListElement.BcdIntegerListElementProperties entryProperties = _objProperties;
         return entryProperties;
     }
 
@@ -359,31 +359,31 @@ public sealed class BcdEntry : System.ComponentModel.Component
     /// <summary>
     ///    Returns all the instances of the class that exist in current namespace
     /// </summary>
-    public static BcdEntryCollection GetAll()
+    public static BcdIntegerListElementCollection GetAll()
     {
-        BcdEntryCollection ret = QueryEntries(null, null, null);
+        BcdIntegerListElementCollection ret = QueryEntries(null, null, null);
         return ret;
     }
 
-    public static BcdEntryCollection GetByCondition(string condition)
+    public static BcdIntegerListElementCollection GetByCondition(string condition)
     {
-        BcdEntryCollection ret = QueryEntries(null, condition, null);
+        BcdIntegerListElementCollection ret = QueryEntries(null, condition, null);
         return ret;
     }
 
-    public static BcdEntryCollection GetByProperties(string[] selectedProperties)
+    public static BcdIntegerListElementCollection GetByProperties(string[] selectedProperties)
     {
-        BcdEntryCollection ret = QueryEntries(null, null, selectedProperties);
+        BcdIntegerListElementCollection ret = QueryEntries(null, null, selectedProperties);
         return ret;
     }
 
-    public static BcdEntryCollection GetByConditionAndProperties(string condition, string[] selectedProperties)
+    public static BcdIntegerListElementCollection GetByConditionAndProperties(string condition, string[] selectedProperties)
     {
-        BcdEntryCollection ret = QueryEntries(null, condition, selectedProperties);
+        BcdIntegerListElementCollection ret = QueryEntries(null, condition, selectedProperties);
         return ret;
     }
 
-    public static BcdEntryCollection GetAllInScope(ManagementScope scope, EnumerationOptions enumOptions)
+    public static BcdIntegerListElementCollection GetAllInScope(ManagementScope scope, EnumerationOptions enumOptions)
     {
         if ((scope == null))
         {
@@ -407,23 +407,23 @@ public sealed class BcdEntry : System.ComponentModel.Component
             enumOptions.EnsureLocatable = true;
         }
 
-        BcdEntryCollection objCollection = new BcdEntryCollection(clsObject.GetInstances(enumOptions));
+        BcdIntegerListElementCollection objCollection = new BcdIntegerListElementCollection(clsObject.GetInstances(enumOptions));
         return objCollection;
     }
 
-    public static BcdEntryCollection GetByConditionInScope(ManagementScope scope, string condition)
+    public static BcdIntegerListElementCollection GetByConditionInScope(ManagementScope scope, string condition)
     {
-        BcdEntryCollection ret = QueryEntries(scope, condition, null);
+        BcdIntegerListElementCollection ret = QueryEntries(scope, condition, null);
         return ret;
     }
 
-    public static BcdEntryCollection GetByPropertiesInScope(ManagementScope scope, string[] selectedProperties)
+    public static BcdIntegerListElementCollection GetByPropertiesInScope(ManagementScope scope, string[] selectedProperties)
     {
-        BcdEntryCollection ret = QueryEntries(scope, null, selectedProperties);
+        BcdIntegerListElementCollection ret = QueryEntries(scope, null, selectedProperties);
         return ret;
     }
 
-    public static BcdEntryCollection QueryEntries(ManagementScope scope, string condition, string[] selectedProperties)
+    public static BcdIntegerListElementCollection QueryEntries(ManagementScope scope, string condition, string[] selectedProperties)
     {
         if ((scope == null))
         {
@@ -441,7 +441,7 @@ public sealed class BcdEntry : System.ComponentModel.Component
         EnumerationOptions enumOptions = new EnumerationOptions();
         enumOptions.EnsureLocatable = true;
         srch.Options = enumOptions;
-        BcdEntryCollection retObjCollection = new BcdEntryCollection(srch.Get());
+        BcdIntegerListElementCollection retObjCollection = new BcdIntegerListElementCollection(srch.Get());
         return retObjCollection;
     }
 
@@ -449,7 +449,7 @@ public sealed class BcdEntry : System.ComponentModel.Component
     ///    Creates a new instance of the class
     /// </summary>
     [Browsable(true)]
-    public static BcdEntry CreateNew()
+    public static BcdIntegerListElement CreateNew()
     {
         ManagementScope scope = null;
         if ((_managementScope == null))
@@ -463,7 +463,7 @@ public sealed class BcdEntry : System.ComponentModel.Component
         }
         ManagementPath path = new ManagementPath(_className);
         ManagementClass clsObject = new ManagementClass(scope, path, null);
-        BcdEntry ret = new BcdEntry(clsObject.CreateInstance());
+        BcdIntegerListElement ret = new BcdIntegerListElement(clsObject.CreateInstance());
         return ret;
     }
 
@@ -477,13 +477,13 @@ public sealed class BcdEntry : System.ComponentModel.Component
     }
 
     // Type converter for the properties of the class
-    public sealed class BcdEntryTypeConverter : TypeConverter
+    public sealed class BcdIntegerListElementTypeConverter : TypeConverter
     {
         private TypeConverter _classConverter;
         private Type _baseType;
 
         // Constructor
-        public BcdEntryTypeConverter(Type t)
+        public BcdIntegerListElementTypeConverter(Type t)
         {
             _classConverter = TypeDescriptor.GetConverter(t);
             _baseType = t;
@@ -583,13 +583,13 @@ public sealed class BcdEntry : System.ComponentModel.Component
     }
 
     // Collection of class instances
-    public sealed class BcdEntryCollection : System.Collections.ICollection, System.Collections.IEnumerable
+    public sealed class BcdIntegerListElementCollection : System.Collections.ICollection, System.Collections.IEnumerable
     {
         // Private value to hold the collection
         private ManagementObjectCollection collection;
 
         // Constructor
-        public BcdEntryCollection(ManagementObjectCollection collection)
+        public BcdIntegerListElementCollection(ManagementObjectCollection collection)
         {
             this.collection = collection;
         }
@@ -615,29 +615,29 @@ public sealed class BcdEntry : System.ComponentModel.Component
             }
         }
 
-        // Copies the items and converts them to BcdEntry instances
+        // Copies the items and converts them to BcdIntegerListElement instances
         public void CopyTo(Array array, int index)
         {
             this.collection.CopyTo(array, index);
             for (int i = 0; i < array.Length; i++)
             {
-                array.SetValue(new BcdEntry((ManagementObject)array.GetValue(i)), i);
+                array.SetValue(new BcdIntegerListElement((ManagementObject)array.GetValue(i)), i);
             }
         }
 
         public System.Collections.IEnumerator GetEnumerator()
         {
-            System.Collections.IEnumerator enumerator = new BcdEntryCollection.BcdEntryEnumerator(this.collection.GetEnumerator());
+            System.Collections.IEnumerator enumerator = new BcdIntegerListElementCollection.BcdIntegerListElementEnumerator(this.collection.GetEnumerator());
             return enumerator;
         }
 
-        // Enumerator that wraps each item in a BcdEntry
-        public sealed class BcdEntryEnumerator : System.Collections.IEnumerator
+        // Enumerator that wraps each item in a BcdIntegerListElement
+        public sealed class BcdIntegerListElementEnumerator : System.Collections.IEnumerator
         {
             private ManagementObjectCollection.ManagementObjectEnumerator enumerator;
 
             // Constructor
-            public BcdEntryEnumerator(ManagementObjectCollection.ManagementObjectEnumerator enumerator)
+            public BcdIntegerListElementEnumerator(ManagementObjectCollection.ManagementObjectEnumerator enumerator)
             {
                 this.enumerator = enumerator;
             }
@@ -645,7 +645,7 @@ public sealed class BcdEntry : System.ComponentModel.Component
             public object Current
             {
                 get {
-                    return new BcdEntry((ManagementObject)enumerator.Current);
+                    return new BcdIntegerListElement((ManagementObject)enumerator.Current);
                 }
             }
 
@@ -665,12 +665,12 @@ public sealed class BcdEntry : System.ComponentModel.Component
 
     // Reads the values of the wrapped object
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public sealed class BcdEntryProperties
+    public sealed class BcdIntegerListElementProperties
     {
         // Private property to hold the wrapped object
         private ManagementBaseObject embeddedObject;
 
-        public BcdEntryProperties(ManagementBaseObject theObj)
+        public BcdIntegerListElementProperties(ManagementBaseObject theObj)
         {
             embeddedObject = theObj;
         }

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Represents a CIM managed object.
 /// </summary>
-public sealed class WmiObject : Component
+public sealed class BcdDeviceQualifiedPartitionData : Component
 {
     
     private PropertyAccessor pd;
@@ -25,9 +25,9 @@ public sealed class WmiObject : Component
     
     private bool isLateBound;
     /// <summary>
-    /// Initializes a new instance of the WmiObject class.
+    /// Initializes a new instance of the BcdDeviceQualifiedPartitionData class.
     /// </summary>
-    public WmiObject(ManagementObject theObject)
+    public BcdDeviceQualifiedPartitionData(ManagementObject theObject)
     {
 
         Initialize();
@@ -44,9 +44,9 @@ public sealed class WmiObject : Component
     }
 
     /// <summary>
-    /// Initializes a new instance of the WmiObject class.
+    /// Initializes a new instance of the BcdDeviceQualifiedPartitionData class.
     /// </summary>
-    public WmiObject(ManagementBaseObject theObject)
+    public BcdDeviceQualifiedPartitionData(ManagementBaseObject theObject)
     {
         Initialize();
         if ((CheckIfProperClass(theObject) == true))
@@ -307,21 +307,21 @@ public sealed class WmiObject : Component
         }
     }
 
-    public WmiObject.PartitionStyle GetPartitionStyle()
+    public BcdDeviceQualifiedPartitionData.PartitionStyle GetPartitionStyle()
     {
         if ((lateBoundObject["PartitionStyle"] == null))
         {
-            return WmiObject.PartitionStyle.NULL_ENUM_VALUE;
+            return BcdDeviceQualifiedPartitionData.PartitionStyle.NULL_ENUM_VALUE;
         }
         else
         {
-            return ((WmiObject.PartitionStyle)(System.Convert.ToInt32(lateBoundObject["PartitionStyle"])));
+            return ((BcdDeviceQualifiedPartitionData.PartitionStyle)(System.Convert.ToInt32(lateBoundObject["PartitionStyle"])));
         }
     }
 
-    public void SetPartitionStyle(WmiObject.PartitionStyle value)
+    public void SetPartitionStyle(BcdDeviceQualifiedPartitionData.PartitionStyle value)
     {
-        if ((WmiObject.PartitionStyle.NULL_ENUM_VALUE == value))
+        if ((BcdDeviceQualifiedPartitionData.PartitionStyle.NULL_ENUM_VALUE == value))
         {
             lateBoundObject["PartitionStyle"] = null;
         }
@@ -569,7 +569,7 @@ public sealed class WmiObject : Component
             options = new EnumerationOptions();
             options.EnsureLocatable = true;
         }
-        return new WmiObject.InstanceCollection(clsObject.GetInstances(options));
+        return new BcdDeviceQualifiedPartitionData.InstanceCollection(clsObject.GetInstances(options));
     }
 
     /// <summary>
@@ -614,14 +614,14 @@ public sealed class WmiObject : Component
         EnumerationOptions enumOptions = new EnumerationOptions();
         enumOptions.EnsureLocatable = true;
         ObjectSearcher.Options = enumOptions;
-        return new WmiObject.InstanceCollection(ObjectSearcher.Get());
+        return new BcdDeviceQualifiedPartitionData.InstanceCollection(ObjectSearcher.Get());
     }
     
     /// <summary>
-    /// Creates a new instance of the WmiObject class and returns it to the caller.
+    /// Creates a new instance of the BcdDeviceQualifiedPartitionData class and returns it to the caller.
     /// </summary>
     [Browsable(true)]
-    public static WmiObject CreateInstance3()
+    public static BcdDeviceQualifiedPartitionData CreateInstance3()
     {
         ManagementScope mgmtScope = null;
         if ((statMgmtScope == null))
@@ -635,7 +635,7 @@ public sealed class WmiObject : Component
         }
         ManagementPath mgmtPath = new ManagementPath(CreatedClassPath);
         ManagementClass tmpMgmtClass = new ManagementClass(mgmtScope, mgmtPath, null);
-        WmiObject newObj = new WmiObject(tmpMgmtClass.CreateInstance());
+        BcdDeviceQualifiedPartitionData newObj = new BcdDeviceQualifiedPartitionData(tmpMgmtClass.CreateInstance());
         return newObj;
     }
 
@@ -703,7 +703,7 @@ public sealed class WmiObject : Component
             int nCtr;
             for (nCtr = 0; (nCtr < array.Length); nCtr = (nCtr + 1))
             {
-                array.SetValue(new WmiObject(((ManagementObject)(array.GetValue(nCtr)))), nCtr);
+                array.SetValue(new BcdDeviceQualifiedPartitionData(((ManagementObject)(array.GetValue(nCtr)))), nCtr);
             }
         }
         
@@ -739,7 +739,7 @@ public sealed class WmiObject : Component
             {
                 get
                 {
-                    object curObj = new WmiObject(((ManagementObject)(wbemEnumerator.Current)));
+                    object curObj = new BcdDeviceQualifiedPartitionData(((ManagementObject)(wbemEnumerator.Current)));
                     return curObj;
                 }
             }

@@ -6,12 +6,12 @@ using System.Management;
 /// Wraps a BcdDeviceLocateData object, the root class of the locate devices: it tells how the
 /// device is located.
 /// </summary>
-public sealed class WmiInstance : Component
+public sealed class BcdDeviceLocateData : Component
 {
     private static string className = "BcdDeviceLocateData";
     private ManagementBaseObject embeddedObject;
 
-    public WmiInstance(ManagementBaseObject theObject)
+    public BcdDeviceLocateData(ManagementBaseObject theObject)
     {
         WmiClassCheck.Require(theObject, className);
         embeddedObject = theObject;

@@ -4,12 +4,12 @@ using System.Management;
 /// <summary>
 /// Wraps a BcdDeviceLocateStringData object: a located device given by a path.
 /// </summary>
-public sealed class WmiInstance4 : Component
+public sealed class BcdDeviceLocateStringData : Component
 {
     private static string className = "BcdDeviceLocateStringData";
     private ManagementBaseObject embeddedObject;
 
-    public WmiInstance4(ManagementBaseObject theObject)
+    public BcdDeviceLocateStringData(ManagementBaseObject theObject)
     {
         WmiClassCheck.Require(theObject, className);
         embeddedObject = theObject;

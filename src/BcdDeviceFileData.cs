@@ -5,12 +5,12 @@ using System.Management;
 /// Wraps a BcdDeviceFileData object, which describes a file or ramdisk device: the device that
 /// holds the file, and the file's path on it.
 /// </summary>
-public sealed class WmiInstance2 : Component
+public sealed class BcdDeviceFileData : Component
 {
     private static string className = "BcdDeviceFileData";
     private ManagementBaseObject embeddedObject;
 
-    public WmiInstance2(ManagementBaseObject theObject)
+    public BcdDeviceFileData(ManagementBaseObject theObject)
     {
         WmiClassCheck.Require(theObject, className);
         embeddedObject = theObject;

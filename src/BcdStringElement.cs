@@ -4,7 +4,7 @@ using System.Management;
 using System.Globalization; 
 using System.Collections;
 
-public sealed class WmiObject6 : Component
+public sealed class BcdStringElement : Component
 {
     // Private members
     private ObjectProperties  data;
@@ -17,7 +17,7 @@ public sealed class WmiObject6 : Component
     /// <summary>
     /// Class constructor from System.Management.ManagementObject
     /// </summary>
-    public WmiObject6 (ManagementObject theObject)
+    public BcdStringElement (ManagementObject theObject)
     {
         // Initialize private members
         Init();
@@ -36,7 +36,7 @@ public sealed class WmiObject6 : Component
     /// <summary>
     /// Class constructor from System.Management.ManagementBaseObject
     /// </summary>
-    public WmiObject6 (ManagementBaseObject theObject)
+    public BcdStringElement (ManagementBaseObject theObject)
     {
         // Initialize private members
         Init();
@@ -72,7 +72,7 @@ public sealed class WmiObject6 : Component
     /// </summary>
     public string GetClassName()
     {
-        string className = WmiObject6.classStr;
+        string className = BcdStringElement.classStr;
         // The name is read from the wrapped object when one is set, falling back to the default
         // class name when it is missing or empty; the class checks rely on this value.
         if(initWmi != null)
@@ -80,7 +80,7 @@ public sealed class WmiObject6 : Component
                 {
                     className = (string) initWmi["__CLASS"];
                     if(className == null || className == string.Empty)
-                    className = WmiObject6.classStr;
+                    className = BcdStringElement.classStr;
                 }
         return className;
     }
@@ -175,7 +175,7 @@ public sealed class WmiObject6 : Component
     /// </summary>
     public static ManagementScope GetDefaultScope()
     {
-        return WmiObject6.staticManagementScope;
+        return BcdStringElement.staticManagementScope;
     }
 
     /// <summary>
@@ -183,7 +183,7 @@ public sealed class WmiObject6 : Component
     /// </summary>
     public static void SetDefaultScope(ManagementScope value)
     {
-        WmiObject6.staticManagementScope = value;
+        BcdStringElement.staticManagementScope = value;
     }
 
     public string GetPrimaryText()
@@ -390,7 +390,7 @@ public sealed class WmiObject6 : Component
     /// </summary>
     public static WmiObjectCollection GetAll()
     {
-        return WmiObject6.QueryInstances(null, null, null);
+        return BcdStringElement.QueryInstances(null, null, null);
     }
 
     /// <summary>
@@ -398,7 +398,7 @@ public sealed class WmiObject6 : Component
     /// </summary>
     public static WmiObjectCollection GetByCondition(string condition)
     {
-        return WmiObject6.QueryInstances(null, condition, null);
+        return BcdStringElement.QueryInstances(null, condition, null);
     }
 
     /// <summary>
@@ -406,7 +406,7 @@ public sealed class WmiObject6 : Component
     /// </summary>
     public static WmiObjectCollection GetBySelectedProperties(string[] selectedProperties)
     {
-        return WmiObject6.QueryInstances(null, null, selectedProperties);
+        return BcdStringElement.QueryInstances(null, null, selectedProperties);
     }
 
     /// <summary>
@@ -414,7 +414,7 @@ public sealed class WmiObject6 : Component
     /// </summary>
     public static WmiObjectCollection GetBySelectedPropertiesWhere(string condition, string[] selectedProperties)
     {
-        return WmiObject6.QueryInstances(null, condition, selectedProperties);
+        return BcdStringElement.QueryInstances(null, condition, selectedProperties);
     }
 
     /// <summary>
@@ -432,7 +432,7 @@ public sealed class WmiObject6 : Component
                mgmtScope.Path.NamespacePath = scopeStr;
              }
              else
-              mgmtScope = WmiObject6.staticManagementScope;
+              mgmtScope = BcdStringElement.staticManagementScope;
         }
 
         ManagementPath mgmtPath   = new ManagementPath();
@@ -461,7 +461,7 @@ public sealed class WmiObject6 : Component
     /// </summary>
     public static WmiObjectCollection GetByConditionInScope(ManagementScope mgmtScope, string condition)
     {
-      return WmiObject6.QueryInstances(mgmtScope, condition, null);
+      return BcdStringElement.QueryInstances(mgmtScope, condition, null);
     }
 
     /// <summary>
@@ -469,7 +469,7 @@ public sealed class WmiObject6 : Component
     /// </summary>
     public static WmiObjectCollection GetBySelectedPropertiesInScope(ManagementScope mgmtScope, string[] selectedProperties)
     {
-      return WmiObject6.QueryInstances(mgmtScope, null, selectedProperties);
+      return BcdStringElement.QueryInstances(mgmtScope, null, selectedProperties);
     }
 
     /// <summary>
@@ -485,13 +485,13 @@ public sealed class WmiObject6 : Component
                 mgmtScope.Path.NamespacePath = scopeStr;
             }
             else
-                mgmtScope = WmiObject6.staticManagementScope;
+                mgmtScope = BcdStringElement.staticManagementScope;
         }
         // A null condition or null property list yields an unfiltered query over all properties of
         // the class.
         ManagementObjectSearcher ObjectSearcher = 
             new ManagementObjectSearcher(mgmtScope,
-            new SelectQuery(WmiObject6.classStr,condition, selectedProperties));
+            new SelectQuery(BcdStringElement.classStr,condition, selectedProperties));
 
         EnumerationOptions enumOptions = new EnumerationOptions();
         enumOptions.EnsureLocatable = true;
@@ -504,24 +504,24 @@ public sealed class WmiObject6 : Component
     /// Constructs a new object that is not bound to any WMI object
     /// </summary>
     [Browsable(true)]
-    public static WmiObject6 CreateInstance7()
+    public static BcdStringElement CreateInstance7()
     {
         ManagementScope mgmtScope = null;
         if (staticManagementScope == null)
         {
             mgmtScope = new ManagementScope();
-            mgmtScope.Path.NamespacePath = WmiObject6.scopeStr;
+            mgmtScope.Path.NamespacePath = BcdStringElement.scopeStr;
         }
         else
-            mgmtScope = WmiObject6.staticManagementScope;
+            mgmtScope = BcdStringElement.staticManagementScope;
 
         // Only the class name is given; the namespace comes from the chosen scope.
-        ManagementPath mgmtPath   = new ManagementPath(WmiObject6.classStr);
+        ManagementPath mgmtPath   = new ManagementPath(BcdStringElement.classStr);
 
         ManagementClass clsObject = new ManagementClass(mgmtScope,  mgmtPath, null);
 
         // The new instance is not yet stored; it is created in the store only when it is saved.
-        return new WmiObject6(clsObject.CreateInstance());
+        return new BcdStringElement(clsObject.CreateInstance());
     }
 
     /// <summary>
@@ -579,7 +579,7 @@ public sealed class WmiObject6 : Component
             for (int i = 0; i < array.Length; i++)
             {
                 array.SetValue(
-                new WmiObject6((ManagementObject)array.GetValue(i)),i);
+                new BcdStringElement((ManagementObject)array.GetValue(i)),i);
             }
         }
 
@@ -606,7 +606,7 @@ public sealed class WmiObject6 : Component
                 {
                     // Each read of Current builds a new wrapper, so repeated reads return distinct
                     // objects over the same item.
-                    return new WmiObject6(
+                    return new BcdStringElement(
                         (ManagementObject)privObjEnum.Current);
                 }
             }

@@ -3,7 +3,7 @@ using System.Globalization;
 using System.ComponentModel;
 using System.Management;
 
-public sealed class WmiObjectWrapper2 : Component
+public sealed class BcdIntegerElement : Component
 {
 	ObjectProperties properties;
 	ManagementObject managementObject;
@@ -12,7 +12,7 @@ public sealed class WmiObjectWrapper2 : Component
 	ManagementBaseObject currentObject;
 	bool isEmbedded;
 
-	public WmiObjectWrapper2 (ManagementObject source)
+	public BcdIntegerElement (ManagementObject source)
 	{
 		Initialize ();
 		if (!CheckIfProperClass (source)) {
@@ -23,7 +23,7 @@ public sealed class WmiObjectWrapper2 : Component
 		currentObject = managementObject;
 	}
 	
-	public WmiObjectWrapper2 (ManagementBaseObject source)
+	public BcdIntegerElement (ManagementBaseObject source)
 	{
 		Initialize ();
 		if (!CheckIfProperClass (source)) {
@@ -354,7 +354,7 @@ public sealed class WmiObjectWrapper2 : Component
 	}
 	
 	[Browsable(true)]
-	public static WmiObjectWrapper2 CreateInstance6 ()
+	public static BcdIntegerElement CreateInstance6 ()
 	{
 		ManagementScope scope = null;
 		if (defaultScope == null) {
@@ -365,7 +365,7 @@ public sealed class WmiObjectWrapper2 : Component
 		}
 		ManagementPath path = new ManagementPath (className);
 		ManagementClass managementClass = new ManagementClass (scope, path, null);
-		WmiObjectWrapper2 result = new WmiObjectWrapper2 (managementClass.CreateInstance ());
+		BcdIntegerElement result = new BcdIntegerElement (managementClass.CreateInstance ());
 		return result;
 	}
 	
@@ -410,7 +410,7 @@ public sealed class WmiObjectWrapper2 : Component
 			collection.CopyTo (array, index);
 			int position;
 			for (position = 0; position < array.Length; position++) {
-				array.SetValue (new WmiObjectWrapper2 ((ManagementObject)array.GetValue (position)), position);
+				array.SetValue (new BcdIntegerElement ((ManagementObject)array.GetValue (position)), position);
 			}
 		}
 		
@@ -431,7 +431,7 @@ public sealed class WmiObjectWrapper2 : Component
 
 			public object Current {
 				get {
-					object result = new WmiObjectWrapper2 ((ManagementObject)enumerator.Current);
+					object result = new BcdIntegerElement ((ManagementObject)enumerator.Current);
 					return result;
 				}
 			}

@@ -5,10 +5,10 @@ using System.Globalization;
 using System.Management;
 
 /// <summary>
-/// Wraps one instance of the BcdStore class, either a live object that can be saved or an embedded
-/// object that has no path, scope or save of its own.
+/// Wraps one instance of the BcdDeviceUnknownData class, either a live object that can be saved or
+/// an embedded object that has no path, scope or save of its own.
 /// </summary>
-public sealed class WmiObject2 : Component
+public sealed class BcdDeviceUnknownData : Component
 {
     private WmiProperties privateSystemProperties;
     private ManagementObject privateObject;
@@ -21,7 +21,7 @@ public sealed class WmiObject2 : Component
 	/// Throws ArgumentException unless the object is a BcdStore or derives from it; the same check
 	/// applies to the embedded constructor.
 	/// </summary>
-	public WmiObject2 (ManagementObject theObject)
+	public BcdDeviceUnknownData (ManagementObject theObject)
 	{
         InitializeObject();
 		if(CheckIfProperClass(theObject)== true)
@@ -36,7 +36,7 @@ public sealed class WmiObject2 : Component
 		}
 	}
 
-	public WmiObject2 (ManagementBaseObject theObject)
+	public BcdDeviceUnknownData (ManagementBaseObject theObject)
 	{
         // Sets committed to true and isEmbedded to false before the class check, so both
         // constructors start with every setter auto-saving.
@@ -353,7 +353,7 @@ public sealed class WmiObject2 : Component
         isEmbedded = false;
     }
 
-    public static WmiObject2.WmiObjectCollection GetAll()
+    public static BcdDeviceUnknownData.WmiObjectCollection GetAll()
     {
         WmiObjectCollection _val = QueryInstances(null, null, null);
         return _val;
@@ -455,7 +455,7 @@ public sealed class WmiObject2 : Component
     /// The new instance exists only on the client until Save is called.
     /// </summary>
     [Browsable(true)]
-    public static WmiObject2 CreateNew()
+    public static BcdDeviceUnknownData CreateNew()
     {
         ManagementScope _mgmtScope = null;
         if ((statMgmtScope == null))
@@ -469,7 +469,7 @@ public sealed class WmiObject2 : Component
         }
         ManagementPath _pathObj = new ManagementPath(createdClassName);
         ManagementClass _clsObject = new ManagementClass(_mgmtScope, _pathObj, null);
-        WmiObject2 _tmpObject = new WmiObject2(_clsObject.CreateInstance());
+        BcdDeviceUnknownData _tmpObject = new BcdDeviceUnknownData(_clsObject.CreateInstance());
         return _tmpObject;
     }
 
@@ -724,7 +724,7 @@ public sealed class WmiObject2 : Component
             int i = 0;
             for (i = 0; (i < array.Length); i = (i + 1))
             {
-                array.SetValue(new WmiObject2(((ManagementObject)(array.GetValue(i)))), i);
+                array.SetValue(new BcdDeviceUnknownData(((ManagementObject)(array.GetValue(i)))), i);
             }
         }
 
@@ -751,7 +751,7 @@ public sealed class WmiObject2 : Component
             {
                 get
                 {
-                    object _res = new WmiObject2(((ManagementObject)(privObjEnum.Current)));
+                    object _res = new BcdDeviceUnknownData(((ManagementObject)(privObjEnum.Current)));
                     return _res;
                 }
             }

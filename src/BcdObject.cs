@@ -9,7 +9,7 @@ using System.Management;
 /// which can be saved, deleted and have methods invoked, or an embedded ManagementBaseObject, for
 /// which those operations do nothing or return false.
 /// </summary>
-public sealed class WmiInstance3: System.ComponentModel.Component	{
+public sealed class BcdObject: System.ComponentModel.Component	{
 	private WmiProperties privProperties;
 	private System.Management.ManagementObject PrivateManagementObject;
 	private bool AutoCommitProp;
@@ -21,7 +21,7 @@ public sealed class WmiInstance3: System.ComponentModel.Component	{
 	/// Throws ArgumentException when the object is neither of this class nor derived from it, so
 	/// every constructed wrapper refers to a matching class.
 	/// </summary>
-	public WmiInstance3(System.Management.ManagementObject theObject)	{
+	public BcdObject(System.Management.ManagementObject theObject)	{
 		Initialize();
 		if(CheckIfProperClass(theObject) == true){
 			PrivateManagementObject = theObject;
@@ -38,7 +38,7 @@ public sealed class WmiInstance3: System.ComponentModel.Component	{
 	/// Embedded form: there is no path or scope, and isEmbedded makes Save, method calls, GetScope
 	/// and GetPath return early with null or false.
 	/// </summary>
-	public WmiInstance3(System.Management.ManagementBaseObject theObject)	{
+	public BcdObject(System.Management.ManagementBaseObject theObject)	{
 		Initialize();
 		if(CheckIfProperClass(theObject) == true){
 			embeddedObj = theObject;
@@ -56,7 +56,7 @@ public sealed class WmiInstance3: System.ComponentModel.Component	{
 	/// Binds the store object with the given id in the store at storeFilePath ("" for the system
 	/// store).
 	/// </summary>
-	public WmiInstance3(string id, string storeFilePath)	{
+	public BcdObject(string id, string storeFilePath)	{
 		InitializeObject(null, new System.Management.ManagementPath(ConstructPath(id, storeFilePath)), null);
 	}
 
@@ -369,7 +369,7 @@ public sealed class WmiInstance3: System.ComponentModel.Component	{
 
 	// Creates a WMI object. The new object is initialized with default values, if any, specified in the WMI class.
 	[Browsable(true)]
-	public static WmiInstance3 CreateInstance8()
+	public static BcdObject CreateInstance8()
 	{
 		ManagementScope newScope = null;
 		if ((statMgmtScope == null))
@@ -382,7 +382,7 @@ else {
 }
 		System.Management.ManagementPath newPath = new System.Management.ManagementPath(CreatedClassName);
 		ManagementClass newClass = new ManagementClass(newScope, newPath, null);
-		return new WmiInstance3(newClass.CreateInstance());
+		return new BcdObject(newClass.CreateInstance());
 	}
 
 	// Deletes the WMI object
@@ -857,7 +857,7 @@ else {
 	public sealed class WmiInstanceCollection : ICollection, IEnumerable
 	{	
 		/// <summary>
-		/// Wraps a ManagementObjectCollection so that its consumers get WmiInstance3 objects
+		/// Wraps a ManagementObjectCollection so that its consumers get BcdObject objects
 		/// instead of raw ManagementObjects.
 		/// </summary>
 		private ManagementObjectCollection privColObj;
@@ -895,7 +895,7 @@ else {
 			privColObj.CopyTo(array,index);
 			int nCtr;
 			for(nCtr = 0; nCtr < array.Length;nCtr++)
-				array.SetValue(new WmiInstance3((System.Management.ManagementObject)array.GetValue(nCtr)), nCtr);
+				array.SetValue(new BcdObject((System.Management.ManagementObject)array.GetValue(nCtr)), nCtr);
 		}		
 		public IEnumerator GetEnumerator()
 		{
@@ -918,7 +918,7 @@ else {
 			/// </summary>
 			public object Current
 			{
-				get { return new WmiInstance3((System.Management.ManagementObject)privObjEnumerator.Current);}
+				get { return new BcdObject((System.Management.ManagementObject)privObjEnumerator.Current);}
 			}			
 
 			public bool MoveNext()

@@ -4,12 +4,12 @@ using System.Management;
 /// <summary>
 /// Wraps a BcdDeviceElement: a device element of a store object, which holds its device data.
 /// </summary>
-public sealed class WmiObjectWrapper : Component
+public sealed class BcdDeviceElement : Component
 {
     private static string className = "BcdDeviceElement";
     private ManagementBaseObject embeddedObject;
 
-    public WmiObjectWrapper(ManagementBaseObject theObject)
+    public BcdDeviceElement(ManagementBaseObject theObject)
     {
         WmiClassCheck.Require(theObject, className);
         embeddedObject = theObject;

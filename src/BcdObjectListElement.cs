@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Collections;
 using System.Globalization;
 
-public sealed class ManagementObjectWrapper : System.ComponentModel.Component {
+public sealed class BcdObjectListElement : System.ComponentModel.Component {
 
 	// Private property to hold the WMI namespace scope
 	private static ManagementScope statScope = null;
@@ -103,7 +103,7 @@ public sealed class ManagementObjectWrapper : System.ComponentModel.Component {
 
 	// Constructor for initializing instance by existing WMI object
 	// The WMI object must be of the current class type
-	public ManagementObjectWrapper(ManagementObject theObject){
+	public BcdObjectListElement(ManagementObject theObject){
 		// Initialize private properties
 		InitializeObject();
 		// Check if the WMI object is of the current class
@@ -120,7 +120,7 @@ public sealed class ManagementObjectWrapper : System.ComponentModel.Component {
 
 	// Constructor for initializing instance by existing WMI object
 	// The WMI object must be of the current class type
-	public ManagementObjectWrapper(ManagementBaseObject theObject){
+	public BcdObjectListElement(ManagementBaseObject theObject){
 		// Initialize private properties
 		InitializeObject();
 		// Check if the WMI object is of the current class
@@ -374,22 +374,22 @@ public sealed class ManagementObjectWrapper : System.ComponentModel.Component {
 
 	// All instances
 	public static ObjectCollection2 QueryAll() {
-		return ManagementObjectWrapper.QueryObjects(null, null, null);
+		return BcdObjectListElement.QueryObjects(null, null, null);
 	}
 
 	// All instances with specific filter
 	public static ObjectCollection2 QueryWhere(string condition) {
-		return ManagementObjectWrapper.QueryObjects(null, condition, null);
+		return BcdObjectListElement.QueryObjects(null, condition, null);
 	}
 
 	// All instances with specific selection
 	public static ObjectCollection2 QuerySelected(string[] selectedProperties) {
-		return ManagementObjectWrapper.QueryObjects(null, null, selectedProperties);
+		return BcdObjectListElement.QueryObjects(null, null, selectedProperties);
 	}
 
 	// All instances with specific filter and selection
 	public static ObjectCollection2 QueryWhereSelected(string condition, string[] selectedProperties) {
-		return ManagementObjectWrapper.QueryObjects(null, condition, selectedProperties);
+		return BcdObjectListElement.QueryObjects(null, condition, selectedProperties);
 	}
 
 	// All instances with specific scope and options
@@ -419,12 +419,12 @@ public sealed class ManagementObjectWrapper : System.ComponentModel.Component {
 
 	// Instances with specific scope and filter
 	public static ObjectCollection2 QueryWhereInScope(ManagementScope mgtScope, string condition) {
-		return ManagementObjectWrapper.QueryObjects(mgtScope, condition, null);
+		return BcdObjectListElement.QueryObjects(mgtScope, condition, null);
 	}
 
 	// Instances with specific scope and selection
 	public static ObjectCollection2 QuerySelectedInScope(ManagementScope mgtScope, string[] selectedProperties) {
-		return ManagementObjectWrapper.QueryObjects(mgtScope, null, selectedProperties);
+		return BcdObjectListElement.QueryObjects(mgtScope, null, selectedProperties);
 	}
 
 	// Query with all specifications
@@ -450,7 +450,7 @@ public sealed class ManagementObjectWrapper : System.ComponentModel.Component {
 	}
 
 	[Browsable(true)]
-	public static ManagementObjectWrapper CreateNew() {
+	public static BcdObjectListElement CreateNew() {
 		ManagementScope mgtScope = null;
 		if (statScope == null) {
 			mgtScope = new ManagementScope();
@@ -463,7 +463,7 @@ public sealed class ManagementObjectWrapper : System.ComponentModel.Component {
 		// The new instance is not written to WMI until Save or SaveWithOptions is called; a setter
 		// with auto commit on also writes it, since CreateInstance returns a ManagementObject and
 		// the first constructor is chosen.
-		return new ManagementObjectWrapper(tmpMgtClass.CreateInstance());
+		return new BcdObjectListElement(tmpMgtClass.CreateInstance());
 	}
 
 	[Browsable(true)]
@@ -561,7 +561,7 @@ public sealed class ManagementObjectWrapper : System.ComponentModel.Component {
 			privColObj.CopyTo(array, index);
 			int nCtr;
 			for(nCtr = 0; (nCtr < array.Length); nCtr = (nCtr + 1)){
-				array.SetValue(new ManagementObjectWrapper(((ManagementObject)(array.GetValue(nCtr)))), nCtr);
+				array.SetValue(new BcdObjectListElement(((ManagementObject)(array.GetValue(nCtr)))), nCtr);
 			}
 		}
 
@@ -581,7 +581,7 @@ public sealed class ManagementObjectWrapper : System.ComponentModel.Component {
 				get {
 					// A new wrapper is built on every read of Current, so two reads give different
 					// wrapper objects around the same WMI object.
-					return new ManagementObjectWrapper(((ManagementObject)(privObjEnum.Current)));
+					return new BcdObjectListElement(((ManagementObject)(privObjEnum.Current)));
 				}
 			}
 
