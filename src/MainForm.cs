@@ -2889,7 +2889,7 @@ public sealed class MainForm : Form
 
         if (guid.StartsWith(StringTable.DecodeString(234155628)))
         {
-            BootEntryDialog dialog = new BootEntryDialog((uint)tvTreeView.SelectedNode.Tag);
+            NewElementDialog dialog = new NewElementDialog((uint)tvTreeView.SelectedNode.Tag);
             dialog.ShowDialog();
 
             if (dialog.DialogResult == DialogResult.OK)
@@ -3416,7 +3416,7 @@ public sealed class MainForm : Form
         string sequenceEntries = GetSequenceEntriesText();
         string sequence = GetSequenceText();
 
-        BootEntryDialog2 dialog = new BootEntryDialog2(this, entries, sequenceEntries, sequence, flag);
+        BootSequenceDialog dialog = new BootSequenceDialog(this, entries, sequenceEntries, sequence, flag);
         dialog.ShowDialog();
 
         if (dialog.DialogResult == DialogResult.Cancel)

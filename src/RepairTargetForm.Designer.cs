@@ -142,7 +142,7 @@ partial class RepairTargetForm
         // 
         // BrowseButton
         // 
-        this.BrowseButton.Image = Resources2.GetImage();
+        this.BrowseButton.Image = Resources.GetImage();
         this.BrowseButton.Location = new System.Drawing.Point(390, 158);
         this.BrowseButton.Name = StringTable.DecodeString(234148693);
         this.BrowseButton.Size = new System.Drawing.Size(23, 23);

@@ -60,7 +60,7 @@ namespace VisualBcd.Tests
         [Fact]
         public void BootSequenceAddGivesIdEntryIndexAndKey()
         {
-            BootEntryDialog2 dialog = new BootEntryDialog2(null, "{a1} {b2} {c3} ", "", "", true);
+            BootSequenceDialog dialog = new BootSequenceDialog(null, "{a1} {b2} {c3} ", "", "", true);
             FormControls.Find<ComboBox>(dialog, "cbEntries").SelectedIndex = 2;
             FormControls.Find<NumericUpDown>(dialog, "nudId").Value = 3;
             FormControls.Find<ComboBox>(dialog, "cbKey").SelectedItem = "F11";
@@ -75,14 +75,14 @@ namespace VisualBcd.Tests
         [Fact]
         public void BootSequenceOffersF11AndF12OnlyWithExtendedInput()
         {
-            Assert.Equal(10, FormControls.Find<ComboBox>(new BootEntryDialog2(null, "{a1} ", "", "", false), "cbKey").Items.Count);
-            Assert.Equal(12, FormControls.Find<ComboBox>(new BootEntryDialog2(null, "{a1} ", "", "", true), "cbKey").Items.Count);
+            Assert.Equal(10, FormControls.Find<ComboBox>(new BootSequenceDialog(null, "{a1} ", "", "", false), "cbKey").Items.Count);
+            Assert.Equal(12, FormControls.Find<ComboBox>(new BootSequenceDialog(null, "{a1} ", "", "", true), "cbKey").Items.Count);
         }
 
         [Fact]
         public void BootSequenceRemoveGivesTheKeyOfTheChosenSequence()
         {
-            BootEntryDialog2 dialog = new BootEntryDialog2(null, "{a1} ", "0x54000001 {a1} |0x54000002 {b2} |", "0x1000044000001 0x54000001 ", false);
+            BootSequenceDialog dialog = new BootSequenceDialog(null, "{a1} ", "0x54000001 {a1} |0x54000002 {b2} |", "0x1000044000001 0x54000001 ", false);
 
             Assert.Null(dialog.GetSelectedEntryName());
 
@@ -109,7 +109,7 @@ namespace VisualBcd.Tests
         [Fact]
         public void ResourcesLoadAndMainFormHasNoIcon()
         {
-            Bitmap image = Resources2.GetImage();
+            Bitmap image = Resources.GetImage();
             Assert.Equal(new Size(48, 48), image.Size);
 
             // MainForm's own resources are there, and hold no icon yet.

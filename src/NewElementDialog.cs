@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Reflection;
 
-public sealed class BootEntryDialog : Form
+public sealed class NewElementDialog : Form
 {
     private readonly IContainer _iComponents = null;
     private ComboBox _cboClassType;
@@ -24,7 +24,7 @@ public sealed class BootEntryDialog : Form
     private int _classTypeIndex = 2;
     private uint _newElementType = 0;
 
-    public BootEntryDialog(uint currentElementType)
+    public NewElementDialog(uint currentElementType)
     {
         _currentClassType = currentElementType;
         _classTypeIndex = TranslateClassTypeToIndex(currentElementType);
@@ -196,7 +196,7 @@ public sealed class BootEntryDialog : Form
         0,
         0});
         // 
-        // BootEntryDialog
+        // NewElementDialog
         // 
         AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         AutoScaleMode = AutoScaleMode.Font;

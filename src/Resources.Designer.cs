@@ -7,27 +7,21 @@ using System.Resources;
 
 [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
 [DebuggerNonUserCode]
-sealed class Resources2
+sealed class Resources
 {
 	static ResourceManager resourceManager;
 	static CultureInfo resourceCulture;
 	internal static ResourceManager GetResourceManager ()
 	{
-		ResourceManager result;
 		if (object.ReferenceEquals (resourceManager, null)) {
-			ResourceManager created;
-			ResourceManager manager = new ResourceManager ("VisualBcd.Resources", typeof(Resources2).Assembly);
-			created = manager;
-			resourceManager = created;
+			resourceManager = new ResourceManager ("VisualBcd.Resources", typeof(Resources).Assembly);
 		}
-		result = resourceManager;
-		return result;
+		return resourceManager;
 	}
 	
 	internal static CultureInfo GetResourceCulture ()
 	{
-		CultureInfo result = resourceCulture;
-		return result;
+		return resourceCulture;
 	}
 	
 	internal static void SetResourceCulture (CultureInfo culture)
@@ -37,8 +31,6 @@ sealed class Resources2
 	
 	internal static Bitmap GetImage ()
 	{
-		object resource = GetResourceManager ().GetObject ("_48", resourceCulture);
-		Bitmap image = (Bitmap)resource;
-		return image;
+		return (Bitmap)GetResourceManager ().GetObject ("_48", resourceCulture);
 	}
 }

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 /// the boot manager's custom actions list. Add (OK) adds or replaces the sequence with the chosen
 /// id, Remove (No) removes the chosen existing sequence.
 /// </summary>
-public sealed class BootEntryDialog2 : Form
+public sealed class BootSequenceDialog : Form
 {
     // The function keys F1 to F12 and their keyboard scan codes. F11 and F12 need extended console
     // input, so they are offered only where it is on.
@@ -29,7 +29,7 @@ public sealed class BootEntryDialog2 : Form
     /// the existing sequences as "key ids|"; sequence the custom actions list as shown; flag
     /// whether extended console input is on.
     /// </summary>
-    public BootEntryDialog2(MainForm owner, string entries, string sequenceEntries, string sequence, bool flag)
+    public BootSequenceDialog(MainForm owner, string entries, string sequenceEntries, string sequence, bool flag)
     {
         InitializeComponent();
 
