@@ -88,7 +88,7 @@ public sealed class BcdBooleanElement : System.ComponentModel.Component
 	//
 	// Summary:
 	//     Gets the system properties for this object.
-	public WmiObjectProperties GetProperties4()
+	public WmiObjectProperties GetSystemProperties()
 	{
 		return curObj;
 	}

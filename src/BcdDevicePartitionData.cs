@@ -107,7 +107,7 @@ public sealed class BcdDevicePartitionData : Component
         return className;
 
     }
-    public BcdDevicePartitionData.WmiObjectProperties GetProperties7()
+    public BcdDevicePartitionData.WmiObjectProperties GetSystemProperties()
     {
 
         BcdDevicePartitionData.WmiObjectProperties result = properties;

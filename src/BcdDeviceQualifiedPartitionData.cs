@@ -621,7 +621,7 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
     /// Creates a new instance of the BcdDeviceQualifiedPartitionData class and returns it to the caller.
     /// </summary>
     [Browsable(true)]
-    public static BcdDeviceQualifiedPartitionData CreateInstance3()
+    public static BcdDeviceQualifiedPartitionData CreateInstance()
     {
         ManagementScope mgmtScope = null;
         if ((statMgmtScope == null))

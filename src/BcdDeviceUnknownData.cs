@@ -87,7 +87,7 @@ public sealed class BcdDeviceUnknownData : Component
         return _cls;
     }
 
-    public WmiProperties GetProperties3()
+    public WmiProperties GetSystemProperties()
     {
         WmiProperties _val = privateSystemProperties;
         return _val;

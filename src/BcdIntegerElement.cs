@@ -61,13 +61,13 @@ public sealed class BcdIntegerElement : Component
 		return result;
 	}
 
-	public ObjectProperties GetProperties6 ()
+	public ObjectProperties GetSystemProperties ()
 	{
 		ObjectProperties result = properties;
 		return result;
 	}
 
-	public ManagementBaseObject GetSystemProperties ()
+	public ManagementBaseObject GetBaseObject ()
 	{
 		ManagementBaseObject result = currentObject;
 		return result;

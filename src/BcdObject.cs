@@ -90,7 +90,7 @@ public sealed class BcdObject: System.ComponentModel.Component	{
 		return strRet;
 	}
 
-	public WmiProperties GetProperties12()	{
+	public WmiProperties GetSystemProperties()	{
 		return privProperties;
 	}
 
@@ -369,7 +369,7 @@ public sealed class BcdObject: System.ComponentModel.Component	{
 
 	// Creates a WMI object. The new object is initialized with default values, if any, specified in the WMI class.
 	[Browsable(true)]
-	public static BcdObject CreateInstance8()
+	public static BcdObject CreateInstance()
 	{
 		ManagementScope newScope = null;
 		if ((statMgmtScope == null))

@@ -82,7 +82,7 @@ public sealed class BcdObjectElement : Component
     /// <summary>
     /// Gets the system properties of the wrapped object.
     /// </summary>
-    public WmiObjectProperties GetProperties10()
+    public WmiObjectProperties GetSystemProperties()
     {
         return propertyData;
     }

@@ -373,27 +373,27 @@ public sealed class BcdObjectListElement : System.ComponentModel.Component {
 	// to the QueryObjects() method.
 
 	// All instances
-	public static ObjectCollection2 QueryAll() {
+	public static ObjectCollection QueryAll() {
 		return BcdObjectListElement.QueryObjects(null, null, null);
 	}
 
 	// All instances with specific filter
-	public static ObjectCollection2 QueryWhere(string condition) {
+	public static ObjectCollection QueryWhere(string condition) {
 		return BcdObjectListElement.QueryObjects(null, condition, null);
 	}
 
 	// All instances with specific selection
-	public static ObjectCollection2 QuerySelected(string[] selectedProperties) {
+	public static ObjectCollection QuerySelected(string[] selectedProperties) {
 		return BcdObjectListElement.QueryObjects(null, null, selectedProperties);
 	}
 
 	// All instances with specific filter and selection
-	public static ObjectCollection2 QueryWhereSelected(string condition, string[] selectedProperties) {
+	public static ObjectCollection QueryWhereSelected(string condition, string[] selectedProperties) {
 		return BcdObjectListElement.QueryObjects(null, condition, selectedProperties);
 	}
 
 	// All instances with specific scope and options
-	public static ObjectCollection2 GetInstances(ManagementScope mgtScope, EnumerationOptions enumOptions) {
+	public static ObjectCollection GetInstances(ManagementScope mgtScope, EnumerationOptions enumOptions) {
 		// Scope precedence: the caller's scope, then the class-wide default from SetDefaultScope,
 		// then a new scope on ROOT\BCD.
 		if (mgtScope == null) {
@@ -414,21 +414,21 @@ public sealed class BcdObjectListElement : System.ComponentModel.Component {
 			enumOptions = new EnumerationOptions();
 			enumOptions.EnsureLocatable = true;
 		}
-		return new ObjectCollection2(mgtClass.GetInstances(enumOptions));
+		return new ObjectCollection(mgtClass.GetInstances(enumOptions));
 	}
 
 	// Instances with specific scope and filter
-	public static ObjectCollection2 QueryWhereInScope(ManagementScope mgtScope, string condition) {
+	public static ObjectCollection QueryWhereInScope(ManagementScope mgtScope, string condition) {
 		return BcdObjectListElement.QueryObjects(mgtScope, condition, null);
 	}
 
 	// Instances with specific scope and selection
-	public static ObjectCollection2 QuerySelectedInScope(ManagementScope mgtScope, string[] selectedProperties) {
+	public static ObjectCollection QuerySelectedInScope(ManagementScope mgtScope, string[] selectedProperties) {
 		return BcdObjectListElement.QueryObjects(mgtScope, null, selectedProperties);
 	}
 
 	// Query with all specifications
-	public static ObjectCollection2 QueryObjects(ManagementScope mgtScope, string condition, string[] selectedProperties){
+	public static ObjectCollection QueryObjects(ManagementScope mgtScope, string condition, string[] selectedProperties){
 		if (mgtScope == null) {
 			if (statScope == null) {
 				mgtScope = new ManagementScope();
@@ -446,7 +446,7 @@ public sealed class BcdObjectListElement : System.ComponentModel.Component {
 		// be saved and deleted.
 		enumOptions.EnsureLocatable = true;
 		objectSearcher.Options = enumOptions;
-		return new ObjectCollection2(objectSearcher.Get());
+		return new ObjectCollection(objectSearcher.Get());
 	}
 
 	[Browsable(true)]
@@ -524,9 +524,9 @@ public sealed class BcdObjectListElement : System.ComponentModel.Component {
 
 	// Class implements ICollection interface and
 	// enumerates wrapped objects
-	public sealed class ObjectCollection2 : ICollection, IEnumerable {
+	public sealed class ObjectCollection : ICollection, IEnumerable {
 		private ManagementObjectCollection privColObj;
-		public ObjectCollection2(ManagementObjectCollection objCollection){
+		public ObjectCollection(ManagementObjectCollection objCollection){
 			privColObj = objCollection;
 		}
 

@@ -108,7 +108,7 @@ public sealed class BcdStore : System.ComponentModel.Component
 	}
 
 	// Returns the system properties wrapper.
-	public BcdStore.ObjectProperties GetProperties5()
+	public BcdStore.ObjectProperties GetSystemProperties()
 	{
 		return privateSystemProperties;
 	}

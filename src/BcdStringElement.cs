@@ -88,7 +88,7 @@ public sealed class BcdStringElement : Component
     /// <summary>
     /// The class properties wrapper
     /// </summary>
-    public ObjectProperties GetProperties11()
+    public ObjectProperties GetSystemProperties()
     {
         return data;
     }

@@ -347,7 +347,7 @@ public sealed class WmiObjectWrapper3 : Component
     }
     // Summary:
     //     The object exposing the system properties of the wrapped object.
-    public WmiObjectProperties GetProperties9()
+    public WmiObjectProperties GetSystemProperties()
     {
         WmiObjectProperties properties = privateProperties;
         return properties;

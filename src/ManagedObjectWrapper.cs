@@ -452,31 +452,31 @@ public sealed class ManagedObjectWrapper : System.ComponentModel.Component {
 		currentObject = lateBoundObject;
 	}
 
-	public static ObjectCollection2 QueryAll()
+	public static ObjectCollection QueryAll()
 	{
-		ObjectCollection2 retValue = ExecuteQuery(null, null, null);
+		ObjectCollection retValue = ExecuteQuery(null, null, null);
 		return retValue;
 	}
 
-	public static ObjectCollection2 QueryWhere(string condition)
+	public static ObjectCollection QueryWhere(string condition)
 	{
-		ObjectCollection2 retValue = ExecuteQuery(null, condition, null);
+		ObjectCollection retValue = ExecuteQuery(null, condition, null);
 		return retValue;
 	}
 
-	public static ObjectCollection2 QuerySelected(string[] selectedProperties)
+	public static ObjectCollection QuerySelected(string[] selectedProperties)
 	{
-		ObjectCollection2 retValue = ExecuteQuery(null, null, selectedProperties);
+		ObjectCollection retValue = ExecuteQuery(null, null, selectedProperties);
 		return retValue;
 	}
 
-	public static ObjectCollection2 QueryWhereSelected(string condition, string[] selectedProperties)
+	public static ObjectCollection QueryWhereSelected(string condition, string[] selectedProperties)
 	{
-		ObjectCollection2 retValue = ExecuteQuery(null, condition, selectedProperties);
+		ObjectCollection retValue = ExecuteQuery(null, condition, selectedProperties);
 		return retValue;
 	}
 
-	public static ObjectCollection2 EnumerateInstances(System.Management.ManagementScope mgmtScope, System.Management.EnumerationOptions enumOptions)
+	public static ObjectCollection EnumerateInstances(System.Management.ManagementScope mgmtScope, System.Management.EnumerationOptions enumOptions)
 	{
 		if(mgmtScope == null)
 		{
@@ -499,23 +499,23 @@ public sealed class ManagedObjectWrapper : System.ComponentModel.Component {
 			enumOptions = new System.Management.EnumerationOptions();
 			enumOptions.EnsureLocatable = true;
 		}
-		ObjectCollection2 retValue = new ObjectCollection2(clsObject.GetInstances(enumOptions));
+		ObjectCollection retValue = new ObjectCollection(clsObject.GetInstances(enumOptions));
 		return retValue;
 	}
 
-	public static ObjectCollection2 QueryScoped(System.Management.ManagementScope mgmtScope, string condition)
+	public static ObjectCollection QueryScoped(System.Management.ManagementScope mgmtScope, string condition)
 	{
-		ObjectCollection2 retValue = ExecuteQuery(mgmtScope, condition, null);
+		ObjectCollection retValue = ExecuteQuery(mgmtScope, condition, null);
 		return retValue;
 	}
 
-	public static ObjectCollection2 QueryScopedSelected(System.Management.ManagementScope mgmtScope, string[] selectedProperties)
+	public static ObjectCollection QueryScopedSelected(System.Management.ManagementScope mgmtScope, string[] selectedProperties)
 	{
-		ObjectCollection2 retValue = ExecuteQuery(mgmtScope, null, selectedProperties);
+		ObjectCollection retValue = ExecuteQuery(mgmtScope, null, selectedProperties);
 		return retValue;
 	}
 
-	public static ObjectCollection2 ExecuteQuery(System.Management.ManagementScope mgmtScope, string condition, string[] selectedProperties)
+	public static ObjectCollection ExecuteQuery(System.Management.ManagementScope mgmtScope, string condition, string[] selectedProperties)
 	{
 		if(mgmtScope == null)
 		{
@@ -533,7 +533,7 @@ public sealed class ManagedObjectWrapper : System.ComponentModel.Component {
 		System.Management.EnumerationOptions enumOptions = new System.Management.EnumerationOptions();
 		enumOptions.EnsureLocatable = true;
 		objectSearcher.Options = enumOptions;
-		ObjectCollection2 retValue = new ObjectCollection2(objectSearcher.Get());
+		ObjectCollection retValue = new ObjectCollection(objectSearcher.Get());
 		return retValue;
 	}
 
@@ -566,12 +566,12 @@ public sealed class ManagedObjectWrapper : System.ComponentModel.Component {
 
 
 #region of Enumerator implementation for strongly typed collections
-	public sealed class ObjectCollection2 : System.Collections.ICollection, System.Collections.IEnumerable {
+	public sealed class ObjectCollection : System.Collections.ICollection, System.Collections.IEnumerable {
 	   //Private property to hold the collection
 		private ManagementObjectCollection collection;
 
 		//Constructor
-		public ObjectCollection2(ManagementObjectCollection objCollection) { collection = objCollection; }
+		public ObjectCollection(ManagementObjectCollection objCollection) { collection = objCollection; }
 
 		//Return the underlying object as soon as someone
 		//does a for each on the collection
