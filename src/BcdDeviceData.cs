@@ -20,12 +20,12 @@ public sealed class BcdDeviceData : Component
     /// <summary>
     /// The additional options of the device: another object's id in braces, or an empty string.
     /// </summary>
-    public string GetCaption()
+    public string GetAdditionalOptions()
     {
         return (string)embeddedObject["AdditionalOptions"];
     }
 
-    public BootDeviceType GetBootDevice()
+    public BootDeviceType GetDeviceType()
     {
         if (embeddedObject["DeviceType"] == null)
             return BootDeviceType.NULL_ENUM_VALUE;

@@ -18,7 +18,7 @@ public sealed class BcdDeviceElement : Component
     /// <summary>
     /// The device data of the element, a BcdDeviceData or one of the classes derived from it.
     /// </summary>
-    public ManagementBaseObject GetEmbeddedObject()
+    public ManagementBaseObject GetDevice()
     {
         return (ManagementBaseObject)embeddedObject["Device"];
     }

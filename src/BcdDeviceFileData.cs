@@ -16,12 +16,12 @@ public sealed class BcdDeviceFileData : Component
         embeddedObject = theObject;
     }
 
-    public ManagementBaseObject NestedObject()
+    public ManagementBaseObject GetParent()
     {
         return (ManagementBaseObject)embeddedObject["Parent"];
     }
 
-    public string LabelText()
+    public string GetPath()
     {
         return (string)embeddedObject["Path"];
     }

@@ -17,15 +17,15 @@ public sealed class BcdDeviceLocateData : Component
         embeddedObject = theObject;
     }
 
-    public ValueKind GetKind()
+    public LocateType GetLocateType()
     {
-        return (ValueKind)Convert.ToInt32(embeddedObject["Type"]);
+        return (LocateType)Convert.ToInt32(embeddedObject["Type"]);
     }
 
     /// <summary>
     /// The provider's locate types.
     /// </summary>
-    public enum ValueKind
+    public enum LocateType
     {
         Element = 0,
         String = 1,

@@ -15,7 +15,7 @@ public sealed class BcdDeviceLocateStringData : Component
         embeddedObject = theObject;
     }
 
-    public string GetDescription()
+    public string GetPath()
     {
         return (string)embeddedObject["Path"];
     }

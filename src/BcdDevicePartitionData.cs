@@ -281,8 +281,8 @@ public sealed class BcdDevicePartitionData : Component
             managementObject.Put();
         }
     }
-    // Call this function to get the value of the description property of the object
-    public string GetDescription()
+    // Call this function to get the value of the volume path property of the object
+    public string GetVolumePath()
     {
 
         string description = ((string)(currentObject[("~In~NdscVKO")]));
@@ -290,8 +290,8 @@ public sealed class BcdDevicePartitionData : Component
         return description;
 
     }
-    // Call this function to set the value of the description property of the object
-    public void SetDescription(string value)
+    // Call this function to set the value of the volume path property of the object
+    public void SetVolumePath(string value)
     {
 
         currentObject[("~In~NdscVKO")] = value;
@@ -385,8 +385,8 @@ public sealed class BcdDevicePartitionData : Component
             managementObject.Put();
         }
     }
-    // An explicit method to reset the description property
-    private void ResetDescription()
+    // An explicit method to reset the volume path property
+    private void ResetVolumePath()
     {
 
         currentObject[("~In~NdscVKO")] = null;

@@ -263,13 +263,13 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
         }
     }
 
-    public string GetCaption()
+    public string GetDiskSignature()
     {
         string retval = ((string)(lateBoundObject["DiskSignature"]));
         return retval;
     }
 
-    public void SetCaption(string value)
+    public void SetDiskSignature(string value)
     {
         lateBoundObject["DiskSignature"] = value;
         if (((isLateBound == false) 
@@ -279,13 +279,13 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
         }
     }
 
-    public string GetDescription()
+    public string GetPartitionIdentifier()
     {
         string retval = ((string)(lateBoundObject["PartitionIdentifier"]));
         return retval;
     }
 
-    public void SetDescription(string value)
+    public void SetPartitionIdentifier(string value)
     {
         lateBoundObject["PartitionIdentifier"] = value;
         if (((isLateBound == false) 
@@ -406,7 +406,7 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
         }
     }
 
-    private void ResetCaption()
+    private void ResetDiskSignature()
     {
         lateBoundObject["DiskSignature"] = null;
         if (((isLateBound == false) 
@@ -416,7 +416,7 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
         }
     }
 
-    private void ResetDescription()
+    private void ResetPartitionIdentifier()
     {
         lateBoundObject["PartitionIdentifier"] = null;
         if (((isLateBound == false) 

@@ -198,13 +198,13 @@ public sealed class BcdDeviceUnknownData : Component
         }
     }
 
-    public byte[] GetBinaryProperty()
+    public byte[] GetData()
     {
         byte[] _val = ((byte[])(privateLateBoundObject["Data"]));
         return _val;
     }
 
-    public void SetBinaryProperty(byte[] value)
+    public void SetData(byte[] value)
     {
         privateLateBoundObject["Data"] = (object)value;
         if (((isEmbedded == false)

@@ -134,7 +134,7 @@ public sealed class BcdIntegerElement : Component
 		defaultScope = scope;
 	}
 	
-	public bool IsUInt64Null ()
+	public bool IsIntegerNull ()
 	{
 		bool result;
 		if (currentObject ["Integer"] == null) {
@@ -145,7 +145,7 @@ public sealed class BcdIntegerElement : Component
 		return result;
 	}
 	
-	public ulong GetUInt64Value ()
+	public ulong GetInteger ()
 	{
 		ulong result;
 		if (currentObject ["Integer"] == null) {
@@ -156,7 +156,7 @@ public sealed class BcdIntegerElement : Component
 		return result;
 	}
 	
-	public void SetUInt64Value (ulong value)
+	public void SetInteger (ulong value)
 	{
 		currentObject ["Integer"] = value;
 		if (!isEmbedded && autoCommit) {

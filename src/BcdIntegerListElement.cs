@@ -196,13 +196,13 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
         _managementScope = value;
     }
 
-    public System.UInt64[] GetSequence()
+    public System.UInt64[] GetIntegers()
     {
         System.UInt64[] retValue = ((System.UInt64[])(_objInstanceObject["Integers"]));
         return retValue;
     }
 
-    public void SetSequence(System.UInt64[] value)
+    public void SetIntegers(System.UInt64[] value)
     {
         _objInstanceObject["Integers"] = value;
         if (((isEmbedded == false) && (utilizeImplicitPut == true)))

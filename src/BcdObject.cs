@@ -168,10 +168,10 @@ public sealed class BcdObject: System.ComponentModel.Component	{
 	}
 
 	/// <summary>
-	/// True when the optional unsigned property has no value. GetOptionalUInt then returns 0, so
+	/// True when the object type has no value. GetObjectType then returns 0, so
 	/// callers cannot tell "unset" from "zero" without this check.
 	/// </summary>
-	public bool IsPropertyNull()	{
+	public bool IsObjectTypeNull()	{
 		if((PrivateLateBoundObject[StringTable.DecodeString(234150187)] == null)) {
 			return true;
 		}
@@ -180,7 +180,7 @@ public sealed class BcdObject: System.ComponentModel.Component	{
 		}
 	}
 
-	public uint GetOptionalUInt()	{
+	public uint GetObjectType()	{
 		if((PrivateLateBoundObject[StringTable.DecodeString(234150187)] == null)) {
 			return System.Convert.ToUInt32(0);
 		}
@@ -227,8 +227,8 @@ public sealed class BcdObject: System.ComponentModel.Component	{
 	/// <summary>
 	/// Used by designer serialization through naming convention. A null property is not persisted.
 	/// </summary>
-	private bool ShouldSerializeOptionalUInt()	{
-		if(IsPropertyNull() == false)
+	private bool ShouldSerializeObjectType()	{
+		if(IsObjectTypeNull() == false)
 		{
 			return true; 
 		} 

@@ -164,12 +164,12 @@ public sealed class BcdObjectElement : Component
         staticScope = scope;
     }
 
-    public string GetCaption()
+    public string GetId()
     {
         return (string)wmiLocalObject[StringTable.DecodeString(234150399)];
     }
 
-    public void SetCaption(string value)
+    public void SetId(string value)
     {
         wmiLocalObject[StringTable.DecodeString(234150399)] = value;
         if (!embedded && updated)

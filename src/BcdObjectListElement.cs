@@ -217,11 +217,11 @@ public sealed class BcdObjectListElement : System.ComponentModel.Component {
 		statScope = value;
 	}
 
-	public string[] GetDerivation() {
+	public string[] GetIds() {
 		return ((string[])(privLateBoundObject[StringTable.DecodeString(234156372)]));
 	}
 
-	public void SetDerivation(string[] value) {
+	public void SetIds(string[] value) {
 		privLateBoundObject[StringTable.DecodeString(234156372)] = value;
 		// With auto commit on, each setter writes the whole object back at once, so setting
 		// several properties costs one Put per property; turn auto commit off and call Save to
@@ -298,7 +298,7 @@ public sealed class BcdObjectListElement : System.ComponentModel.Component {
 		return false;
 	}
 
-	private void ResetDerivation() {
+	private void ResetIds() {
 		privLateBoundObject[StringTable.DecodeString(234156372)] = null;
 		if (isEmbedded == false && privAutoCommit == true)
 			privObject.Put();

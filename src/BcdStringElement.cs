@@ -212,12 +212,12 @@ public sealed class BcdStringElement : Component
             priv.Put();
     }
 
-    public string GetTertiaryText()
+    public string GetString()
     {
         return (string) initWmi[StringTable.DecodeString(234145614)];
     }
 
-    public void SetTertiaryText(string value)
+    public void SetString(string value)
     {
         initWmi[StringTable.DecodeString(234145614)] = value;
         if (!isEmbedded && isModified)
@@ -306,7 +306,7 @@ public sealed class BcdStringElement : Component
             priv.Put();
     }
 
-    private void ResetTertiaryText()
+    private void ResetString()
     {
         initWmi[StringTable.DecodeString(234145614)] = null;
         if (!isEmbedded && isModified)

@@ -17,7 +17,7 @@ public sealed class ElementChildWrapper : Component
         embeddedObject = theObject;
     }
 
-    public ManagementBaseObject GetChildObject()
+    public ManagementBaseObject GetParent()
     {
         return (ManagementBaseObject)embeddedObject["Parent"];
     }

@@ -1219,7 +1219,7 @@ public sealed class MainForm : Form
     private void EditInteger(ListViewItem slvi, BcdObject instance, uint type)
     {
         ManagementBaseObject target = (ManagementBaseObject)slvi.Tag;
-        ulong currentValue = new BcdIntegerElement(target).GetUInt64Value();
+        ulong currentValue = new BcdIntegerElement(target).GetInteger();
         Type enumType = GetEnumTypeForElement(type);
         bool numeric = false;
 
@@ -1826,26 +1826,26 @@ public sealed class MainForm : Form
                     // owning object's type, taken from the instance and not from the element,
                     // picks the name table. An owner type with no matching table gets a generic
                     // name.
-                    if (instance.GetOptionalUInt() == 0x10100002u)
+                    if (instance.GetObjectType() == 0x10100002u)
                     {
                         // This flag makes FormatInteger show raw numbers for boot manager integer
                         // elements even when an enum type is known for that element type.
                         isBootManager = true;
                         FormatBootMgrElement(element, type, ref name);
                     }
-                    else if (instance.GetOptionalUInt() == 0x10200003u)
+                    else if (instance.GetObjectType() == 0x10200003u)
                     {
                         FormatOsLoaderElement(element, type, ref name);
                     }
-                    else if (instance.GetOptionalUInt() == 0x10200004u)
+                    else if (instance.GetObjectType() == 0x10200004u)
                     {
                         FormatResumeElement(element, type, ref name);
                     }
-                    else if (instance.GetOptionalUInt() == 0x10200005u)
+                    else if (instance.GetObjectType() == 0x10200005u)
                     {
                         FormatMemDiagElement(element, type, ref name);
                     }
-                    else if (instance.GetOptionalUInt() == 0x20200003u)
+                    else if (instance.GetObjectType() == 0x20200003u)
                     {
                         FormatTemplateOsLoaderElement(element, type, ref name);
                     }
@@ -1887,13 +1887,13 @@ public sealed class MainForm : Form
                     value = FormatIntegerList(element);
                     break;
                 case 0x03000000u:
-                    value = new BcdObjectElement(element).GetCaption();
+                    value = new BcdObjectElement(element).GetId();
                     break;
                 case 0x04000000u:
                     value = FormatObjectList(element);
                     break;
                 case 0x02000000u:
-                    value = new BcdStringElement(element).GetTertiaryText();
+                    value = new BcdStringElement(element).GetString();
                     break;
                 default:
                     value = StringTable.DecodeString(234153118);
@@ -1929,7 +1929,7 @@ public sealed class MainForm : Form
     private string FormatInteger(ManagementBaseObject element, uint type, bool isBootManager)
     {
         Type enumType = GetEnumTypeForElement(type);
-        ulong value = new BcdIntegerElement(element).GetUInt64Value();
+        ulong value = new BcdIntegerElement(element).GetInteger();
 
         if (enumType == null)
             return value.ToString();
@@ -2050,12 +2050,12 @@ public sealed class MainForm : Form
     private string DescribeDevice(BcdObject instance, ManagementBaseObject element, ref ReportSettings settings)
     {
         string result = string.Empty;
-        ManagementBaseObject inner = new BcdDeviceElement(element).GetEmbeddedObject();
+        ManagementBaseObject inner = new BcdDeviceElement(element).GetDevice();
         BcdDeviceData config = new BcdDeviceData(inner);
-        string caption = config.GetCaption();
+        string caption = config.GetAdditionalOptions();
 
         settings.SetTitle(caption);
-        settings.SetMode(config.GetBootDevice());
+        settings.SetMode(config.GetDeviceType());
 
         BcdDevicePartitionData partition;
         BcdDeviceFileData file;
@@ -2065,8 +2065,8 @@ public sealed class MainForm : Form
         {
             case BcdDeviceData.BootDeviceType.PartitionDevice:
                 partition = new BcdDevicePartitionData(inner);
-                result = partition.GetDescription() + StringTable.DecodeString(234153355) + FindDriveForVolume(partition.GetDescription()) + StringTable.DecodeString(234153363);
-                settings.SetAuthor(FindDriveForVolume(partition.GetDescription()));
+                result = partition.GetVolumePath() + StringTable.DecodeString(234153355) + FindDriveForVolume(partition.GetVolumePath()) + StringTable.DecodeString(234153363);
+                settings.SetAuthor(FindDriveForVolume(partition.GetVolumePath()));
                 break;
 
             case BcdDeviceData.BootDeviceType.FileDevice:
@@ -2076,32 +2076,32 @@ public sealed class MainForm : Form
                 // File and ramdisk share one branch; only the leading label differs. The parent
                 // device adds a drive, the boot device or the located text, followed by the file
                 // path.
-                if (BcdDeviceData.BootDeviceType.RamdiskDevice == config.GetBootDevice())
+                if (BcdDeviceData.BootDeviceType.RamdiskDevice == config.GetDeviceType())
                     result = StringTable.DecodeString(234153394);
                 else
                     result = StringTable.DecodeString(234153409);
 
-                BcdDeviceData parentConfig = new BcdDeviceData(file.NestedObject());
+                BcdDeviceData parentConfig = new BcdDeviceData(file.GetParent());
 
-                if (parentConfig.GetBootDevice() == BcdDeviceData.BootDeviceType.PartitionDevice)
+                if (parentConfig.GetDeviceType() == BcdDeviceData.BootDeviceType.PartitionDevice)
                 {
                     partition = new BcdDevicePartitionData(parentConfig.GetBaseObject());
-                    result = result + StringTable.DecodeString(234153355) + FindDriveForVolume(partition.GetDescription()) + StringTable.DecodeString(234153363);
-                    settings.SetAuthor(FindDriveForVolume(partition.GetDescription()));
+                    result = result + StringTable.DecodeString(234153355) + FindDriveForVolume(partition.GetVolumePath()) + StringTable.DecodeString(234153363);
+                    settings.SetAuthor(FindDriveForVolume(partition.GetVolumePath()));
                 }
-                else if (parentConfig.GetBootDevice() == BcdDeviceData.BootDeviceType.BootDevice)
+                else if (parentConfig.GetDeviceType() == BcdDeviceData.BootDeviceType.BootDevice)
                 {
                     result += StringTable.DecodeString(234148729);
                     settings.SetAuthor(StringTable.DecodeString(234148729));
                 }
-                else if (parentConfig.GetBootDevice() == BcdDeviceData.BootDeviceType.LocateExDevice)
+                else if (parentConfig.GetDeviceType() == BcdDeviceData.BootDeviceType.LocateExDevice)
                 {
                     result += StringTable.DecodeString(234148998);
                     settings.SetAuthor(StringTable.DecodeString(234148998));
                 }
 
-                result += file.LabelText();
-                settings.SetComment(file.LabelText());
+                result += file.GetPath();
+                settings.SetComment(file.GetPath());
 
                 if (caption != string.Empty)
                     result = result + StringTable.DecodeString(234153421) + caption;
@@ -2112,36 +2112,36 @@ public sealed class MainForm : Form
 
                 // A located device holds either a child element, which is followed to its file and
                 // parent, or a plain string. Any other kind leaves the result empty.
-                if (kind.GetKind() == BcdDeviceLocateData.ValueKind.ElementChild)
+                if (kind.GetLocateType() == BcdDeviceLocateData.LocateType.ElementChild)
                 {
                     ElementChildWrapper child = new ElementChildWrapper(inner);
-                    file = new BcdDeviceFileData(child.GetChildObject());
+                    file = new BcdDeviceFileData(child.GetParent());
 
-                    BcdDeviceData childConfig = new BcdDeviceData(file.NestedObject());
+                    BcdDeviceData childConfig = new BcdDeviceData(file.GetParent());
 
-                    if (childConfig.GetBootDevice() == BcdDeviceData.BootDeviceType.PartitionDevice)
+                    if (childConfig.GetDeviceType() == BcdDeviceData.BootDeviceType.PartitionDevice)
                     {
                         partition = new BcdDevicePartitionData(childConfig.GetBaseObject());
-                        result = StringTable.DecodeString(234153456) + FindDriveForVolume(partition.GetDescription()) +
-                                 StringTable.DecodeString(234153468) + file.LabelText() +
+                        result = StringTable.DecodeString(234153456) + FindDriveForVolume(partition.GetVolumePath()) +
+                                 StringTable.DecodeString(234153468) + file.GetPath() +
                                  string.Format(StringTable.DecodeString(234153220), child.GetElementType());
-                        settings.SetAuthor(FindDriveForVolume(partition.GetDescription()));
-                        settings.SetComment(file.LabelText());
+                        settings.SetAuthor(FindDriveForVolume(partition.GetVolumePath()));
+                        settings.SetComment(file.GetPath());
                     }
                     else
                     {
                         text = new BcdDeviceLocateStringData(childConfig.GetBaseObject());
-                        result = StringTable.DecodeString(234153243) + text.GetDescription() +
+                        result = StringTable.DecodeString(234153243) + text.GetPath() +
                                  string.Format(StringTable.DecodeString(234153220), child.GetElementType());
                         settings.SetAuthor(StringTable.DecodeString(234148998));
-                        settings.SetComment(text.GetDescription());
+                        settings.SetComment(text.GetPath());
                     }
                 }
-                else if (kind.GetKind() == BcdDeviceLocateData.ValueKind.String)
+                else if (kind.GetLocateType() == BcdDeviceLocateData.LocateType.String)
                 {
                     text = new BcdDeviceLocateStringData(inner);
-                    result = text.GetDescription();
-                    settings.SetComment(text.GetDescription());
+                    result = text.GetPath();
+                    settings.SetComment(text.GetPath());
                 }
                 break;
 
@@ -2154,32 +2154,32 @@ public sealed class MainForm : Form
 
                 // Qualified partitions are read again with extra parameters to get the disk
                 // details. MBR and other partition styles are labelled differently.
-                if (instance.InvokeGetObjectWithParams(1u, instance.GetOptionalUInt(), out qualified))
+                if (instance.InvokeGetObjectWithParams(1u, instance.GetObjectType(), out qualified))
                 {
-                    ManagementBaseObject diskObject = new BcdDeviceElement(qualified).GetEmbeddedObject();
+                    ManagementBaseObject diskObject = new BcdDeviceElement(qualified).GetDevice();
                     BcdDeviceQualifiedPartitionData disk = new BcdDeviceQualifiedPartitionData(diskObject);
 
                     if (disk.GetPartitionStyle() == BcdDeviceQualifiedPartitionData.PartitionStyle.MBR)
                     {
-                        result = StringTable.DecodeString(234153262) + disk.GetCaption() + StringTable.DecodeString(234153287) + disk.GetDescription();
-                        settings.SetComment(StringTable.DecodeString(234153322) + disk.GetCaption() + StringTable.DecodeString(234153336) + disk.GetDescription());
+                        result = StringTable.DecodeString(234153262) + disk.GetDiskSignature() + StringTable.DecodeString(234153287) + disk.GetPartitionIdentifier();
+                        settings.SetComment(StringTable.DecodeString(234153322) + disk.GetDiskSignature() + StringTable.DecodeString(234153336) + disk.GetPartitionIdentifier());
                     }
                     else
                     {
-                        result = StringTable.DecodeString(234153603) + disk.GetCaption() + StringTable.DecodeString(234153628) + disk.GetDescription();
-                        settings.SetComment(StringTable.DecodeString(234153656) + disk.GetCaption() + StringTable.DecodeString(234153336) + disk.GetDescription());
+                        result = StringTable.DecodeString(234153603) + disk.GetDiskSignature() + StringTable.DecodeString(234153628) + disk.GetPartitionIdentifier();
+                        settings.SetComment(StringTable.DecodeString(234153656) + disk.GetDiskSignature() + StringTable.DecodeString(234153336) + disk.GetPartitionIdentifier());
                     }
                 }
                 break;
 
             case BcdDeviceData.BootDeviceType.UnknownDevice:
                 BcdDeviceUnknownData raw = new BcdDeviceUnknownData(inner);
-                result = StringTable.DecodeString(234153670) + raw.GetBinaryProperty().GetLength(0).ToString() + StringTable.DecodeString(234153468);
-                settings.SetComment(StringTable.DecodeString(234153704) + raw.GetBinaryProperty().GetLength(0).ToString() + StringTable.DecodeString(234153468));
+                result = StringTable.DecodeString(234153670) + raw.GetData().GetLength(0).ToString() + StringTable.DecodeString(234153468);
+                settings.SetComment(StringTable.DecodeString(234153704) + raw.GetData().GetLength(0).ToString() + StringTable.DecodeString(234153468));
                 break;
 
             default:
-                result = StringTable.DecodeString(234153723) + config.GetBootDevice().ToString() + StringTable.DecodeString(234153479) + config.GetCaption();
+                result = StringTable.DecodeString(234153723) + config.GetDeviceType().ToString() + StringTable.DecodeString(234153479) + config.GetAdditionalOptions();
                 break;
         }
 
@@ -2194,7 +2194,7 @@ public sealed class MainForm : Form
     {
         string result = string.Empty;
 
-        foreach (string id in new BcdObjectListElement(element).GetDerivation())
+        foreach (string id in new BcdObjectListElement(element).GetIds())
             result = result + id + StringTable.DecodeString(234151141);
 
         return result;
@@ -2208,7 +2208,7 @@ public sealed class MainForm : Form
     {
         string result = string.Empty;
 
-        foreach (ulong value in new BcdIntegerListElement(element).GetSequence())
+        foreach (ulong value in new BcdIntegerListElement(element).GetIntegers())
             result = result + string.Format(StringTable.DecodeString(234150939), value) + StringTable.DecodeString(234151141);
 
         return result;
@@ -3328,7 +3328,7 @@ public sealed class MainForm : Form
 
         if (instance.InvokeGetObject(0x11000001u, out device))
         {
-            ManagementBaseObject inner = new BcdDeviceElement(device).GetEmbeddedObject();
+            ManagementBaseObject inner = new BcdDeviceElement(device).GetDevice();
             string className = inner.ClassPath.ToString();
 
             if (className == StringTable.DecodeString(234149449))
@@ -3506,7 +3506,7 @@ public sealed class MainForm : Form
         ulong[] current = new ulong[0];
 
         if (target != null)
-            current = new BcdIntegerListElement(target).GetSequence();
+            current = new BcdIntegerListElement(target).GetIntegers();
 
         // The new array has two extra slots because appending a new sequence entry adds a whole
         // pair, the device word and then the id word. When an existing id is replaced instead, the
