@@ -39,7 +39,7 @@ public sealed class BcdDeviceData : Component
     }
 
     /// <summary>
-    /// The provider's device types. RepairTargetForm lists one item for each value, in this order,
+    /// The provider's device types. DeviceForm lists one item for each value, in this order,
     /// and maps the selected index straight onto it.
     /// </summary>
     public enum BootDeviceType

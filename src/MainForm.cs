@@ -1293,10 +1293,10 @@ public sealed class MainForm : Form
 
     private void EditDevice(ListViewItem slvi, BcdObject instance, uint type)
     {
-        ReportSettings settings = new ReportSettings();
+        DeviceSettings settings = new DeviceSettings();
         DescribeDevice(instance, (ManagementBaseObject)slvi.Tag, ref settings);
 
-        RepairTargetForm form = new RepairTargetForm(settings);
+        DeviceForm form = new DeviceForm(settings);
         form.Text = slvi.SubItems[1].Text;
         form.ShowDialog();
 
@@ -1305,17 +1305,17 @@ public sealed class MainForm : Form
 
         // The old values were captured by DescribeDevice into settings. If the dialog returns all
         // four unchanged, no store call is made.
-        bool changed = settings.GetTitle() != form.GetPath() ||
-                       settings.GetMode() != form.GetSelectedMode() ||
-                       settings.GetAuthor() != form.GetDriveLetter() ||
-                       settings.GetComment() != form.GetFileName();
+        bool changed = settings.GetAdditionalOptions() != form.GetAdditionalOptions() ||
+                       settings.GetDeviceType() != form.GetSelectedDeviceType() ||
+                       settings.GetDrive() != form.GetDriveLetter() ||
+                       settings.GetFilePath() != form.GetFileName();
 
         if (!changed)
             return;
 
         bool bSuccess = false;
 
-        if (form.GetSelectedMode() == BcdDeviceData.BootDeviceType.PartitionDevice)
+        if (form.GetSelectedDeviceType() == BcdDeviceData.BootDeviceType.PartitionDevice)
         {
             string drive = form.GetDriveLetter();
 
@@ -1327,21 +1327,21 @@ public sealed class MainForm : Form
                 // device, and bSuccess stays false.
                 if (drive != string.Empty)
                 {
-                    bSuccess = instance.InvokeWithStrings(form.GetPath(), 2u, drive, type);
+                    bSuccess = instance.InvokeWithStrings(form.GetAdditionalOptions(), 2u, drive, type);
 
                     if (bSuccess)
                         RefreshItem(instance, slvi, type);
                 }
             }
         }
-        else if (form.GetSelectedMode() == BcdDeviceData.BootDeviceType.BootDevice)
+        else if (form.GetSelectedDeviceType() == BcdDeviceData.BootDeviceType.BootDevice)
         {
-            bSuccess = instance.InvokeWithText(form.GetPath(), 1u, type);
+            bSuccess = instance.InvokeWithText(form.GetAdditionalOptions(), 1u, type);
 
             if (bSuccess)
                 RefreshItem(instance, slvi, type);
         }
-        else if (form.GetSelectedMode() == BcdDeviceData.BootDeviceType.LocateExDevice)
+        else if (form.GetSelectedDeviceType() == BcdDeviceData.BootDeviceType.LocateExDevice)
         {
             // The companion path element is tied to the device element being edited. 0x11000001
             // goes with 0x12000002, 0x21000001 with 0x22000002, and 0x21000022 with 0x22000023.
@@ -1363,50 +1363,50 @@ public sealed class MainForm : Form
 
             if (form.GetDriveLetter() == StringTable.DecodeString(234152081))
             {
-                bSuccess = instance.InvokeWithMixedArgs(pathType, form.GetPath(), 8u, string.Empty, form.GetFileName(), type);
+                bSuccess = instance.InvokeWithMixedArgs(pathType, form.GetAdditionalOptions(), 8u, string.Empty, form.GetFileName(), type);
             }
             else if (form.GetDriveLetter() == StringTable.DecodeString(234152096))
             {
-                bSuccess = instance.InvokeWithMixedArgs(pathType, form.GetPath(), 1u, string.Empty, form.GetFileName(), type);
+                bSuccess = instance.InvokeWithMixedArgs(pathType, form.GetAdditionalOptions(), 1u, string.Empty, form.GetFileName(), type);
             }
             else if (IsDriveLetter(form.GetDriveLetter()))
             {
-                bSuccess = instance.InvokeWithMixedArgs(pathType, form.GetPath(), 2u, GetDosDeviceTarget(form.GetDriveLetter()), form.GetFileName(), type);
+                bSuccess = instance.InvokeWithMixedArgs(pathType, form.GetAdditionalOptions(), 2u, GetDosDeviceTarget(form.GetDriveLetter()), form.GetFileName(), type);
             }
 
             if (bSuccess)
                 RefreshItem(instance, slvi, type);
         }
-        else if (form.GetSelectedMode() == BcdDeviceData.BootDeviceType.RamdiskDevice)
+        else if (form.GetSelectedDeviceType() == BcdDeviceData.BootDeviceType.RamdiskDevice)
         {
             if (IsDriveLetter(form.GetDriveLetter()))
             {
                 // The arguments differ only in the second number: 4 for ramdisk and 3 for file.
                 // The numbers 2, 1 and 8 that follow select the parent resolved from a drive
                 // letter, the boot device, or a located parent.
-                bSuccess = instance.InvokeConfigure(form.GetPath(), 4u, string.Empty, 2u, GetDosDeviceTarget(form.GetDriveLetter()), form.GetFileName(), type);
+                bSuccess = instance.InvokeConfigure(form.GetAdditionalOptions(), 4u, string.Empty, 2u, GetDosDeviceTarget(form.GetDriveLetter()), form.GetFileName(), type);
             }
             else if (form.GetDriveLetter().ToUpper() == StringTable.DecodeString(234152096))
             {
-                bSuccess = instance.InvokeConfigure(form.GetPath(), 4u, string.Empty, 1u, string.Empty, form.GetFileName(), type);
+                bSuccess = instance.InvokeConfigure(form.GetAdditionalOptions(), 4u, string.Empty, 1u, string.Empty, form.GetFileName(), type);
             }
 
             if (bSuccess)
                 RefreshItem(instance, slvi, type);
         }
-        else if (form.GetSelectedMode() == BcdDeviceData.BootDeviceType.FileDevice)
+        else if (form.GetSelectedDeviceType() == BcdDeviceData.BootDeviceType.FileDevice)
         {
             if (IsDriveLetter(form.GetDriveLetter()))
             {
-                bSuccess = instance.InvokeConfigure(form.GetPath(), 3u, string.Empty, 2u, GetDosDeviceTarget(form.GetDriveLetter()), form.GetFileName(), type);
+                bSuccess = instance.InvokeConfigure(form.GetAdditionalOptions(), 3u, string.Empty, 2u, GetDosDeviceTarget(form.GetDriveLetter()), form.GetFileName(), type);
             }
             else if (form.GetDriveLetter().ToUpper() == StringTable.DecodeString(234152096))
             {
-                bSuccess = instance.InvokeConfigure(form.GetPath(), 3u, string.Empty, 1u, string.Empty, form.GetFileName(), type);
+                bSuccess = instance.InvokeConfigure(form.GetAdditionalOptions(), 3u, string.Empty, 1u, string.Empty, form.GetFileName(), type);
             }
             else if (form.GetDriveLetter().ToUpper() == StringTable.DecodeString(234152081))
             {
-                bSuccess = instance.InvokeConfigure(form.GetPath(), 3u, string.Empty, 8u, StringTable.DecodeString(234148998), form.GetFileName(), type);
+                bSuccess = instance.InvokeConfigure(form.GetAdditionalOptions(), 3u, string.Empty, 8u, StringTable.DecodeString(234148998), form.GetFileName(), type);
             }
 
             if (bSuccess)
@@ -1418,7 +1418,7 @@ public sealed class MainForm : Form
             bSuccess = false;
             string deviceName;
 
-            switch (form.GetSelectedMode())
+            switch (form.GetSelectedDeviceType())
             {
                 case BcdDeviceData.BootDeviceType.LocateDevice:
                     deviceName = StringTable.DecodeString(234148469);
@@ -1877,7 +1877,7 @@ public sealed class MainForm : Form
                     value = new BcdBooleanElement(element).GetFlag().ToString();
                     break;
                 case 0x01000000u:
-                    ReportSettings settings = new ReportSettings();
+                    DeviceSettings settings = new DeviceSettings();
                     value = DescribeDevice(instance, element, ref settings);
                     break;
                 case 0x05000000u:
@@ -2047,26 +2047,26 @@ public sealed class MainForm : Form
     /// Builds the shown text for a device element and also fills settings with the values the
     /// device dialog starts from. EditDevice compares against those values afterwards.
     /// </summary>
-    private string DescribeDevice(BcdObject instance, ManagementBaseObject element, ref ReportSettings settings)
+    private string DescribeDevice(BcdObject instance, ManagementBaseObject element, ref DeviceSettings settings)
     {
         string result = string.Empty;
         ManagementBaseObject inner = new BcdDeviceElement(element).GetDevice();
         BcdDeviceData config = new BcdDeviceData(inner);
         string caption = config.GetAdditionalOptions();
 
-        settings.SetTitle(caption);
-        settings.SetMode(config.GetDeviceType());
+        settings.SetAdditionalOptions(caption);
+        settings.SetDeviceType(config.GetDeviceType());
 
         BcdDevicePartitionData partition;
         BcdDeviceFileData file;
         BcdDeviceLocateStringData text;
 
-        switch (settings.GetMode())
+        switch (settings.GetDeviceType())
         {
             case BcdDeviceData.BootDeviceType.PartitionDevice:
                 partition = new BcdDevicePartitionData(inner);
                 result = partition.GetVolumePath() + StringTable.DecodeString(234153355) + FindDriveForVolume(partition.GetVolumePath()) + StringTable.DecodeString(234153363);
-                settings.SetAuthor(FindDriveForVolume(partition.GetVolumePath()));
+                settings.SetDrive(FindDriveForVolume(partition.GetVolumePath()));
                 break;
 
             case BcdDeviceData.BootDeviceType.FileDevice:
@@ -2087,21 +2087,21 @@ public sealed class MainForm : Form
                 {
                     partition = new BcdDevicePartitionData(parentConfig.GetBaseObject());
                     result = result + StringTable.DecodeString(234153355) + FindDriveForVolume(partition.GetVolumePath()) + StringTable.DecodeString(234153363);
-                    settings.SetAuthor(FindDriveForVolume(partition.GetVolumePath()));
+                    settings.SetDrive(FindDriveForVolume(partition.GetVolumePath()));
                 }
                 else if (parentConfig.GetDeviceType() == BcdDeviceData.BootDeviceType.BootDevice)
                 {
                     result += StringTable.DecodeString(234148729);
-                    settings.SetAuthor(StringTable.DecodeString(234148729));
+                    settings.SetDrive(StringTable.DecodeString(234148729));
                 }
                 else if (parentConfig.GetDeviceType() == BcdDeviceData.BootDeviceType.LocateExDevice)
                 {
                     result += StringTable.DecodeString(234148998);
-                    settings.SetAuthor(StringTable.DecodeString(234148998));
+                    settings.SetDrive(StringTable.DecodeString(234148998));
                 }
 
                 result += file.GetPath();
-                settings.SetComment(file.GetPath());
+                settings.SetFilePath(file.GetPath());
 
                 if (caption != string.Empty)
                     result = result + StringTable.DecodeString(234153421) + caption;
@@ -2125,23 +2125,23 @@ public sealed class MainForm : Form
                         result = StringTable.DecodeString(234153456) + FindDriveForVolume(partition.GetVolumePath()) +
                                  StringTable.DecodeString(234153468) + file.GetPath() +
                                  string.Format(StringTable.DecodeString(234153220), child.GetElementType());
-                        settings.SetAuthor(FindDriveForVolume(partition.GetVolumePath()));
-                        settings.SetComment(file.GetPath());
+                        settings.SetDrive(FindDriveForVolume(partition.GetVolumePath()));
+                        settings.SetFilePath(file.GetPath());
                     }
                     else
                     {
                         text = new BcdDeviceLocateStringData(childConfig.GetBaseObject());
                         result = StringTable.DecodeString(234153243) + text.GetPath() +
                                  string.Format(StringTable.DecodeString(234153220), child.GetElementType());
-                        settings.SetAuthor(StringTable.DecodeString(234148998));
-                        settings.SetComment(text.GetPath());
+                        settings.SetDrive(StringTable.DecodeString(234148998));
+                        settings.SetFilePath(text.GetPath());
                     }
                 }
                 else if (kind.GetLocateType() == BcdDeviceLocateData.LocateType.String)
                 {
                     text = new BcdDeviceLocateStringData(inner);
                     result = text.GetPath();
-                    settings.SetComment(text.GetPath());
+                    settings.SetFilePath(text.GetPath());
                 }
                 break;
 
@@ -2162,12 +2162,12 @@ public sealed class MainForm : Form
                     if (disk.GetPartitionStyle() == BcdDeviceQualifiedPartitionData.PartitionStyle.MBR)
                     {
                         result = StringTable.DecodeString(234153262) + disk.GetDiskSignature() + StringTable.DecodeString(234153287) + disk.GetPartitionIdentifier();
-                        settings.SetComment(StringTable.DecodeString(234153322) + disk.GetDiskSignature() + StringTable.DecodeString(234153336) + disk.GetPartitionIdentifier());
+                        settings.SetFilePath(StringTable.DecodeString(234153322) + disk.GetDiskSignature() + StringTable.DecodeString(234153336) + disk.GetPartitionIdentifier());
                     }
                     else
                     {
                         result = StringTable.DecodeString(234153603) + disk.GetDiskSignature() + StringTable.DecodeString(234153628) + disk.GetPartitionIdentifier();
-                        settings.SetComment(StringTable.DecodeString(234153656) + disk.GetDiskSignature() + StringTable.DecodeString(234153336) + disk.GetPartitionIdentifier());
+                        settings.SetFilePath(StringTable.DecodeString(234153656) + disk.GetDiskSignature() + StringTable.DecodeString(234153336) + disk.GetPartitionIdentifier());
                     }
                 }
                 break;
@@ -2175,7 +2175,7 @@ public sealed class MainForm : Form
             case BcdDeviceData.BootDeviceType.UnknownDevice:
                 BcdDeviceUnknownData raw = new BcdDeviceUnknownData(inner);
                 result = StringTable.DecodeString(234153670) + raw.GetData().GetLength(0).ToString() + StringTable.DecodeString(234153468);
-                settings.SetComment(StringTable.DecodeString(234153704) + raw.GetData().GetLength(0).ToString() + StringTable.DecodeString(234153468));
+                settings.SetFilePath(StringTable.DecodeString(234153704) + raw.GetData().GetLength(0).ToString() + StringTable.DecodeString(234153468));
                 break;
 
             default:

@@ -1,6 +1,6 @@
 using RepairLib;
 
-partial class RepairTargetForm
+partial class DeviceForm
 {
     private System.Windows.Forms.ComboBox OsDeviceCombo;
     private System.Windows.Forms.TextBox PasteBox;
@@ -150,7 +150,7 @@ partial class RepairTargetForm
         this.BrowseButton.UseVisualStyleBackColor = true;
         this.BrowseButton.Click += new System.EventHandler(this.BrowseButton_Click);
         // 
-        // RepairTargetForm
+        // DeviceForm
         // 
         this.AcceptButton = this.OKButton;
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);

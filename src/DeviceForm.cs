@@ -3,14 +3,14 @@ using System.Windows.Forms;
 using System.IO;
 using RepairLib;
 
-public sealed partial class RepairTargetForm : Form
+public sealed partial class DeviceForm : Form
 {
-    public RepairTargetForm(ReportSettings settings)
+    public DeviceForm(DeviceSettings settings)
     {
         InitializeComponent();
 
-        OsDeviceCombo.SelectedIndex = (int)settings.GetMode();
-        PasteBox.Text = settings.GetTitle();
+        OsDeviceCombo.SelectedIndex = (int)settings.GetDeviceType();
+        PasteBox.Text = settings.GetAdditionalOptions();
 
         string[] drives = Util.GetFixedDrives();
         int i = 0;
@@ -20,16 +20,16 @@ public sealed partial class RepairTargetForm : Form
         }
         PartitionCombo.Items.Add(StringTable.DecodeString(234148729));
         PartitionCombo.Items.Add(StringTable.DecodeString(234148998));
-        PartitionCombo.Text = settings.GetAuthor();
-        FilePathBox.Text = settings.GetComment();
+        PartitionCombo.Text = settings.GetDrive();
+        FilePathBox.Text = settings.GetFilePath();
     }
 
-    public BcdDeviceData.BootDeviceType GetSelectedMode()
+    public BcdDeviceData.BootDeviceType GetSelectedDeviceType()
     {
         return (BcdDeviceData.BootDeviceType)OsDeviceCombo.SelectedIndex;
     }
 
-    public string GetPath()
+    public string GetAdditionalOptions()
     {
         return PasteBox.Text;
     }
