@@ -95,14 +95,14 @@ public sealed class MainForm : Form
         this.Setup();
     }
 
-    public MainForm(string columnStore)
+    public MainForm(string storePath)
         : base()
     {
         InitializeComponent();
 
-        this.SetFormText(columnStore);
+        this.SetFormText(storePath);
 
-        this.storePath = columnStore;
+        this.storePath = storePath;
 
         this.Setup();
     }
@@ -876,7 +876,7 @@ public sealed class MainForm : Form
 
             if (slvic.Count > 0)
             {
-                this.RoutedMessagePump(slvic[0]);
+                this.EditElement(slvic[0]);
             }
             else
             {
@@ -967,9 +967,9 @@ public sealed class MainForm : Form
 
     #endregion
 
-    #region RoutedMessagePump
+    #region EditElement
 
-    private void RoutedMessagePump(ListViewItem slvi)
+    private void EditElement(ListViewItem slvi)
     {
         ManagementBaseObject target = (ManagementBaseObject)slvi.Tag;
 
@@ -1017,7 +1017,7 @@ public sealed class MainForm : Form
 
     #endregion
 
-    #region Routed dialogs
+    #region Element editors
 
     private void RefreshItem(BcdObject instance, ListViewItem slvi, uint type)
     {
@@ -1868,7 +1868,7 @@ public sealed class MainForm : Form
                     break;
             }
 
-            // The value text is chosen by the same format nibble that RoutedMessagePump uses. The
+            // The value text is chosen by the same format nibble that EditElement uses. The
             // two switches must stay in step, or an element would be shown one way and edited
             // another way.
             switch (type & 0x0F000000u)
