@@ -1072,7 +1072,7 @@ public sealed class MainForm : Form
     {
         // Element 0x14000006 is the only object list limited to a single pick. Every other object
         // list lets the user choose several entries.
-        bool multiSelect = (type != 0x14000006u);
+        bool multiSelect = (type != (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryObjectList_InheritedObjects);
 
         string currentValue = slvi.SubItems[2].Text;
 
@@ -1126,19 +1126,19 @@ public sealed class MainForm : Form
     {
         switch (type)
         {
-            case 0x22000023u:
+            case (uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrString_BcdFilePath:
                 EditPath(instance, slvi, StringTable.DecodeString(234155853), type);
                 break;
-            case 0x12000002u:
+            case (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_ApplicationPath:
                 EditPath(instance, slvi, StringTable.DecodeString(234155870), type);
                 break;
-            case 0x32000004u:
+            case (uint)BcdConstants.BcdDeviceObjectElementTypes.BcdDeviceInteger_SdiPath:
                 EditPath(instance, slvi, StringTable.DecodeString(234155887), type);
                 break;
             case 0x22000002u:
                 EditPath(instance, slvi, StringTable.DecodeString(234152064), type);
                 break;
-            case 0x12000005u:
+            case (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_PreferredLocale:
                 EditLocale(slvi, instance, type);
                 break;
             default:
@@ -1188,7 +1188,7 @@ public sealed class MainForm : Form
 
             // 0x12000004 is the description element. Changing it also updates the entry name label
             // and, except for well-known ids, the tree node text.
-            if (type == 0x12000004u)
+            if (type == (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_Description)
             {
                 if (!CodeTable.ContainsName(tvTreeView.SelectedNode.Name))
                     tvTreeView.SelectedNode.Text = value;
@@ -1268,25 +1268,25 @@ public sealed class MainForm : Form
     {
         switch (type)
         {
-            case 0x1500000Cu: return typeof(BcdConstants.BcdLibrary_FirstMegabytePolicy);
-            case 0x15000011u: return typeof(BcdConstants.BcdLibrary_DebuggerType);
-            case 0x15000018u: return typeof(BcdConstants.BcdLibrary_DebuggerStartPolicy);
-            case 0x15000047u: return typeof(BcdConstants.BcdLibrary_ConfigAccessPolicy);
-            case 0x1500004Bu: return typeof(BcdConstants.BcdLibrary_SiPolicy);
-            case 0x25000002u: return typeof(BcdConstants.BcdMemDiag_TestMix);
-            case 0x25000004u: return typeof(BcdConstants.BcdMemDiag_TesttoFail);
-            case 0x25000007u: return typeof(BcdConstants.BcdOSLoader_BootUxPolicy);
-            case 0x25000020u: return typeof(BcdConstants.BcdOSLoader_NxPolicy);
-            case 0x25000021u: return typeof(BcdConstants.BcdOSLoader_PAEPolicy);
-            case 0x250000E0u: return typeof(BcdConstants.BcdOSLoader_BootStatusPolicy);
-            case 0x250000F7u: return typeof(BcdConstants.BcdOSLoader_BootUxPolicy);
-            case 0x250000C1u: return typeof(BcdConstants.BcdOSLoader_DriverLoadFailurePolicy);
-            case 0x250000F3u: return typeof(BcdConstants.BcdOSLoader_HypervisorDebuggerType);
-            case 0x250000F0u: return typeof(BcdConstants.BcdOSLoader_HypervisorLaunchType);
-            case 0x25000055u: return typeof(BcdConstants.BcdOSLoader_X2APICPolicy);
-            case 0x25000080u: return typeof(BcdConstants.BcdOSLoader_SafeBoot);
-            case 0x25000100u: return typeof(BcdConstants.BcdOSLoader_TpmBootEntropyPolicy);
-            case 0x45000001u: return typeof(BcdConstants.BcdSetup_DeviceType);
+            case (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryInteger_FirstMegabytePolicy: return typeof(BcdConstants.BcdLibrary_FirstMegabytePolicy);
+            case (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryInteger_DebuggerType: return typeof(BcdConstants.BcdLibrary_DebuggerType);
+            case (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryInteger_DebuggerStartPolicy: return typeof(BcdConstants.BcdLibrary_DebuggerStartPolicy);
+            case (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryInteger_ConfigAccessPolicy: return typeof(BcdConstants.BcdLibrary_ConfigAccessPolicy);
+            case (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryInteger_SiPolicy: return typeof(BcdConstants.BcdLibrary_SiPolicy);
+            case (uint)BcdConstants.BcdMemDiagElementTypes.BcdMemDiagInteger_TestMix: return typeof(BcdConstants.BcdMemDiag_TestMix);
+            case (uint)BcdConstants.BcdMemDiagElementTypes.BcdMemDiagInteger_TestToFail: return typeof(BcdConstants.BcdMemDiag_TesttoFail);
+            case (uint)BcdConstants.BcdResumeElementTypes.BcdResumeInteger_BootUxPolicy: return typeof(BcdConstants.BcdOSLoader_BootUxPolicy);
+            case (uint)BcdConstants.BcdOSLoaderElementTypes.BcdOSLoaderInteger_NxPolicy: return typeof(BcdConstants.BcdOSLoader_NxPolicy);
+            case (uint)BcdConstants.BcdOSLoaderElementTypes.BcdOSLoaderInteger_PAEPolicy: return typeof(BcdConstants.BcdOSLoader_PAEPolicy);
+            case (uint)BcdConstants.BcdOSLoaderElementTypes.BcdOSLoaderInteger_BootStatusPolicy: return typeof(BcdConstants.BcdOSLoader_BootStatusPolicy);
+            case (uint)BcdConstants.BcdOSLoaderElementTypes.BcdOSLoaderInteger_BootUxPolicy: return typeof(BcdConstants.BcdOSLoader_BootUxPolicy);
+            case (uint)BcdConstants.BcdOSLoaderElementTypes.BcdOSLoaderInteger_DriverLoadFailurePolicy: return typeof(BcdConstants.BcdOSLoader_DriverLoadFailurePolicy);
+            case (uint)BcdConstants.BcdOSLoaderElementTypes.BcdOSLoaderInteger_HypervisorDebuggerType: return typeof(BcdConstants.BcdOSLoader_HypervisorDebuggerType);
+            case (uint)BcdConstants.BcdOSLoaderElementTypes.BcdOSLoaderInteger_HypervisorLaunchType: return typeof(BcdConstants.BcdOSLoader_HypervisorLaunchType);
+            case (uint)BcdConstants.BcdOSLoaderElementTypes.BcdOSLoaderInteger_X2ApicPolicy: return typeof(BcdConstants.BcdOSLoader_X2APICPolicy);
+            case (uint)BcdConstants.BcdOSLoaderElementTypes.BcdOSLoaderInteger_SafeBoot: return typeof(BcdConstants.BcdOSLoader_SafeBoot);
+            case (uint)BcdConstants.BcdOSLoaderElementTypes.BcdOSLoaderInteger_TpmBootEntropyPolicy: return typeof(BcdConstants.BcdOSLoader_TpmBootEntropyPolicy);
+            case (uint)BcdConstants.BcdSetupTemplateElementTypes.BcdSetupInteger_DeviceType: return typeof(BcdConstants.BcdSetup_DeviceType);
             default: return null;
         }
     }
@@ -1346,18 +1346,18 @@ public sealed class MainForm : Form
             // The companion path element is tied to the device element being edited. 0x11000001
             // goes with 0x12000002, 0x21000001 with 0x22000002, and 0x21000022 with 0x22000023.
             // Any other device element keeps the default of 0x12000002.
-            uint pathType = 0x12000002u;
+            uint pathType = (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_ApplicationPath;
 
             switch (type)
             {
-                case 0x11000001u:
-                    pathType = 0x12000002u;
+                case (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryDevice_ApplicationDevice:
+                    pathType = (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_ApplicationPath;
                     break;
                 case 0x21000001u:
                     pathType = 0x22000002u;
                     break;
-                case 0x21000022u:
-                    pathType = 0x22000023u;
+                case (uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrDevice_BcdDevice:
+                    pathType = (uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrString_BcdFilePath;
                     break;
             }
 
@@ -1568,7 +1568,7 @@ public sealed class MainForm : Form
 
             // 0x24000001 is the display order object list on the boot manager. The result is an
             // empty string if that element is missing or the call throws.
-            if (bootManager.InvokeGetObject(0x24000001u, out target))
+            if (bootManager.InvokeGetObject((uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrObjectList_DisplayOrder, out target))
                 order = FormatObjectList(target);
         }
         catch
@@ -1587,7 +1587,7 @@ public sealed class MainForm : Form
 
             // Writing the list replaces the whole element. Empty tokens are dropped first, so the
             // trailing separators from FormatObjectList produce no blank ids.
-            bootManager.InvokeSetNames(ids, 0x24000001u);
+            bootManager.InvokeSetNames(ids, (uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrObjectList_DisplayOrder);
         }
         catch
         {
@@ -1618,16 +1618,16 @@ public sealed class MainForm : Form
         }
 
         BcdObject entry = new BcdObject(guid, this.storePath);
-        entry.InvokeSetDescription(StringTable.DecodeString(234152390), 0x12000004u);
-        entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), 0x11000001u);
-        entry.InvokeSetDescription(StringTable.DecodeString(234152447), 0x12000002u);
-        entry.InvokeSetDescription(StringTable.DecodeString(234152206), 0x12000005u);
-        entry.InvokeSetNames(new string[] { CodeTable.FindNameByCode(StringTable.DecodeString(234150510)) }, 0x14000006u);
-        entry.InvokeSetName(CodeTable.FindNameByCode(StringTable.DecodeString(234159962)), 0x23000003u);
-        entry.InvokeSetNames(new string[] { CodeTable.FindNameByCode(StringTable.DecodeString(234159962)) }, 0x24000001u);
-        entry.InvokeSetNames(new string[] { CodeTable.FindNameByCode(StringTable.DecodeString(234150627)) }, 0x24000010u);
-        entry.InvokeSetLongValue(10ul, 0x25000004u);
-        entry.InvokeSetFlag(true, 0x26000020u);
+        entry.InvokeSetDescription(StringTable.DecodeString(234152390), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_Description);
+        entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryDevice_ApplicationDevice);
+        entry.InvokeSetDescription(StringTable.DecodeString(234152447), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_ApplicationPath);
+        entry.InvokeSetDescription(StringTable.DecodeString(234152206), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_PreferredLocale);
+        entry.InvokeSetNames(new string[] { CodeTable.FindNameByCode(StringTable.DecodeString(234150510)) }, (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryObjectList_InheritedObjects);
+        entry.InvokeSetName(CodeTable.FindNameByCode(StringTable.DecodeString(234159962)), (uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrObject_DefaultObject);
+        entry.InvokeSetNames(new string[] { CodeTable.FindNameByCode(StringTable.DecodeString(234159962)) }, (uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrObjectList_DisplayOrder);
+        entry.InvokeSetNames(new string[] { CodeTable.FindNameByCode(StringTable.DecodeString(234150627)) }, (uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrObjectList_ToolsDisplayOrder);
+        entry.InvokeSetLongValue(10ul, (uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrInteger_Timeout);
+        entry.InvokeSetFlag(true, (uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrBoolean_DisplayBootMenu);
 
         TreeNode node = new TreeNode(StringTable.DecodeString(234150611));
         node.Name = guid;
@@ -1659,12 +1659,12 @@ public sealed class MainForm : Form
         }
 
         BcdObject entry = new BcdObject(guid, this.storePath);
-        entry.InvokeSetDescription(StringTable.DecodeString(234152608), 0x12000004u);
-        entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), 0x11000001u);
-        entry.InvokeSetDescription(StringTable.DecodeString(234152640), 0x12000002u);
-        entry.InvokeSetDescription(StringTable.DecodeString(234152206), 0x12000005u);
-        entry.InvokeSetNames(new string[] { CodeTable.FindNameByCode(StringTable.DecodeString(234150510)) }, 0x14000006u);
-        entry.InvokeSetFlag(true, 0x1600000Bu);
+        entry.InvokeSetDescription(StringTable.DecodeString(234152608), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_Description);
+        entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryDevice_ApplicationDevice);
+        entry.InvokeSetDescription(StringTable.DecodeString(234152640), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_ApplicationPath);
+        entry.InvokeSetDescription(StringTable.DecodeString(234152206), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_PreferredLocale);
+        entry.InvokeSetNames(new string[] { CodeTable.FindNameByCode(StringTable.DecodeString(234150510)) }, (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryObjectList_InheritedObjects);
+        entry.InvokeSetFlag(true, (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryBoolean_AllowBadMemoryAccess);
 
         TreeNode node = new TreeNode(StringTable.DecodeString(234150627));
         node.Name = guid;
@@ -1693,14 +1693,14 @@ public sealed class MainForm : Form
             device = GetDosDeviceTarget(drive);
 
         BcdObject entry = new BcdObject(guid, this.storePath);
-        success &= entry.InvokeSetDescription(description, 0x12000004u);
-        success &= entry.InvokeWithStrings(string.Empty, 2u, device, 0x11000001u);
-        success &= entry.InvokeSetDescription(StringTable.DecodeString(234152538), 0x12000002u);
-        success &= entry.InvokeSetDescription(StringTable.DecodeString(234152206), 0x12000005u);
-        success &= entry.InvokeSetNames(new string[] { CodeTable.FindNameByCode(StringTable.DecodeString(234150789)) }, 0x14000006u);
-        success &= entry.InvokeSetFlag(false, 0x16000010u);
-        success &= entry.InvokeWithStrings(string.Empty, 2u, device, 0x21000001u);
-        success &= entry.InvokeSetDescription(StringTable.DecodeString(234152574), 0x22000002u);
+        success &= entry.InvokeSetDescription(description, (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_Description);
+        success &= entry.InvokeWithStrings(string.Empty, 2u, device, (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryDevice_ApplicationDevice);
+        success &= entry.InvokeSetDescription(StringTable.DecodeString(234152538), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_ApplicationPath);
+        success &= entry.InvokeSetDescription(StringTable.DecodeString(234152206), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_PreferredLocale);
+        success &= entry.InvokeSetNames(new string[] { CodeTable.FindNameByCode(StringTable.DecodeString(234150789)) }, (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryObjectList_InheritedObjects);
+        success &= entry.InvokeSetFlag(false, (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryBoolean_DebuggerEnabled);
+        success &= entry.InvokeWithStrings(string.Empty, 2u, device, (uint)BcdConstants.BcdOSLoaderElementTypes.BcdOSLoaderDevice_OSDevice);
+        success &= entry.InvokeSetDescription(StringTable.DecodeString(234152574), (uint)BcdConstants.BcdOSLoaderElementTypes.BcdOSLoaderString_SystemRoot);
 
         AddApplicationNode(guid, description, type);
 
@@ -1715,9 +1715,9 @@ public sealed class MainForm : Form
             device = GetDosDeviceTarget(drive);
 
         BcdObject entry = new BcdObject(guid, this.storePath);
-        entry.InvokeSetDescription(description, 0x12000004u);
-        entry.InvokeWithStrings(string.Empty, 2u, device, 0x11000001u);
-        entry.InvokeSetDescription(StringTable.DecodeString(234152845), 0x12000002u);
+        entry.InvokeSetDescription(description, (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_Description);
+        entry.InvokeWithStrings(string.Empty, 2u, device, (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryDevice_ApplicationDevice);
+        entry.InvokeSetDescription(StringTable.DecodeString(234152845), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_ApplicationPath);
 
         AddApplicationNode(guid, description, type);
     }
@@ -1725,9 +1725,9 @@ public sealed class MainForm : Form
     private void CreateBootSector(string guid, string description, uint type)
     {
         BcdObject entry = new BcdObject(guid, this.storePath);
-        entry.InvokeSetDescription(description, 0x12000004u);
-        entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), 0x11000001u);
-        entry.InvokeSetDescription(StringTable.DecodeString(234152858), 0x12000002u);
+        entry.InvokeSetDescription(description, (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_Description);
+        entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryDevice_ApplicationDevice);
+        entry.InvokeSetDescription(StringTable.DecodeString(234152858), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_ApplicationPath);
 
         AddApplicationNode(guid, description, type);
     }
@@ -1735,11 +1735,11 @@ public sealed class MainForm : Form
     private void CreateBootApplication(string guid, string description, uint type)
     {
         BcdObject entry = new BcdObject(guid, this.storePath);
-        entry.InvokeSetDescription(description, 0x12000004u);
-        entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), 0x11000001u);
-        entry.InvokeSetDescription(StringTable.DecodeString(234152880), 0x12000002u);
-        entry.InvokeSetDescription(StringTable.DecodeString(234152206), 0x12000005u);
-        entry.InvokeSetFlag(false, 0x16000010u);
+        entry.InvokeSetDescription(description, (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_Description);
+        entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryDevice_ApplicationDevice);
+        entry.InvokeSetDescription(StringTable.DecodeString(234152880), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_ApplicationPath);
+        entry.InvokeSetDescription(StringTable.DecodeString(234152206), (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_PreferredLocale);
+        entry.InvokeSetFlag(false, (uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryBoolean_DebuggerEnabled);
 
         AddApplicationNode(guid, description, type);
     }
@@ -1770,8 +1770,8 @@ public sealed class MainForm : Form
             return;
 
         BcdObject entry = new BcdObject(guid, this.storePath);
-        entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), 0x31000003u);
-        entry.InvokeSetDescription(StringTable.DecodeString(234152713), 0x32000004u);
+        entry.InvokeWithStrings(string.Empty, 2u, StringTable.DecodeString(234152417), (uint)BcdConstants.BcdDeviceObjectElementTypes.BcdDeviceInteger_SdiDevice);
+        entry.InvokeSetDescription(StringTable.DecodeString(234152713), (uint)BcdConstants.BcdDeviceObjectElementTypes.BcdDeviceInteger_SdiPath);
 
         TreeNode node = new TreeNode(StringTable.DecodeString(234152738));
         node.Name = guid;
@@ -2703,7 +2703,7 @@ public sealed class MainForm : Form
         {
             ManagementBaseObject target;
 
-            if (entry.InvokeGetObject(0x12000004u, out target))
+            if (entry.InvokeGetObject((uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryString_Description, out target))
                 description = target[StringTable.DecodeString(234145614)].ToString();
         }
         catch (COMException)
@@ -2875,7 +2875,7 @@ public sealed class MainForm : Form
 
             // The selected entry becomes the default by writing its lowercased id into element
             // 0x23000003 on the boot manager.
-            if (bootManager.InvokeSetName(lbGuidValue.Text.ToLower(), 0x23000003u))
+            if (bootManager.InvokeSetName(lbGuidValue.Text.ToLower(), (uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrObject_DefaultObject))
                 MessageBox.Show(lbEntryNameValue.Text + StringTable.DecodeString(234134659));
         }
         catch
@@ -3326,7 +3326,7 @@ public sealed class MainForm : Form
         BcdObject instance = new BcdObject(entry[StringTable.DecodeString(234150399)].ToString(), this.storePath);
         ManagementBaseObject device;
 
-        if (instance.InvokeGetObject(0x11000001u, out device))
+        if (instance.InvokeGetObject((uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryDevice_ApplicationDevice, out device))
         {
             ManagementBaseObject inner = new BcdDeviceElement(device).GetDevice();
             string className = inner.ClassPath.ToString();
@@ -3489,9 +3489,9 @@ public sealed class MainForm : Form
         // If nothing is left after the removal, the whole 0x27000030 element is deleted rather
         // than written as an empty list.
         if (sequence == string.Empty)
-            bSuccess &= bootManager.InvokeUIntMethod(0x27000030u);
+            bSuccess &= bootManager.InvokeUIntMethod((uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrIntegerList_CustomActionsList);
         else
-            bSuccess &= bootManager.InvokeSetLongArray(ParseHexList(sequence), 0x27000030u);
+            bSuccess &= bootManager.InvokeSetLongArray(ParseHexList(sequence), (uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrIntegerList_CustomActionsList);
 
         return bSuccess;
     }
@@ -3501,7 +3501,7 @@ public sealed class MainForm : Form
         BcdObject bootManager = new BcdObject(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
         ManagementBaseObject target;
 
-        bootManager.InvokeGetObject(0x27000030u, out target);
+        bootManager.InvokeGetObject((uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrIntegerList_CustomActionsList, out target);
 
         ulong[] current = new ulong[0];
 
@@ -3539,7 +3539,7 @@ public sealed class MainForm : Form
             // 24) = 0x0001000005000001.
             current[found - 1] = 0x0001000000000001ul + (device << 24);
 
-            return bootManager.InvokeSetLongArray(current, 0x27000030u);
+            return bootManager.InvokeSetLongArray(current, (uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrIntegerList_CustomActionsList);
         }
 
         replaced = false;
@@ -3548,7 +3548,7 @@ public sealed class MainForm : Form
         extended[i++] = 0x0001000000000001ul + (device << 24);
         extended[i++] = 0x54000000ul + (ulong)id;
 
-        return bootManager.InvokeSetLongArray(extended, 0x27000030u);
+        return bootManager.InvokeSetLongArray(extended, (uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrIntegerList_CustomActionsList);
     }
 
     private static ulong[] ParseHexList(string text)
@@ -3571,7 +3571,7 @@ public sealed class MainForm : Form
         BcdObject bootManager = new BcdObject(CodeTable.FindNameByCode(StringTable.DecodeString(234150611)), this.storePath);
         ManagementBaseObject target;
 
-        bootManager.InvokeGetObject(0x27000030u, out target);
+        bootManager.InvokeGetObject((uint)BcdConstants.BcdBootMgrElementTypes.BcdBootMgrIntegerList_CustomActionsList, out target);
 
         if (target != null)
             text = FormatIntegerList(target);
@@ -3616,7 +3616,7 @@ public sealed class MainForm : Form
 
         // The flag is false when the element is absent. It is true only when the element exists
         // and is set.
-        bool flag = entry.InvokeGetObject(0x16000050u, out target);
+        bool flag = entry.InvokeGetObject((uint)BcdConstants.BcdLibraryElementTypes.BcdLibraryBoolean_ConsoleExtendedInput, out target);
 
         if (flag)
             flag = new BcdBooleanElement(target).GetFlag();
