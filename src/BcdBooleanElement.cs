@@ -63,8 +63,7 @@ public sealed class BcdBooleanElement : System.ComponentModel.Component
 	//     Gets the default namespace.
 	public string GetDefaultNamespace()
 	{
-		string strRet = StringTable.DecodeString(234150384);
-		return strRet;
+		return StringTable.DecodeString(234150384);
 	}
 	//
 	// Summary:
@@ -570,8 +569,7 @@ public sealed class BcdBooleanElement : System.ComponentModel.Component
 		}
 		ManagementPath mgmtPath = new ManagementPath(WmiClassName);
 		ManagementClass tmpMgmtClass = new System.Management.ManagementClass(mgmtScope, mgmtPath, null);
-		BcdBooleanElement newObj = new BcdBooleanElement(tmpMgmtClass.CreateInstance());
-		return newObj;
+		return new BcdBooleanElement(tmpMgmtClass.CreateInstance());
 	}
 	//
 	// Summary:

@@ -570,8 +570,7 @@ public sealed class BcdDevicePartitionData : Component
         options.EnsureLocatable = true;
 
         searcher.Options = options;
-        BcdDevicePartitionData.WmiObjectCollection instances = new BcdDevicePartitionData.WmiObjectCollection(searcher.Get());
-        return instances;
+        return new BcdDevicePartitionData.WmiObjectCollection(searcher.Get());
 
     }
     // Creates a new instance of the WMI class
@@ -594,8 +593,7 @@ public sealed class BcdDevicePartitionData : Component
         ManagementPath path = new ManagementPath(wmiClassName);
 
         ManagementClass managementClass = new ManagementClass(scope, path, null);
-        BcdDevicePartitionData instance = new BcdDevicePartitionData(managementClass.CreateInstance());
-        return instance;
+        return new BcdDevicePartitionData(managementClass.CreateInstance());
 
     }
     // Helper method to let you explicitly delete the WMI object instead of relying on GC
@@ -617,53 +615,43 @@ public sealed class BcdDevicePartitionData : Component
         }
         public override bool CanConvertFrom(ITypeDescriptorContext context, System.Type sourceType)
         {
-            bool result = baseConverter.CanConvertFrom(context, sourceType);
-            return result;
+            return baseConverter.CanConvertFrom(context, sourceType);
         }
         public override bool CanConvertTo(ITypeDescriptorContext context, System.Type destinationType)
         {
-            bool result = baseConverter.CanConvertTo(context, destinationType);
-            return result;
+            return baseConverter.CanConvertTo(context, destinationType);
         }
         public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
         {
-            object result = baseConverter.ConvertFrom(context, culture, value);
-            return result;
+            return baseConverter.ConvertFrom(context, culture, value);
         }
         public override object CreateInstance(ITypeDescriptorContext context, IDictionary dictionary)
         {
-            object result = baseConverter.CreateInstance(context, dictionary);
-            return result;
+            return baseConverter.CreateInstance(context, dictionary);
         }
         public override bool GetCreateInstanceSupported(ITypeDescriptorContext context)
         {
-            bool result = baseConverter.GetCreateInstanceSupported(context);
-            return result;
+            return baseConverter.GetCreateInstanceSupported(context);
         }
         public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, System.Attribute[] attributeFilter)
         {
-            PropertyDescriptorCollection result = baseConverter.GetProperties(context, value, attributeFilter);
-            return result;
+            return baseConverter.GetProperties(context, value, attributeFilter);
         }
         public override bool GetPropertiesSupported(ITypeDescriptorContext context)
         {
-            bool result = baseConverter.GetPropertiesSupported(context);
-            return result;
+            return baseConverter.GetPropertiesSupported(context);
         }
         public override System.ComponentModel.TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
         {
-            System.ComponentModel.TypeConverter.StandardValuesCollection result = baseConverter.GetStandardValues(context);
-            return result;
+            return baseConverter.GetStandardValues(context);
         }
         public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
         {
-            bool result = baseConverter.GetStandardValuesExclusive(context);
-            return result;
+            return baseConverter.GetStandardValuesExclusive(context);
         }
         public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
         {
-            bool result = baseConverter.GetStandardValuesSupported(context);
-            return result;
+            return baseConverter.GetStandardValuesSupported(context);
         }
         public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, System.Type destinationType)
         {
@@ -755,8 +743,7 @@ public sealed class BcdDevicePartitionData : Component
         {
             get
             {
-                object syncRoot = this;
-                return syncRoot;
+                return this;
             }
         }
         public void CopyTo(System.Array array, int index)
@@ -776,8 +763,7 @@ public sealed class BcdDevicePartitionData : Component
         }
         public System.Collections.IEnumerator GetEnumerator()
         {
-            System.Collections.IEnumerator enumerator = new BcdDevicePartitionData.WmiObjectCollection.WmiObjectEnumerator(collection.GetEnumerator());
-            return enumerator;
+            return new BcdDevicePartitionData.WmiObjectCollection.WmiObjectEnumerator(collection.GetEnumerator());
         }
         public sealed class WmiObjectEnumerator : System.Collections.IEnumerator
         {
@@ -798,8 +784,7 @@ public sealed class BcdDevicePartitionData : Component
             }
             public bool MoveNext()
             {
-                bool moved = enumerator.MoveNext();
-                return moved;
+                return enumerator.MoveNext();
             }
             public void Reset()
             {
@@ -819,53 +804,43 @@ public sealed class BcdDevicePartitionData : Component
         }
         public int GetCounter()
         {
-            int result = ((int)(systemObject[("~IsWuk~dz")]));
-            return result;
+            return ((int)(systemObject[("~IsWuk~dz")]));
         }
         public string GetClassName()
         {
-            string result = ((string)(systemObject[("~Dz^OlsOBoss")]));
-            return result;
+            return ((string)(systemObject[("~Dz^OlsOBoss")]));
         }
         public string GetCaption()
         {
-            string result = ((string)(systemObject[("~DsDmO~uit")]));
-            return result;
+            return ((string)(systemObject[("~DsDmO~uit")]));
         }
         public string GetStatus()
         {
-            string result = ((string)(systemObject[("~Ds]~e~x~`l")]));
-            return result;
+            return ((string)(systemObject[("~Ds]~e~x~`l")]));
         }
         public string GetVersion()
         {
-            string result = ((string)(systemObject[("~ExT~{sIVT")]));
-            return result;
+            return ((string)(systemObject[("~ExT~{sIVT")]));
         }
         public int GetExitCode()
         {
-            int result = ((int)(systemObject[("~Us~yKVswG~yN")]));
-            return result;
+            return ((int)(systemObject[("~Us~yKVswG~yN")]));
         }
         public string[] GetDerivation()
         {
-            string[] result = ((string[])(systemObject[("~Dz^OlsOB~s]Ookp")]));
-            return result;
+            return ((string[])(systemObject[("~Dz^OlsOB~s]Ookp")]));
         }
         public string GetObjectPath()
         {
-            string result = ((string)(systemObject[("~]GG~t~N]sc")]));
-            return result;
+            return ((string)(systemObject[("~]GG~t~N]sc")]));
         }
         public string GetServer()
         {
-            string result = ((string)(systemObject[("~{tKa~NsOw~]GG~gKPSwl]")]));
-            return result;
+            return ((string)(systemObject[("~{tKa~NsOw~]GG~gKPSwl]")]));
         }
         public string GetSource()
         {
-            string result = ((string)(systemObject[("~XcHsOBoAdVOX~_ts~_ts~_ts")]));
-            return result;
+            return ((string)(systemObject[("~XcHsOBoAdVOX~_ts~_ts~_ts")]));
         }
     }
 }

@@ -73,8 +73,7 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
     /// </summary>
     public string GetNamespace()
     {
-        string retval = "root\\WMI";
-        return retval;
+        return "root\\WMI";
     }
 
     /// <summary>
@@ -101,8 +100,7 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
     /// </summary>
     public PropertyAccessor GetSystemProperties()
     {
-        PropertyAccessor retval = pd;
-        return retval;
+        return pd;
     }
 
     /// <summary>
@@ -110,8 +108,7 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
     /// </summary>
     public ManagementBaseObject GetWrappedObject()
     {
-        ManagementBaseObject retval = lateBoundObject;
-        return retval;
+        return lateBoundObject;
     }
     
     /// <summary>
@@ -147,8 +144,7 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
     /// </summary>
     public bool GetAutoCommit()
     {
-        bool retval = isPutCompleted;
-        return retval;
+        return isPutCompleted;
     }
 
     /// <summary>
@@ -201,8 +197,7 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
     /// </summary>
     public static ManagementScope GetDefaultScope()
     {
-        ManagementScope scope = statMgmtScope;
-        return scope;
+        return statMgmtScope;
     }
 
     /// <summary>
@@ -215,8 +210,7 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
 
     public string GetName()
     {
-        string retval = ((string)(lateBoundObject["SupportedFirmwareTypes"]));
-        return retval;
+        return ((string)(lateBoundObject["SupportedFirmwareTypes"]));
     }
 
     public void SetName(string value)
@@ -265,8 +259,7 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
 
     public string GetDiskSignature()
     {
-        string retval = ((string)(lateBoundObject["DiskSignature"]));
-        return retval;
+        return ((string)(lateBoundObject["DiskSignature"]));
     }
 
     public void SetDiskSignature(string value)
@@ -281,8 +274,7 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
 
     public string GetPartitionIdentifier()
     {
-        string retval = ((string)(lateBoundObject["PartitionIdentifier"]));
-        return retval;
+        return ((string)(lateBoundObject["PartitionIdentifier"]));
     }
 
     public void SetPartitionIdentifier(string value)
@@ -635,8 +627,7 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
         }
         ManagementPath mgmtPath = new ManagementPath(CreatedClassPath);
         ManagementClass tmpMgmtClass = new ManagementClass(mgmtScope, mgmtPath, null);
-        BcdDeviceQualifiedPartitionData newObj = new BcdDeviceQualifiedPartitionData(tmpMgmtClass.CreateInstance());
-        return newObj;
+        return new BcdDeviceQualifiedPartitionData(tmpMgmtClass.CreateInstance());
     }
 
     #endregion
@@ -712,8 +703,7 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            IEnumerator enumerator = new InstanceCollection.InstanceEnumerator(colObj.GetEnumerator());
-            return enumerator;
+            return new InstanceCollection.InstanceEnumerator(colObj.GetEnumerator());
         }
         
         /// <summary>
@@ -749,8 +739,7 @@ public sealed class BcdDeviceQualifiedPartitionData : Component
             /// </summary>
             public bool MoveNext()
             {
-                bool moveResult = wbemEnumerator.MoveNext();
-                return moveResult;
+                return wbemEnumerator.MoveNext();
             }
             
             /// <summary>

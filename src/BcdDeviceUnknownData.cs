@@ -60,8 +60,7 @@ public sealed class BcdDeviceUnknownData : Component
 
     public string GetNamespace()
     {
-        string _val = ("\\\\.\\root\\microsoft\\windows\\bcdstore");
-        return _val;
+        return ("\\\\.\\root\\microsoft\\windows\\bcdstore");
     }
 
     /// <summary>
@@ -89,14 +88,12 @@ public sealed class BcdDeviceUnknownData : Component
 
     public WmiProperties GetSystemProperties()
     {
-        WmiProperties _val = privateSystemProperties;
-        return _val;
+        return privateSystemProperties;
     }
 
     public ManagementBaseObject GetBaseObject()
     {
-        ManagementBaseObject _val = privateLateBoundObject;
-        return _val;
+        return privateLateBoundObject;
     }
 
     /// <summary>
@@ -128,8 +125,7 @@ public sealed class BcdDeviceUnknownData : Component
 
     public bool GetAutoCommit()
     {
-        bool _val = committed;
-        return _val;
+        return committed;
     }
 
     public void SetAutoCommit(bool value)
@@ -169,8 +165,7 @@ public sealed class BcdDeviceUnknownData : Component
 
     public static ManagementScope GetDefaultScope()
     {
-        ManagementScope _val = statMgmtScope;
-        return _val;
+        return statMgmtScope;
     }
 
     public static void SetDefaultScope(ManagementScope value)
@@ -180,8 +175,7 @@ public sealed class BcdDeviceUnknownData : Component
 
     public string GetTextProperty()
     {
-        string _val = ((string)(privateLateBoundObject["Description"]));
-        return _val;
+        return ((string)(privateLateBoundObject["Description"]));
     }
 
     /// <summary>
@@ -200,8 +194,7 @@ public sealed class BcdDeviceUnknownData : Component
 
     public byte[] GetData()
     {
-        byte[] _val = ((byte[])(privateLateBoundObject["Data"]));
-        return _val;
+        return ((byte[])(privateLateBoundObject["Data"]));
     }
 
     public void SetData(byte[] value)
@@ -216,8 +209,7 @@ public sealed class BcdDeviceUnknownData : Component
 
     public bool IsValueNull()
     {
-        bool _val = (privateLateBoundObject["Type"] == null);
-        return _val;
+        return (privateLateBoundObject["Type"] == null);
     }
 
     /// <summary>
@@ -355,26 +347,22 @@ public sealed class BcdDeviceUnknownData : Component
 
     public static BcdDeviceUnknownData.WmiObjectCollection GetAll()
     {
-        WmiObjectCollection _val = QueryInstances(null, null, null);
-        return _val;
+        return QueryInstances(null, null, null);
     }
 
     public static WmiObjectCollection GetWhere(string condition)
     {
-        WmiObjectCollection _val = QueryInstances(null, condition, null);
-        return _val;
+        return QueryInstances(null, condition, null);
     }
 
     public static WmiObjectCollection GetWithProperties(string[] selectedProperties)
     {
-        WmiObjectCollection _val = QueryInstances(null, null, selectedProperties);
-        return _val;
+        return QueryInstances(null, null, selectedProperties);
     }
 
     public static WmiObjectCollection GetWhereWithProperties(string condition, string[] selectedProperties)
     {
-        WmiObjectCollection _val = QueryInstances(null, condition, selectedProperties);
-        return _val;
+        return QueryInstances(null, condition, selectedProperties);
     }
 
     public static WmiObjectCollection GetAllInstances(ManagementScope mgmtScope, EnumerationOptions enumOptions)
@@ -408,20 +396,17 @@ public sealed class BcdDeviceUnknownData : Component
             enumOptions.EnsureLocatable = true;
         }
 
-        WmiObjectCollection _res = new WmiObjectCollection(_clsObject.GetInstances(enumOptions));
-        return _res;
+        return new WmiObjectCollection(_clsObject.GetInstances(enumOptions));
     }
 
     public static WmiObjectCollection GetWhereInScope(ManagementScope mgmtScope, string condition)
     {
-        WmiObjectCollection _val = QueryInstances(mgmtScope, condition, null);
-        return _val;
+        return QueryInstances(mgmtScope, condition, null);
     }
 
     public static WmiObjectCollection GetWithPropertiesInScope(ManagementScope mgmtScope, string[] selectedProperties)
     {
-        WmiObjectCollection _val = QueryInstances(mgmtScope, null, selectedProperties);
-        return _val;
+        return QueryInstances(mgmtScope, null, selectedProperties);
     }
 
     public static WmiObjectCollection QueryInstances(ManagementScope mgmtScope, string condition, string[] selectedProperties)
@@ -447,8 +432,7 @@ public sealed class BcdDeviceUnknownData : Component
         EnumerationOptions _enumOptions = new EnumerationOptions();
         _enumOptions.EnsureLocatable = true;
         _search.Options = _enumOptions;
-        WmiObjectCollection _res = new WmiObjectCollection(_search.Get());
-        return _res;
+        return new WmiObjectCollection(_search.Get());
     }
 
     /// <summary>
@@ -469,8 +453,7 @@ public sealed class BcdDeviceUnknownData : Component
         }
         ManagementPath _pathObj = new ManagementPath(createdClassName);
         ManagementClass _clsObject = new ManagementClass(_mgmtScope, _pathObj, null);
-        BcdDeviceUnknownData _tmpObject = new BcdDeviceUnknownData(_clsObject.CreateInstance());
-        return _tmpObject;
+        return new BcdDeviceUnknownData(_clsObject.CreateInstance());
     }
 
     [Browsable(true)]
@@ -496,62 +479,52 @@ public sealed class BcdDeviceUnknownData : Component
 
         public int ReadIntValue()
         {
-            int _val = ((int)(privateLateBoundObject["ReturnValue"]));
-            return _val;
+            return ((int)(privateLateBoundObject["ReturnValue"]));
         }
 
         public string ReadStringValue()
         {
-            string _val = ((string)(privateLateBoundObject["__CLASS"]));
-            return _val;
+            return ((string)(privateLateBoundObject["__CLASS"]));
         }
 
         public string ReadSecondStringValue()
         {
-            string _val = ((string)(privateLateBoundObject["__DYNASTY"]));
-            return _val;
+            return ((string)(privateLateBoundObject["__DYNASTY"]));
         }
 
         public string ReadThirdStringValue()
         {
-            string _val = ((string)(privateLateBoundObject["__GENUS"]));
-            return _val;
+            return ((string)(privateLateBoundObject["__GENUS"]));
         }
 
         public string ReadFourthStringValue()
         {
-            string _val = ((string)(privateLateBoundObject["__NAMESPACE"]));
-            return _val;
+            return ((string)(privateLateBoundObject["__NAMESPACE"]));
         }
 
         public int ReadSecondIntValue()
         {
-            int _val = ((int)(privateLateBoundObject["__PROPERTY_COUNT"]));
-            return _val;
+            return ((int)(privateLateBoundObject["__PROPERTY_COUNT"]));
         }
 
         public string[] ReadStringArrayValue()
         {
-            string[] _val = ((string[])(privateLateBoundObject["__DERIVATION"]));
-            return _val;
+            return ((string[])(privateLateBoundObject["__DERIVATION"]));
         }
 
         public string ReadFifthStringValue()
         {
-            string _val = ((string)(privateLateBoundObject["__RELPATH"]));
-            return _val;
+            return ((string)(privateLateBoundObject["__RELPATH"]));
         }
 
         public string ReadSixthStringValue()
         {
-            string _val = ((string)(privateLateBoundObject["__SERVER"]));
-            return _val;
+            return ((string)(privateLateBoundObject["__SERVER"]));
         }
 
         public string ReadSeventhStringValue()
         {
-            string _val = ((string)(privateLateBoundObject["__SUPERCLASS"]));
-            return _val;
+            return ((string)(privateLateBoundObject["__SUPERCLASS"]));
         }
     }
 
@@ -571,62 +544,52 @@ public sealed class BcdDeviceUnknownData : Component
 
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
         {
-            bool _res = baseConverter.CanConvertFrom(context, sourceType);
-            return _res;
+            return baseConverter.CanConvertFrom(context, sourceType);
         }
 
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
         {
-            bool _res = baseConverter.CanConvertTo(context, destinationType);
-            return _res;
+            return baseConverter.CanConvertTo(context, destinationType);
         }
 
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
-            object _res = baseConverter.ConvertFrom(context, culture, value);
-            return _res;
+            return baseConverter.ConvertFrom(context, culture, value);
         }
 
         public override object CreateInstance(ITypeDescriptorContext context, IDictionary dictionary)
         {
-            object _res = baseConverter.CreateInstance(context, dictionary);
-            return _res;
+            return baseConverter.CreateInstance(context, dictionary);
         }
 
         public override bool GetCreateInstanceSupported(ITypeDescriptorContext context)
         {
-            bool _res = baseConverter.GetCreateInstanceSupported(context);
-            return _res;
+            return baseConverter.GetCreateInstanceSupported(context);
         }
 
         public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributeVars)
         {
-            PropertyDescriptorCollection _res = baseConverter.GetProperties(context, value, attributeVars);
-            return _res;
+            return baseConverter.GetProperties(context, value, attributeVars);
         }
 
         public override bool GetPropertiesSupported(ITypeDescriptorContext context)
         {
-            bool _res = baseConverter.GetPropertiesSupported(context);
-            return _res;
+            return baseConverter.GetPropertiesSupported(context);
         }
 
         public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
         {
-            TypeConverter.StandardValuesCollection _res = baseConverter.GetStandardValues(context);
-            return _res;
+            return baseConverter.GetStandardValues(context);
         }
 
         public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
         {
-            bool _res = baseConverter.GetStandardValuesExclusive(context);
-            return _res;
+            return baseConverter.GetStandardValuesExclusive(context);
         }
 
         public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
         {
-            bool _res = baseConverter.GetStandardValuesSupported(context);
-            return _res;
+            return baseConverter.GetStandardValuesSupported(context);
         }
 
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
@@ -709,8 +672,7 @@ public sealed class BcdDeviceUnknownData : Component
             get
             {
                 // The wrapper itself is the lock object, not the underlying collection.
-                object _val = this;
-                return _val;
+                return this;
             }
         }
 
@@ -731,8 +693,7 @@ public sealed class BcdDeviceUnknownData : Component
         public System.Collections.IEnumerator GetEnumerator()
         {
 
-            System.Collections.IEnumerator _tmpEnum1 = new WmiObjectCollection.WmiObjectEnumerator(privColObj.GetEnumerator());
-            return _tmpEnum1;
+            return new WmiObjectCollection.WmiObjectEnumerator(privColObj.GetEnumerator());
         }
 
         public sealed class WmiObjectEnumerator : System.Collections.IEnumerator
@@ -758,8 +719,7 @@ public sealed class BcdDeviceUnknownData : Component
 
             public bool MoveNext()
             {
-                bool _bRet = privObjEnum.MoveNext();
-                return _bRet;
+                return privObjEnum.MoveNext();
             }
 
             public void Reset()

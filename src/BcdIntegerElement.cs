@@ -41,8 +41,7 @@ public sealed class BcdIntegerElement : Component
 	
 	public string GetDefaultNamespace ()
 	{
-		string result = ".";
-		return result;
+		return ".";
 	}
 	
 	public string GetClassName ()
@@ -63,14 +62,12 @@ public sealed class BcdIntegerElement : Component
 
 	public ObjectProperties GetSystemProperties ()
 	{
-		ObjectProperties result = properties;
-		return result;
+		return properties;
 	}
 
 	public ManagementBaseObject GetBaseObject ()
 	{
-		ManagementBaseObject result = currentObject;
-		return result;
+		return currentObject;
 	}
 
 	public ManagementScope GetScope ()
@@ -93,8 +90,7 @@ public sealed class BcdIntegerElement : Component
 	
 	public bool GetAutoCommit ()
 	{
-		bool result = autoCommit;
-		return result;
+		return autoCommit;
 	}
 	
 	public void SetAutoCommit (bool value)
@@ -125,8 +121,7 @@ public sealed class BcdIntegerElement : Component
 	
 	public static ManagementScope GetDefaultScope ()
 	{
-		ManagementScope result = defaultScope;
-		return result;
+		return defaultScope;
 	}
 	
 	public static void SetDefaultScope (ManagementScope scope)
@@ -166,8 +161,7 @@ public sealed class BcdIntegerElement : Component
 	
 	public string GetPrimaryString ()
 	{
-		string result = (string)currentObject ["ApplicationIdentifier"];
-		return result;
+		return (string)currentObject ["ApplicationIdentifier"];
 	}
 	
 	public void SetPrimaryString (string value)
@@ -180,8 +174,7 @@ public sealed class BcdIntegerElement : Component
 	
 	public string GetSecondaryString ()
 	{
-		string result = (string)currentObject ["ApplicationPath"];
-		return result;
+		return (string)currentObject ["ApplicationPath"];
 	}
 	
 	public void SetSecondaryString (string value)
@@ -278,26 +271,22 @@ public sealed class BcdIntegerElement : Component
 
 	public static WmiObjectCollection GetAll ()
 	{
-		WmiObjectCollection result = QueryInstances (null, null, null);
-		return result;
+		return QueryInstances (null, null, null);
 	}
 	
 	public static WmiObjectCollection GetByCondition (string condition)
 	{
-		WmiObjectCollection result = QueryInstances (null, condition, null);
-		return result;
+		return QueryInstances (null, condition, null);
 	}
 	
 	public static WmiObjectCollection GetBySelectedProperties (string[] selectedProperties)
 	{
-		WmiObjectCollection result = QueryInstances (null, null, selectedProperties);
-		return result;
+		return QueryInstances (null, null, selectedProperties);
 	}
 	
 	public static WmiObjectCollection GetByConditionAndProperties (string condition, string[] selectedProperties)
 	{
-		WmiObjectCollection result = QueryInstances (null, condition, selectedProperties);
-		return result;
+		return QueryInstances (null, condition, selectedProperties);
 	}
 	
 	public static WmiObjectCollection EnumerateInstances (ManagementScope scope, EnumerationOptions options)
@@ -318,20 +307,17 @@ public sealed class BcdIntegerElement : Component
 			options = new EnumerationOptions ();
 			options.EnsureLocatable = true;
 		}
-		WmiObjectCollection result = new WmiObjectCollection (managementClass.GetInstances (options));
-		return result;
+		return new WmiObjectCollection (managementClass.GetInstances (options));
 	}
 
 	public static WmiObjectCollection GetByConditionInScope (ManagementScope scope, string condition)
 	{
-		WmiObjectCollection result = QueryInstances (scope, condition, null);
-		return result;
+		return QueryInstances (scope, condition, null);
 	}
 	
 	public static WmiObjectCollection GetBySelectedPropertiesInScope (ManagementScope scope, string[] selectedProperties)
 	{
-		WmiObjectCollection result = QueryInstances (scope, null, selectedProperties);
-		return result;
+		return QueryInstances (scope, null, selectedProperties);
 	}
 	
 	public static WmiObjectCollection QueryInstances (ManagementScope scope, string condition, string[] selectedProperties)
@@ -349,8 +335,7 @@ public sealed class BcdIntegerElement : Component
 		EnumerationOptions options = new EnumerationOptions ();
 		options.EnsureLocatable = true;
 		searcher.Options = options;
-		WmiObjectCollection result = new WmiObjectCollection (searcher.Get ());
-		return result;
+		return new WmiObjectCollection (searcher.Get ());
 	}
 	
 	[Browsable(true)]
@@ -365,8 +350,7 @@ public sealed class BcdIntegerElement : Component
 		}
 		ManagementPath path = new ManagementPath (className);
 		ManagementClass managementClass = new ManagementClass (scope, path, null);
-		BcdIntegerElement result = new BcdIntegerElement (managementClass.CreateInstance ());
-		return result;
+		return new BcdIntegerElement (managementClass.CreateInstance ());
 	}
 	
 	[Browsable(true)]
@@ -416,8 +400,7 @@ public sealed class BcdIntegerElement : Component
 		
 		public System.Collections.IEnumerator GetEnumerator ()
 		{
-			System.Collections.IEnumerator result = new WmiObjectEnumerator (collection.GetEnumerator ());
-			return result;
+			return new WmiObjectEnumerator (collection.GetEnumerator ());
 		}
 		
 		public sealed class WmiObjectEnumerator : System.Collections.IEnumerator
@@ -438,8 +421,7 @@ public sealed class BcdIntegerElement : Component
 			
 			public bool MoveNext ()
 			{
-				bool result = enumerator.MoveNext ();
-				return result;
+				return enumerator.MoveNext ();
 			}
 			
 			public void Reset ()
@@ -461,62 +443,52 @@ public sealed class BcdIntegerElement : Component
 
 		public int GetOrdinalValue ()
 		{
-			int result = (int)baseObject ["RecommendedDisplayOrder"];
-			return result;
+			return (int)baseObject ["RecommendedDisplayOrder"];
 		}
 
 		public string GetClassName ()
 		{
-			string result = (string)baseObject ["__CLASS"];
-			return result;
+			return (string)baseObject ["__CLASS"];
 		}
 
 		public string GetRelativePath ()
 		{
-			string result = (string)baseObject ["__DYNASTY"];
-			return result;
+			return (string)baseObject ["__DYNASTY"];
 		}
 
 		public string GetServerValue ()
 		{
-			string result = (string)baseObject ["__RELPATH"];
-			return result;
+			return (string)baseObject ["__RELPATH"];
 		}
 
 		public string GetNamespaceValue ()
 		{
-			string result = (string)baseObject ["__SERVER"];
-			return result;
+			return (string)baseObject ["__SERVER"];
 		}
 
 		public int GetFlagsValue ()
 		{
-			int result = (int)baseObject ["__GENUS"];
-			return result;
+			return (int)baseObject ["__GENUS"];
 		}
 
 		public string[] GetKeysValue ()
 		{
-			string[] result = (string[])baseObject ["__DERIVATION"];
-			return result;
+			return (string[])baseObject ["__DERIVATION"];
 		}
 
 		public string GetDescriptionValue ()
 		{
-			string result = (string)baseObject ["__NAMESPACE"];
-			return result;
+			return (string)baseObject ["__NAMESPACE"];
 		}
 
 		public string GetStatusValue ()
 		{
-			string result = (string)baseObject ["__PATH"];
-			return result;
+			return (string)baseObject ["__PATH"];
 		}
 
 		public string GetSourceValue ()
 		{
-			string result = (string)baseObject ["__PROPERTY_COUNT"];
-			return result;
+			return (string)baseObject ["__PROPERTY_COUNT"];
 		}
 	}
 	
@@ -533,62 +505,52 @@ public sealed class BcdIntegerElement : Component
 
 		public override bool CanConvertFrom (ITypeDescriptorContext context, Type sourceType)
 		{
-			bool result = baseConverter.CanConvertFrom (context, sourceType);
-			return result;
+			return baseConverter.CanConvertFrom (context, sourceType);
 		}
 
 		public override bool CanConvertTo (ITypeDescriptorContext context, Type destinationType)
 		{
-			bool result = baseConverter.CanConvertTo (context, destinationType);
-			return result;
+			return baseConverter.CanConvertTo (context, destinationType);
 		}
 
 		public override object ConvertFrom (ITypeDescriptorContext context, CultureInfo culture, object value)
 		{
-			object result = baseConverter.ConvertFrom (context, culture, value);
-			return result;
+			return baseConverter.ConvertFrom (context, culture, value);
 		}
 
 		public override object CreateInstance (ITypeDescriptorContext context, System.Collections.IDictionary propertyValues)
 		{
-			object result = baseConverter.CreateInstance (context, propertyValues);
-			return result;
+			return baseConverter.CreateInstance (context, propertyValues);
 		}
 
 		public override bool GetCreateInstanceSupported (ITypeDescriptorContext context)
 		{
-			bool result = baseConverter.GetCreateInstanceSupported (context);
-			return result;
+			return baseConverter.GetCreateInstanceSupported (context);
 		}
 
 		public override PropertyDescriptorCollection GetProperties (ITypeDescriptorContext context, object value, Attribute[] attributeFilter)
 		{
-			PropertyDescriptorCollection result = baseConverter.GetProperties (context, value, attributeFilter);
-			return result;
+			return baseConverter.GetProperties (context, value, attributeFilter);
 		}
 
 		public override bool GetPropertiesSupported (ITypeDescriptorContext context)
 		{
-			bool result = baseConverter.GetPropertiesSupported (context);
-			return result;
+			return baseConverter.GetPropertiesSupported (context);
 		}
 
 		public override StandardValuesCollection GetStandardValues (ITypeDescriptorContext context)
 		{
-			StandardValuesCollection result = baseConverter.GetStandardValues (context);
-			return result;
+			return baseConverter.GetStandardValues (context);
 		}
 
 		public override bool GetStandardValuesExclusive (ITypeDescriptorContext context)
 		{
-			bool result = baseConverter.GetStandardValuesExclusive (context);
-			return result;
+			return baseConverter.GetStandardValuesExclusive (context);
 		}
 
 		public override bool GetStandardValuesSupported (ITypeDescriptorContext context)
 		{
-			bool result = baseConverter.GetStandardValuesSupported (context);
-			return result;
+			return baseConverter.GetStandardValuesSupported (context);
 		}
 		
 		public override object ConvertTo (ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)

@@ -58,8 +58,7 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
     /// </summary>
     public string GetNamespacePath()
     {
-        string strRet = "root\\WMI";
-        return strRet;
+        return "root\\WMI";
     }
 
     /// <summary>
@@ -89,8 +88,7 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
     /// </summary>
     public BcdIntegerListElement.BcdIntegerListElementProperties GetEntryProperties()
     {
-        BcdIntegerListElement.BcdIntegerListElementProperties entryProperties = _objProperties;
-        return entryProperties;
+        return _objProperties;
     }
 
     /// <summary>
@@ -98,8 +96,7 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
     /// </summary>
     public ManagementBaseObject GetBaseObject()
     {
-        ManagementBaseObject objBaseObj = _objInstanceObject;
-        return objBaseObj;
+        return _objInstanceObject;
     }
 
     /// <summary>
@@ -135,8 +132,7 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
     /// </summary>
     public bool GetAutoCommit()
     {
-        bool bReturn = utilizeImplicitPut;
-        return bReturn;
+        return utilizeImplicitPut;
     }
 
     /// <summary>
@@ -184,8 +180,7 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
     /// </summary>
     public static System.Management.ManagementScope GetDefaultScope()
     {
-        System.Management.ManagementScope staticScope = _managementScope;
-        return staticScope;
+        return _managementScope;
     }
 
     /// <summary>
@@ -198,8 +193,7 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
 
     public System.UInt64[] GetIntegers()
     {
-        System.UInt64[] retValue = ((System.UInt64[])(_objInstanceObject["Integers"]));
-        return retValue;
+        return ((System.UInt64[])(_objInstanceObject["Integers"]));
     }
 
     public void SetIntegers(System.UInt64[] value)
@@ -213,8 +207,7 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
 
     public string GetDescription()
     {
-        string retValue = ((string)(_objInstanceObject["CreatePath"]));
-        return retValue;
+        return ((string)(_objInstanceObject["CreatePath"]));
     }
 
     public void SetDescription(string value)
@@ -228,8 +221,7 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
 
     public string GetFriendlyName()
     {
-        string retValue = ((string)(_objInstanceObject["CreateValue"]));
-        return retValue;
+        return ((string)(_objInstanceObject["CreateValue"]));
     }
 
     public void SetFriendlyName(string value)
@@ -361,26 +353,22 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
     /// </summary>
     public static BcdIntegerListElementCollection GetAll()
     {
-        BcdIntegerListElementCollection ret = QueryEntries(null, null, null);
-        return ret;
+        return QueryEntries(null, null, null);
     }
 
     public static BcdIntegerListElementCollection GetByCondition(string condition)
     {
-        BcdIntegerListElementCollection ret = QueryEntries(null, condition, null);
-        return ret;
+        return QueryEntries(null, condition, null);
     }
 
     public static BcdIntegerListElementCollection GetByProperties(string[] selectedProperties)
     {
-        BcdIntegerListElementCollection ret = QueryEntries(null, null, selectedProperties);
-        return ret;
+        return QueryEntries(null, null, selectedProperties);
     }
 
     public static BcdIntegerListElementCollection GetByConditionAndProperties(string condition, string[] selectedProperties)
     {
-        BcdIntegerListElementCollection ret = QueryEntries(null, condition, selectedProperties);
-        return ret;
+        return QueryEntries(null, condition, selectedProperties);
     }
 
     public static BcdIntegerListElementCollection GetAllInScope(ManagementScope scope, EnumerationOptions enumOptions)
@@ -407,20 +395,17 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
             enumOptions.EnsureLocatable = true;
         }
 
-        BcdIntegerListElementCollection objCollection = new BcdIntegerListElementCollection(clsObject.GetInstances(enumOptions));
-        return objCollection;
+        return new BcdIntegerListElementCollection(clsObject.GetInstances(enumOptions));
     }
 
     public static BcdIntegerListElementCollection GetByConditionInScope(ManagementScope scope, string condition)
     {
-        BcdIntegerListElementCollection ret = QueryEntries(scope, condition, null);
-        return ret;
+        return QueryEntries(scope, condition, null);
     }
 
     public static BcdIntegerListElementCollection GetByPropertiesInScope(ManagementScope scope, string[] selectedProperties)
     {
-        BcdIntegerListElementCollection ret = QueryEntries(scope, null, selectedProperties);
-        return ret;
+        return QueryEntries(scope, null, selectedProperties);
     }
 
     public static BcdIntegerListElementCollection QueryEntries(ManagementScope scope, string condition, string[] selectedProperties)
@@ -441,8 +426,7 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
         EnumerationOptions enumOptions = new EnumerationOptions();
         enumOptions.EnsureLocatable = true;
         srch.Options = enumOptions;
-        BcdIntegerListElementCollection retObjCollection = new BcdIntegerListElementCollection(srch.Get());
-        return retObjCollection;
+        return new BcdIntegerListElementCollection(srch.Get());
     }
 
     /// <summary>
@@ -463,8 +447,7 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
         }
         ManagementPath path = new ManagementPath(_className);
         ManagementClass clsObject = new ManagementClass(scope, path, null);
-        BcdIntegerListElement ret = new BcdIntegerListElement(clsObject.CreateInstance());
-        return ret;
+        return new BcdIntegerListElement(clsObject.CreateInstance());
     }
 
     [Browsable(true)]
@@ -627,8 +610,7 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
 
         public System.Collections.IEnumerator GetEnumerator()
         {
-            System.Collections.IEnumerator enumerator = new BcdIntegerListElementCollection.BcdIntegerListElementEnumerator(this.collection.GetEnumerator());
-            return enumerator;
+            return new BcdIntegerListElementCollection.BcdIntegerListElementEnumerator(this.collection.GetEnumerator());
         }
 
         // Enumerator that wraps each item in a BcdIntegerListElement
@@ -677,62 +659,52 @@ public sealed class BcdIntegerListElement : System.ComponentModel.Component
 
         public int GetId()
         {
-            int retValue = (int)embeddedObject[StringTable.DecodeString(234149928)];
-            return retValue;
+            return (int)embeddedObject[StringTable.DecodeString(234149928)];
         }
 
         public string GetClassName()
         {
-            string retValue = (string)embeddedObject["__CLASS"];
-            return retValue;
+            return (string)embeddedObject["__CLASS"];
         }
 
         public string GetName()
         {
-            string retValue = (string)embeddedObject[StringTable.DecodeString(234149956)];
-            return retValue;
+            return (string)embeddedObject[StringTable.DecodeString(234149956)];
         }
 
         public string GetDescriptionValue()
         {
-            string retValue = (string)embeddedObject[StringTable.DecodeString(234149975)];
-            return retValue;
+            return (string)embeddedObject[StringTable.DecodeString(234149975)];
         }
 
         public string GetFriendlyNameValue()
         {
-            string retValue = (string)embeddedObject[StringTable.DecodeString(234149991)];
-            return retValue;
+            return (string)embeddedObject[StringTable.DecodeString(234149991)];
         }
 
         public int GetTimeoutValue()
         {
-            int retValue = (int)embeddedObject[StringTable.DecodeString(234150007)];
-            return retValue;
+            return (int)embeddedObject[StringTable.DecodeString(234150007)];
         }
 
         public string[] GetAliases()
         {
-            string[] retValue = (string[])embeddedObject["__DERIVATION"];
-            return retValue;
+            return (string[])embeddedObject["__DERIVATION"];
         }
 
         public string GetVersion()
         {
-            string retValue = (string)embeddedObject[StringTable.DecodeString(234150305)];
-            return retValue;
+            return (string)embeddedObject[StringTable.DecodeString(234150305)];
         }
 
         public string GetVendor()
         {
-            string retValue = (string)embeddedObject[StringTable.DecodeString(234150320)];
-            return retValue;
+            return (string)embeddedObject[StringTable.DecodeString(234150320)];
         }
 
         public string GetLocation()
         {
-            string retValue = (string)embeddedObject[StringTable.DecodeString(234150338)];
-            return retValue;
+            return (string)embeddedObject[StringTable.DecodeString(234150338)];
         }
     }
 }

@@ -279,8 +279,7 @@ public sealed class BcdObjectElement : Component
 
     private static string GetObjectPath()
     {
-        string objectPath = StringTable.DecodeString(234150198);
-        return objectPath;
+        return StringTable.DecodeString(234150198);
     }
 
     private void InitializeObject(ManagementScope scope, ManagementPath path, ObjectGetOptions options)

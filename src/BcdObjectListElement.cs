@@ -139,8 +139,7 @@ public sealed class BcdObjectListElement : System.ComponentModel.Component {
 
 	// WMI namespace of the wrapped class
 	public string GetNamespacePath() {
-		string namespacePath = "ROOT\\BCD";
-		return namespacePath;
+		return "ROOT\\BCD";
 	}
 
 	// You can cast only to the native object.
@@ -353,8 +352,7 @@ public sealed class BcdObjectListElement : System.ComponentModel.Component {
 	}
 
 	private static string ConstructPath() {
-		string strPath = StringTable.DecodeString(234133147);
-		return strPath;
+		return StringTable.DecodeString(234133147);
 	}
 
 	private void InitializeObject(ManagementScope mgtScope, ManagementPath path, ObjectGetOptions getOptions) {

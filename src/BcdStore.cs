@@ -194,8 +194,7 @@ public sealed class BcdStore : System.ComponentModel.Component
 	// Returns a system property of the underlying object.
 	public string GetSystemProperty()
 	{
-		string tmpStr = ((string)(privateLateBoundObject[StringTable.DecodeString(234151298)]));
-		return tmpStr;
+		return ((string)(privateLateBoundObject[StringTable.DecodeString(234151298)]));
 	}
 	#endregion
 	
@@ -693,62 +692,52 @@ public sealed class BcdStore : System.ComponentModel.Component
 		
 		public int GetOrdinal()
 		{
-			int tmpOrdinal = ((int)(embeddedObj[StringTable.DecodeString(234149928)]));
-			return tmpOrdinal;
+			return ((int)(embeddedObj[StringTable.DecodeString(234149928)]));
 		}
 		
 		public string GetClassName()
 		{
-			string tmpClass = ((string)(embeddedObj[StringTable.DecodeString(234149942)]));
-			return tmpClass;
+			return ((string)(embeddedObj[StringTable.DecodeString(234149942)]));
 		}
 		
 		public string GetServerName()
 		{
-			string tmpServer = ((string)(embeddedObj[StringTable.DecodeString(234149956)]));
-			return tmpServer;
+			return ((string)(embeddedObj[StringTable.DecodeString(234149956)]));
 		}
 		
 		public string GetNamespaceName()
 		{
-			string tmpNamespace = ((string)(embeddedObj[StringTable.DecodeString(234149975)]));
-			return tmpNamespace;
+			return ((string)(embeddedObj[StringTable.DecodeString(234149975)]));
 		}
 		
 		public string GetPathName()
 		{
-			string tmpPath = ((string)(embeddedObj[StringTable.DecodeString(234149991)]));
-			return tmpPath;
+			return ((string)(embeddedObj[StringTable.DecodeString(234149991)]));
 		}
 		
 		public int GetSize()
 		{
-			int tmpSize = ((int)(embeddedObj[StringTable.DecodeString(234150007)]));
-			return tmpSize;
+			return ((int)(embeddedObj[StringTable.DecodeString(234150007)]));
 		}
 		
 		public string[] GetDerivation()
 		{
-			string[] tmpDerivation = ((string[])(embeddedObj[StringTable.DecodeString(234150286)]));
-			return tmpDerivation;
+			return ((string[])(embeddedObj[StringTable.DecodeString(234150286)]));
 		}
 		
 		public string GetDescription()
 		{
-			string tmpDescription = ((string)(embeddedObj[StringTable.DecodeString(234150305)]));
-			return tmpDescription;
+			return ((string)(embeddedObj[StringTable.DecodeString(234150305)]));
 		}
 		
 		public string GetCaption()
 		{
-			string tmpCaption = ((string)(embeddedObj[StringTable.DecodeString(234150320)]));
-			return tmpCaption;
+			return ((string)(embeddedObj[StringTable.DecodeString(234150320)]));
 		}
 		
 		public string GetVersion()
 		{
-			string tmpVersion = ((string)(embeddedObj[StringTable.DecodeString(234150338)]));
-			return tmpVersion;
+			return ((string)(embeddedObj[StringTable.DecodeString(234150338)]));
 		}
 	}
 	

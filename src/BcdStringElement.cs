@@ -62,8 +62,7 @@ public sealed class BcdStringElement : Component
     /// </summary>
     public string GetNamespacePath()
     {
-        string retval = "COMPUTER\\ROOT\\BCD"; 
-        return retval;
+        return "COMPUTER\\ROOT\\BCD";
 
     }
 
@@ -362,8 +361,7 @@ public sealed class BcdStringElement : Component
 
     static string DefaultPath()
     {
-        string path = scopeStr + ":" + classStr;
-        return path;
+        return scopeStr + ":" + classStr;
 
     }
 

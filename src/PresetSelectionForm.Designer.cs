@@ -18,8 +18,7 @@ public sealed class PresetSelectionForm : Form
 
 	public int GetSelectedValue ()
 	{
-		int result = selectedValue;
-		return result;
+		return selectedValue;
 	}
 
 	System.ComponentModel.IContainer components = null;

@@ -56,8 +56,7 @@ internal static class Program
     static bool isElevated()
     {
         WindowsPrincipal principal = new WindowsPrincipal(WindowsIdentity.GetCurrent());
-        bool _elevated = principal.IsInRole(WindowsBuiltInRole.Administrator);
-        return _elevated;
+        return principal.IsInRole(WindowsBuiltInRole.Administrator);
     }
     /// <summary>
     /// Non-UI exceptions cannot be recovered here, so the app exits even if writing the report or
@@ -105,7 +104,6 @@ internal static class Program
         _sw.Write(_bsod);
         _sw.Flush();
         _sw.Close();
-        string _crash = _bsod;
-        return _crash;
+        return _bsod;
     }
 }
