@@ -4,7 +4,7 @@ using System.Resources;
 internal sealed class CodeTable
 {
     // Data Content is first value, then Resources string for that value, then BCDEdit string for that value
-    private static readonly string[,] aot = { { "{All}", "lpSettings_BCDEDIT_1", "{all}" },
+    private static readonly string[,] wellKnownObjects = { { "{All}", "lpSettings_BCDEDIT_1", "{all}" },
                                                                               { "{5189B25C-5558-4BF2-BCA4-289B11BD29E2}", "lpSettings_BCDEDIT_2", "{badmemory}" },
                                                                               { "{Badmemorylist}", "lpSettings_BCDEDIT_3", "{badmemorylist}" },
                                                                               { "{6EFB52BF-1766-41DB-A6B3-0EE5EFF72BD7}", "lpSettings_BCDEDIT_4", "{bootloadersettings}" },
@@ -27,11 +27,11 @@ internal sealed class CodeTable
     public static  string FindNameByCode(string value)
     {
         string returnVal = string.Empty;
-        for (int I = 0; I < aot.GetLength(0); I++)
+        for (int I = 0; I < wellKnownObjects.GetLength(0); I++)
         {
-            if (value.Equals(aot[I, 2]))
+            if (value.Equals(wellKnownObjects[I, 2]))
             {
-                returnVal = aot[I, 0];
+                returnVal = wellKnownObjects[I, 0];
                 break;
             }
         }
@@ -42,11 +42,11 @@ internal sealed class CodeTable
     {
         string returnVal = string.Empty;
         value = value.ToUpper();
-        for (int I = 0; I < aot.GetLength(0); I++)
+        for (int I = 0; I < wellKnownObjects.GetLength(0); I++)
         {
-            if (value.Equals(aot[I, 0]))
+            if (value.Equals(wellKnownObjects[I, 0]))
             {
-                returnVal = aot[I, 2];
+                returnVal = wellKnownObjects[I, 2];
                 break;
             }
         }
@@ -57,9 +57,9 @@ internal sealed class CodeTable
     {
         bool returnVal = false;
         value = value.ToUpper();
-        for (int I = 0; I < aot.GetLength(0); I++)
+        for (int I = 0; I < wellKnownObjects.GetLength(0); I++)
         {
-            if (value.Equals(aot[I, 0]))
+            if (value.Equals(wellKnownObjects[I, 0]))
             {
                 returnVal = true;
                 break;

@@ -95,15 +95,15 @@ internal static class Program
     { 
         string _path = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
         _path += @"\VisualBcd_crash.txt";
-        string _bsod = newLine + "-------" + newLine + "Crash" + newLine + "-------" + _path + "-------" +
+        string _report = newLine + "-------" + newLine + "Crash" + newLine + "-------" + _path + "-------" +
         newLine + "System Info:" + newLine + StringTable.DecodeString(234149129) + newLine + newLine + StringTable.DecodeString(234149146) + Application.ProductName + " version: " + Application.ProductVersion + newLine +
   e.Message + newLine + e.StackTrace + newLine;
         // Opened in append mode, so each crash adds a block to the same file in Documents instead
         // of overwriting earlier reports.
         StreamWriter _sw = new StreamWriter(_path, true);
-        _sw.Write(_bsod);
+        _sw.Write(_report);
         _sw.Flush();
         _sw.Close();
-        return _bsod;
+        return _report;
     }
 }
