@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-static class Program2
+static class EntryPoint
 {
 	[STAThread]
 	static void Main (string[] args)
